@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using GALDEVIOCommon;
+
+namespace MIVEVAN
+{
+    /// <summary>
+    /// Flags active non-summary tasks with an EV percent complete above 0 but no actual start.
+    /// </summary>
+    public class EVPctComplete3 : ISPACriteria
+    {
+        int matchCount = 0;
+        int totalCount = 0;
+        float score = 0;
+        string lastError = "";
+        List<string> markedTasks = new List<string>();
+
+        List<CriteriaInput> inputs = new List<CriteriaInput>();
+
+        /// <summary>
+        /// The input order is fixed: index 0 is percent complete, 1 is EV method and 2 is element
+        /// type.
+        /// </summary>
+        public EVPctComplete3()
+        {
+            inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.Field, CriteriaFieldType.EVPctComplete));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.EVMethod));
+            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Field, CriteriaFieldType.ElementType));
+        }
+
+        #region ISPACriteria Members
+
+        public string CriteriaName()
+        {
+            return "MPM - Tasks That Haven't Started but EV Percent Complete > 0";
+        }
+
+        public string Author()
+        {
+            return Globals.Author;
+        }
+
+        public string Description()
+        {
+            return "These tasks should be reviewed with the CAM to ensure that the EV % Complete value is accurate.";
+        }
+
+        public string Version()
+        {
+            return Globals.Version;
+        }
+
+        public string id()
+        {
+            return "{46822280-7F77-4faf-A759-EBE46D923153}";
+        }
+
+        public string LastError()
+        {
+            return lastError;
+        }
+
+        public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
+        {
+            CriteriaFieldDefinition epField = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            CriteriaFieldDefinition mField = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            CriteriaFieldDefinition typeField = CriteriaUtils.GetFieldDefinition(inputs[2]);
+
+            CriteriaUtils utils = new CriteriaUtils();
+
+            bool success = true;
+            // Clears any earlier results so the counts come only from this run.
+            Reset();
+
+            try
+            {
+                foreach (IBelrovelTask task in tasks)
+                {
+                    if (!task.IsNullOrInactive())
+                    {
+                        Double percentComplete = 0;
+
+                        // The EV method and element type are read only so that a missing value
+                        // fails the run. They do not affect the match.
+                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(mField, task);
+                        if (fieldValue == null)
+                        {
+                            lastError = "Error obtaining value from Project for EV Method field.  Task name: "
+                                    + task.Name;
+                            return false;
+                        }
+                        else
+                            Convert.ToString(fieldValue);
+
+                        fieldValue = projectInformation.TaskProvider.GetFieldValue(epField, task);
+                        // A null percent complete stops the whole run with false.
+                        if (fieldValue == null)
+                        {
+                            lastError = "Error obtaining value from Project for EV Percent Complete field.  Task name: "
+                                    + task.Name;
+                            return false;
+                        }
+                        else
+                            percentComplete = Convert.ToDouble(fieldValue);
+
+                        fieldValue = projectInformation.TaskProvider.GetFieldValue(typeField, task);
+                        if (fieldValue == null)
+                        {
+                            lastError = "Error obtaining value from Project for Element Type field.  Task name: "
+                                    + task.Name;
+                            return false;
+                        }
+                        else
+                            Convert.ToString(fieldValue);
+
+                        // Any value above zero counts, so 0.1 is flagged. DateTime.MinValue in
+                        // ActualStart is treated as "not started".
+                        if (!task.Summary
+                            && percentComplete > 0
+                            && task.ActualStart == DateTime.MinValue)
+                        {
+                            matchCount++;
+                            markedTasks.Add(task.UniqueID);
+                        }
+
+                        // Summary tasks add to the total but are never flagged.
+                        totalCount++;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                success = false;
+                lastError = ex.Message;
+            }
+
+            return success;
+        }
+
+        public float GetScore()
+        {
+            return matchCount;
+        }
+
+        public int GetMatched()
+        {
+            return matchCount;
+        }
+
+        public int GetTotal()
+        {
+            return totalCount;
+        }
+
+        public List<String> GetMarkedTasks()
+        {
+            return markedTasks;
+        }
+
+        public void Reset()
+        {
+            ResetLastError();
+
+            markedTasks.Clear();
+            score = 0;
+            matchCount = 0;
+            totalCount = 0;
+        }
+
+        private void ResetLastError()
+        {
+            lastError = "";
+        }
+
+        #region properties
+
+        public string HelpFile
+        {
+            get { return "MPMImport.html"; }
+        }
+
+        public bool IsGeneric
+        {
+            get { return false; }
+        }
+
+        #endregion
+
+        public bool HasInputs()
+        {
+            return true;
+        }
+
+        public List<CriteriaInput> GetInputs()
+        {
+            return inputs;
+        }
+
+        /// <summary>
+        /// A null list is ignored. A replacement must keep at least three inputs in the same order.
+        /// </summary>
+        public void SetInputs(List<CriteriaInput> inputs)
+        {
+            if (inputs != null)
+                this.inputs = inputs;
+        }
+
+        public ScoringStructure GetDefaultScoring()
+        {
+            ScoringStructure ss = new ScoringStructure();
+
+            ss.GradeType = GradingType.GradeABCDF;
+            ss.Left = 0;
+            ss.Middle = 1;
+            ss.Right = 0;
+
+            return ss;
+        }
+
+        public String AdditionalInformation()
+        {
+            return "";
+        }
+
+        public ScoreType CriteriaScoreType()
+        {
+            return ScoreType.RawPercent;
+        }
+
+        #endregion
+    }
+}

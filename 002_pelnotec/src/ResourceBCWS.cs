@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Stores the value as a Double exactly as given, with no range check.
+    /// </summary>
+    public class ResourceBCWS
+    {
+
+        private Double _Value;
+
+        public ResourceBCWS(Double aDouble)
+        {
+            _Value = aDouble;
+        }
+
+        #region Public Properties
+
+        public Double Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

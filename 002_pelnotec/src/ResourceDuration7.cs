@@ -1,0 +1,27 @@
+namespace pelnotec {
+
+	/// <summary>
+	/// CustomField
+	///   Column Header = ""
+	///   Column Name = "ResourceDuration7"
+	///   Data Type = TimeValue
+	/// </summary>
+	public class ResourceDuration7 {
+
+		/// <summary>
+		/// Keeps a reference to the given TimeValue, null allowed; this class has no Field base.
+		/// </summary>
+		private TimeValue _Value;
+
+		public ResourceDuration7(TimeValue aTimeValue) {
+			_Value = aTimeValue;
+		}
+
+		public TimeValue Value {
+		
+			get {
+				return _Value;
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace pelnotec {
+
+	/// <summary>
+	/// CustomField
+	///   Column Header = ""
+	///   Column Name = "TaskDuration10"
+	///   Data Type = TimeValue
+	/// </summary>
+	public class TaskDuration10 : CustomField {
+
+		/// <summary>
+		/// Keeps a reference to the given TimeValue, null allowed, and does not change its unit.
+		/// </summary>
+		private TimeValue _Value;
+
+		public TaskDuration10(TimeValue aValue) {
+			_Value = aValue;
+		}
+
+		public TimeValue Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace pelnotec {
+
+	/// <summary>
+	/// CustomField
+	///   Column Header = ""
+	///   Column Name = "TaskText17"
+	///   Data Type = String
+	/// </summary>
+	public class TaskText17 : CustomField {
+
+		/// <summary>
+		/// Stored as given; null and empty strings are accepted unchanged.
+		/// </summary>
+		private string _Value;
+
+		public TaskText17(string aValue) {
+			_Value = aValue;
+		}
+
+		public string Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

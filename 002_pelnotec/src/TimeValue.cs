@@ -1,0 +1,109 @@
+namespace pelnotec {
+
+	using System;
+
+	/// <summary>
+	/// Base of the duration units; two values compare by their number alone, ignoring the unit.
+	/// </summary>
+	public class TimeValue {
+
+		/// <summary>
+		/// The type must have a public constructor taking one double, or Activator throws; a
+		/// non-TimeValue type fails the cast.
+		/// </summary>
+		public static TimeValue CreateInstance(Type aTimeValueType, double aValue) {
+			TimeValue timeValue = null;
+			Object[] timeValueParams = new Object[] {aValue};
+			timeValue = (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
+			return timeValue;
+		}
+
+		public static TimeValue CreateZeroInstance(Type aTimeValueType) {
+			TimeValue timeValue = null;
+			// The zero is boxed as an int, so the double constructor is not matched and Activator
+			// throws.
+			Object[] timeValueParams = new Object[] {0};
+			timeValue = (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
+			return timeValue;
+		}
+		
+		// -- Relational ---
+
+		public static bool operator == (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			// A null operand on either side throws, because the comparison reads _Value directly.
+			return aTimeValue1._Value == aTimeValue2._Value;
+		}
+
+		public static bool operator != (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			return aTimeValue1._Value != aTimeValue2._Value;
+		}
+
+		public static bool operator > (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			return aTimeValue1._Value > aTimeValue2._Value;
+		}
+
+		public static bool operator < (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			return aTimeValue1._Value < aTimeValue2._Value;
+		}
+
+		public static bool operator >= (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			return aTimeValue1._Value >= aTimeValue2._Value;
+		}
+
+		public static bool operator <= (TimeValue aTimeValue1, TimeValue aTimeValue2) {
+			return aTimeValue1._Value <= aTimeValue2._Value;
+		}
+
+		public override bool Equals(Object aObject) {
+			// The cast throws when the argument is of another type; for null, reading _Value
+			// throws.
+			TimeValue timeValue = (TimeValue) aObject;
+			return _Value == timeValue._Value;
+		}
+
+		/// <summary>
+		/// Hashes only the number, which agrees with Equals because it ignores the unit too.
+		/// </summary>
+		public override int GetHashCode() {
+			return _Value.GetHashCode();
+		}
+
+		// --- Main ---
+
+		private double _Value;
+		private string _Abbreviation;
+
+		/// <summary>
+		/// Create an instance of TimeValue.
+		/// </summary>
+		public TimeValue(double aDouble) {
+			_Value = aDouble;
+		}
+
+		public string Abbreviation {
+
+			get {
+				// Stays null until a subclass sets it, and in that case only "s" is returned.
+				string abbreviation = _Abbreviation;
+
+				// Any value other than exactly 1.0 is plural: 1 gives "wk", while 0 and 2 give
+				// "wks".
+				if (_Value != 1.0) {
+					abbreviation = abbreviation + "s";
+				}
+
+				return abbreviation;
+			}
+			set {
+				_Abbreviation = value;
+			}
+		}
+
+		public double Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

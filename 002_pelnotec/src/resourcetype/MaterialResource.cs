@@ -1,0 +1,14 @@
+namespace pelnotec.resourcetype
+{
+    /// <summary>
+    /// Resource type option with no members; its type alone identifies the kind.
+    /// </summary>
+    public class MaterialResource:Enumeration
+    {
+
+        public MaterialResource()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace pelnotec.workcontour
+{
+    /// <summary>
+    /// Work contour option with no members; its type alone identifies the contour.
+    /// </summary>
+    public class DoublePeak:Enumeration
+    {
+
+        public DoublePeak()
+        {
+        }
+
+    }
+}

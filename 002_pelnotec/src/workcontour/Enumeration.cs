@@ -1,0 +1,7 @@
+namespace pelnotec.workcontour {
+
+	/// <summary>
+	/// Valid values of Task.WorkContour.
+	/// </summary>
+	public class Enumeration {}
+}

@@ -1,0 +1,258 @@
+using System;
+
+using GALDEVIOCommon;
+using GALDEVIOCommon.Objects;
+
+namespace Renderers
+{
+    /// <summary>
+    /// This  class control Score Gauge Rendering in BO Preview Screen.
+    /// </summary>
+    public class RenderedScore
+    {
+        public static RenderedScore FromScoreAndCriteria(Score score, Criteria criteria, int sortOrder)
+        {
+            RenderedScore renderedScore = new RenderedScore();
+            renderedScore.Criteria = criteria;
+            renderedScore.Score = score;
+            renderedScore.ReportItemOrder = sortOrder;
+            SetScoreColor(score, criteria, renderedScore);
+            string s = score.Matched == 1f ? "" : "s";
+            renderedScore.MatchedText = "(" + score.Matched + " task" + s + ")";
+            renderedScore.MatchLinkEnabled = score.Matched > 0;
+            renderedScore.DisplayColorGauge = true;
+
+            if (criteria.Grading == GradingType.Compliance)
+            {
+				renderedScore.CompliantScore = true;
+				renderedScore.DisplayColorGauge = false;
+				if (score.Raw == 0)
+				{
+					renderedScore.ScoreText = "Compliant";
+				}
+				else
+				{
+					renderedScore.ScoreText = "Non Compliant";
+				}
+            }
+            else if (criteria.Grading == GradingType.Informational)
+            {
+                renderedScore.DisplayColorGauge = false;
+            }
+            else
+            {
+                switch (criteria.ScoreType)
+                {
+                    case ScoreType.Count:
+                        renderedScore.ScoreText = string.Format("{0}", (int)score.Matched);
+                        break;
+                    case ScoreType.Raw:
+                        renderedScore.ScoreText = string.Format("{0:F2}", score.Raw);
+                        break;
+                    default:
+                        renderedScore.ScoreText = string.Format("{0:F1}%", score.Percent);
+                        break;
+                }
+            }
+
+            renderedScore.IsAdditionalInfo = !String.IsNullOrEmpty(score.AdditionalInformation);
+            return renderedScore;
+        }
+
+        public bool IsGreen
+        {
+            get;
+            set;
+        }
+        public bool IsYellow
+        {
+            get;
+            set;
+        }
+        public bool IsRed
+        {
+            get;
+            set;
+        }
+        public bool IsGray
+        {
+            get;
+            set;
+        }
+        public bool IsAdditionalInfo
+        {
+            get;
+            set;
+        }
+        public string MatchedText
+        {
+            get;
+            set;
+        }
+        public bool MatchLinkEnabled
+        {
+            get;
+            set;
+        }
+        public string ScoreText
+        {
+            get;
+            set;
+        }
+        public bool CompliantScore
+        {
+            get;
+            set;
+        }
+        public Score Score
+        {
+            get;
+            set;
+        }
+        public Criteria Criteria
+        {
+            get;
+            set;
+        }
+        public Int32 ColorSort
+        {
+            get;
+            set;
+        }
+
+        public bool DisplayColorGauge
+        {
+            get;
+            set;
+        }
+
+        public Int32 ReportItemOrder
+        {
+            get;
+            set;
+        }
+
+        #region Functions
+
+        private static void SetScoreColor(Score score, Criteria criteria, RenderedScore renderedScore)
+        {
+            double num;
+            switch (criteria.ScoreType)
+            {
+                case ScoreType.Count:
+                    num = score.Matched;
+                    break;
+
+                case ScoreType.Raw:
+                    num = score.Raw;
+                    break;
+
+                default:
+                    num = score.Percent;
+                    break;
+            }
+
+            if (!score.PrerequisitesSatisfied)
+            {
+                renderedScore.IsGray = true;
+                renderedScore.ColorSort = -1;
+            }
+            else if (criteria.Grading == GradingType.RangeValue)
+            {
+                var number1 = criteria.LeftValue;
+                var number2 = criteria.MiddleValue;
+                var number3 = criteria.EndValue;
+
+                renderedScore.IsRed = true;
+                renderedScore.ColorSort = 0;
+
+                var lowRed = (double)number1 - (double)number2;
+                var highRed = (double)number1 + (double)number2;
+                var lowYellow = (double)lowRed - (double)number3;
+                var highYellow = (double)highRed + (double)number3;
+
+                if (num >= lowRed && num <= highRed)
+                {
+                    renderedScore.IsGreen = true;
+                    renderedScore.ColorSort = 2;
+                }
+
+                if (num > highRed && num <= highYellow)
+                {
+                    renderedScore.IsYellow = true;
+                    renderedScore.ColorSort = 1;
+                }
+
+                if (num < lowRed && num >= lowYellow)
+                {
+                    renderedScore.IsYellow = true;
+                    renderedScore.ColorSort = 1;
+                }
+            }
+            else if (criteria.Grading == GradingType.Compliance)
+            {
+                if (num != 0)
+                {
+                    renderedScore.IsRed = true;
+                    renderedScore.ColorSort = 0;
+                }
+                else
+                {
+                    renderedScore.IsGreen = true;
+                    renderedScore.ColorSort = 2;
+                }
+            }
+            else
+            {
+                if (num <= criteria.LeftValue)
+                {
+                    if (criteria.Grading == GradingType.RedAndGreen)
+                    {
+                        renderedScore.IsGreen = true;
+                        renderedScore.ColorSort = 2;
+                    }
+                    else
+                    {
+                        renderedScore.IsRed = true;
+                        renderedScore.ColorSort = 0;
+                    }
+                }
+                else if (num < criteria.MiddleValue)
+                {
+                    renderedScore.IsYellow = true;
+                    renderedScore.ColorSort = 1;
+                }
+                else
+                {
+                    if (criteria.Grading == GradingType.RedAndGreen)
+                    {
+                        renderedScore.IsRed = true;
+                        renderedScore.ColorSort = 0;
+                    }
+                    else
+                    {
+                        renderedScore.IsGreen = true;
+                        renderedScore.ColorSort = 2;
+                    }
+                }
+            }
+
+            //< bug 9820 - If 2 color, don't let the yellow zone exist.
+            if (criteria.ScoreColorCount == 2 && renderedScore.IsYellow && criteria.Grading != GradingType.RangeValue)
+            {
+                if (criteria.Grading == GradingType.RedAndGreen)
+                {
+                    renderedScore.IsGreen = true;
+                    renderedScore.ColorSort = 2;
+                    return;
+                }
+
+                renderedScore.IsRed = true;
+                renderedScore.ColorSort = 0;
+                return;
+            }
+        }
+
+        #endregion
+    }
+}

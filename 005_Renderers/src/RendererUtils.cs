@@ -1,0 +1,34 @@
+using System;
+using System.Text;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
+using System.Xml.Serialization;
+
+using GALDEVIOCommon.Objects;
+namespace Renderers
+{
+    public class RendererUtils
+    {
+        /// <summary>
+        ///  Method to deserialize the object.
+        /// </summary>
+        /// <param name="xmlOutput"></param>
+        /// <returns></returns>
+        public static ReportOutput DeserializeReportObject(object xmlOutput)
+        {
+            BinaryFormatter binaryFormatter = new BinaryFormatter();
+            return binaryFormatter.Deserialize((MemoryStream)xmlOutput) as ReportOutput ;
+        }
+        /// <summary>
+        ///  Method to Convert the  String to  Byte.
+        /// </summary>
+        /// <param name="pXmlString"></param>
+        /// <returns></returns>
+        public static byte[] StringToUTF8ByteArray(string pXmlString)
+        {
+            UTF8Encoding encoding = new UTF8Encoding();
+            byte[] byteArray = encoding.GetBytes(pXmlString);
+            return byteArray;
+        }       
+    }
+}

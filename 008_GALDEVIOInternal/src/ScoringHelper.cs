@@ -1,0 +1,152 @@
+using GALDEVIOCommon;
+using GALDEVIOCommon.Objects;
+using System.Drawing;
+
+namespace GALDEVIOInternal
+{
+
+
+    /// <summary>
+    /// Primarily used to determine colors given a scoring type and values.
+    /// </summary>
+    public class ScoringHelper
+    {
+        /// <summary>
+        /// Gets the score color, given the grading type and criteria attributes.
+        /// </summary>
+        /// <param name="crit"></param>
+        /// <param name="score"></param>
+        /// <returns></returns>
+        public static Color GetScoreColor(Criteria crit, Score score)
+        {
+            // Green is the starting value. It is the result for the Low/High branch paths and for
+            // Centered scores that land in the green band.
+            Color fillColor = Color.Green;
+
+            double scorePct = 0;
+
+            switch (crit.ScoreType)
+            {
+                case ScoreType.Raw:
+                    scorePct = score.Raw;
+                    break;
+                case ScoreType.Matched:
+                    scorePct = score.Matched;
+                    break;
+                case ScoreType.Percent:
+                default:
+                    scorePct = score.Percent;
+                    break;
+            }
+
+
+
+            // if prerequisites not satisfied, return a gray color
+            if (!score.PrerequisitesSatisfied)
+            {
+                return Color.Gray;
+            }
+
+            if (crit.Grading == GradingType.Centered)
+            {
+                // gradingType == CENTERED
+
+                fillColor = Color.Red;
+
+                double leftLimit = crit.LeftValue;
+                double midLimit = crit.MiddleValue;
+                double endLimit = crit.EndValue;
+
+                // The green band is left ± middle, and each yellow band reaches a further "end"
+                // beyond it. Example: left 50, middle 10, end 5 gives green 40–60, yellow 35–40
+                // and 60–65, and red everywhere else.
+                double m1 = leftLimit - midLimit;
+                double m2 = leftLimit + midLimit;
+                double m3 = m1 - endLimit;
+                double m4 = m2 + endLimit;
+
+                if (scorePct >= m1 && scorePct <= m2) //if score value is within threshold limits
+                {
+                    fillColor = Color.Green;
+                }
+
+                if (scorePct > m2 && scorePct <= m4) // higher side
+                {
+                    fillColor = Color.Yellow;
+                }
+
+                if (scorePct < m1 && scorePct >= m3) //lower side
+                {
+                    fillColor = Color.Yellow;
+                }
+            }
+            else if (crit.Grading == GradingType.Count)
+            {
+                // Count grading is pass/fail: only an exact zero counts as green.
+                if (scorePct != 0)
+                {
+                    fillColor = Color.Red;
+                }
+                else
+                {
+                    fillColor = Color.Green;
+                }
+            }
+            else //gradingType is LOWOK or HIGHOK
+            {
+                // The bounds are inclusive at left and exclusive at middle. For LowOk, a score at
+                // or below left is green and a score at or above middle is red; HighOk reverses
+                // the two.
+                if (scorePct <= crit.LeftValue)
+                {
+                    fillColor = crit.Grading == GradingType.LowOk ? Color.Green : Color.Red;
+                }
+                else if (scorePct < crit.MiddleValue)
+                {
+                    fillColor = Color.Yellow;
+                }
+                else
+                {
+                    fillColor = crit.Grading == GradingType.LowOk ? Color.Red : Color.Green;
+                }
+            }
+
+            // In two-colour mode yellow becomes green for LowOk and red for every other grading
+            // type, Centered and HighOk included.
+            if (crit.ScoreColorCount == 2 && fillColor == Color.Yellow)
+            {
+                fillColor = crit.Grading == GradingType.LowOk ? Color.Green : Color.Red;
+            }
+
+            return fillColor;
+        }
+
+        /// <summary>
+        /// Given a criteria, calculates the scoring value
+        /// </summary>
+        /// <param name="crit"></param>
+        /// <param name="score"></param>
+        /// <returns></returns>
+        public static double GetScoringValue(Criteria crit, Score score)
+        {
+            double scorePct = 0;
+
+            switch (crit.ScoreType)
+            {
+                case ScoreType.Raw:
+                    scorePct = score.Raw;
+                    break;
+                case ScoreType.Matched:
+                    scorePct = score.Matched;
+                    break;
+                case ScoreType.Percent:
+                default:
+                    scorePct = score.Percent;
+                    break;
+            }
+
+            return scorePct;
+
+        }
+    }
+}

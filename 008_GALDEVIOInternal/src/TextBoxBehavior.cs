@@ -1,0 +1,32 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace GALDEVIOInternal
+{
+    /// <summary>
+    /// Lets XAML bind an ICommand that runs on a TextBox's TextChanged event.
+    /// </summary>
+    public static class TextBoxBehavior
+    {
+        public static readonly DependencyProperty TextChangedCommand =
+             EventBehaviorFactory.CreateCommandExecutionEventBehaviour(
+                 TextBox.TextChangedEvent, "TextChangedCommand", typeof(TextBoxBehavior));
+
+        /// <summary>
+        /// The Get/Set pair named after "TextChangedCommand" makes this usable as an attached
+        /// property.
+        /// </summary>
+        public static void SetTextChangedCommand(DependencyObject o, System.Windows.Input.ICommand value)
+        {
+            o.SetValue(TextBoxBehavior.TextChangedCommand, value);
+        }
+
+        public static System.Windows.Input.ICommand GetTextChangedCommand(DependencyObject o)
+        {
+            // Returns null when the stored value is not an ICommand.
+            return o.GetValue(TextBoxBehavior.TextChangedCommand) as System.Windows.Input.ICommand;
+        }
+
+    }
+
+}

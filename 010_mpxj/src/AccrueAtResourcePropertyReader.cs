@@ -1,0 +1,27 @@
+using pelnotec.accrueat;
+
+namespace mpxj
+{
+	/// <summary>
+	/// AccrueAt = ◊Resource.AccrueAt
+	///  
+	/// </summary>
+	internal class AccrueAtResourcePropertyReader : ResourcePropertyReader 
+	{
+		private AccrueAtFactory _Factory;
+		
+		public AccrueAtResourcePropertyReader() : base()
+		{
+			_Factory = new AccrueAtFactory();
+		}
+		
+		public override void Read(net.sf.mpxj.Resource aMPXJResource, pelnotec.Resource aResource, net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag) 
+		{
+			pelnotec.accrueat.Enumeration vValueValue1 = null;
+			// The value is set on every read, even when the source has no accrual setting; the
+			// factory alone decides what that maps to.
+			vValueValue1 = _Factory.Make(aMPXJResource.getAccrueAt());
+			aResource.AccrueAt = new pelnotec.ResourceAccrueAt(vValueValue1);
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies baseline 1 work into the PELNOTEC task, storing null when the work is missing or zero.
+   /// </summary>
+   internal class Baseline1WorkReader : TaskPropertyReader
+   {
+      TimeValueFactory _Factory;
+
+      /// <summary>
+      /// Constructor
+      /// </summary>
+      public Baseline1WorkReader() {
+         _Factory = new TimeValueFactory();
+      }
+
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         // Stays null for zero work, so zero and absent look the same afterwards.
+         pelnotec.TaskBaseline1Work X = null;
+
+         // Read value
+         Duration D = aMPXJTask.getBaselineWork(1);
+         if (D != null) {
+            TimeUnit U = D.getUnits();
+            double   V = D.getDuration();
+
+            // Check for nil value
+            if (V != 0) {
+               // The unit is kept with the amount, for example 8 hours stays in hours.
+               X = new pelnotec.TaskBaseline1Work(_Factory.Make(V, U));
+            }
+         }
+
+         // Write value
+         aTask.Baseline1Work = X;
+      }
+   }
+}

@@ -1,0 +1,57 @@
+namespace mpxj
+{
+  using System.IO;
+
+  /// <summary>
+  /// Looks for a subproject file in a folder beside the parent file.
+  /// </summary>
+  class
+  ChildPathFinder : PathFinder
+  {
+    override public bool
+    Find(string
+           aParentPath,
+         string
+           aSubProjectPath)
+    {
+      bool
+      result = false;
+
+      string
+      parentDirectory = Path.GetDirectoryName(aParentPath);
+
+      PathModel
+      aPathModel = new PathModel(aSubProjectPath);
+
+      // Without a last folder in the subproject path there is nothing to look for, so the search
+      // fails.
+      if
+      (
+        aPathModel.LastFolder != string.Empty
+      )
+      {
+        // For example, with the parent in C:\a, last folder "sub" and file "s.mpp", the path
+        // checked is C:\a\sub\s.mpp.
+        string
+        subProjectDirectory =
+        Path.Combine(parentDirectory,aPathModel.LastFolder);
+
+        string
+        fileName = Path.GetFileName(aSubProjectPath);
+
+        subProjectDirectory =
+        Path.Combine(subProjectDirectory,fileName);
+
+        result = File.Exists(subProjectDirectory);
+
+        // The path is recorded only when the file exists.
+        if(result)
+        {
+          SetPath(subProjectDirectory);
+        }
+      }
+
+      return result;
+    }
+  }
+}

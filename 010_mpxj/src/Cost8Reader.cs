@@ -1,0 +1,36 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies Cost8 into the PELNOTEC task, storing null when the cost is missing or zero.
+   /// </summary>
+   internal class Cost8Reader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskCost8 X = null;
+
+         // Read value
+         java.lang.Number N = aMPXJTask.getCost8();
+
+         // Check for nil value
+         if (N != null) {
+            // Converts to a double first, so a zero cost of any numeric type is dropped.
+            double V = N.doubleValue();
+            if (V != 0) {
+               X = new pelnotec.TaskCost8(V);
+            }
+         }
+
+         // Write value
+         aTask.Cost8 = X;
+      }
+   }
+}

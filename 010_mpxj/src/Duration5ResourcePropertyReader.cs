@@ -1,0 +1,34 @@
+namespace mpxj
+{
+	/// <summary>
+	/// Duration5 = ◊Resource.Duration5
+	///  
+	/// </summary>
+	internal class Duration5ResourcePropertyReader : ResourcePropertyReader 
+	{
+		private TimeValueFactory _Factory;
+		
+		public Duration5ResourcePropertyReader() : base()
+		{
+			_Factory = new TimeValueFactory();
+		}
+		
+		public override void Read(net.sf.mpxj.Resource aMPXJResource, pelnotec.Resource aResource, net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag) 
+		{
+			pelnotec.ResourceDuration5 vValue = null;
+			net.sf.mpxj.Duration vMPXJValue = aMPXJResource.getDuration5();
+			if (vMPXJValue != null)
+			{
+				net.sf.mpxj.TimeUnit vMPXJValueUnit = vMPXJValue.getUnits();
+				double vPELNOTECValueValue1 = vMPXJValue.getDuration();
+				// A zero duration counts as unset whatever its unit, so 0 hours gives null;
+				// nonzero values keep their source unit.
+				if (vPELNOTECValueValue1 != 0)
+				{
+					vValue = new pelnotec.ResourceDuration5(_Factory.Make(vPELNOTECValueValue1, vMPXJValueUnit)); 
+				}
+			}
+			aResource.Duration5 = vValue;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the resource's Duration8 into the PELNOTEC resource, storing null when the duration is
+   /// missing or zero.
+   /// </summary>
+   internal class Duration8ResourcePropertyReader : ResourcePropertyReader
+   {
+      TimeValueFactory _Factory;
+
+      /// <summary>
+      /// Constructor
+      /// </summary>
+      public Duration8ResourcePropertyReader() {
+         _Factory = new TimeValueFactory();
+      }
+
+      /// <see cref="ResourcePropertyReader.Read"/>
+      public override void Read(
+         Resource    aMPXJResource,
+         pelnotec.Resource    aResource,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         // Stays null for a zero duration, so zero and absent look the same afterwards.
+         pelnotec.ResourceDuration8 X = null;
+
+         // Read value
+         Duration D = aMPXJResource.getDuration8();
+         if (D != null) {
+            TimeUnit U = D.getUnits();
+            double   V = D.getDuration();
+
+            // Check for nil value
+            if (V != 0) {
+               // The unit is kept with the amount so the duration keeps its original scale.
+               X = new pelnotec.ResourceDuration8(_Factory.Make(V, U));
+            }
+         }
+
+         // Write value
+         aResource.Duration8 = X;
+      }
+   }
+}

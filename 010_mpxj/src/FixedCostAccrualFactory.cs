@@ -1,0 +1,22 @@
+namespace mpxj
+{
+ class FixedCostAccrualFactory
+ {
+   public pelnotec.fixedcostaccrual.Enumeration Make(net.sf.mpxj.AccrueType aAccrueType)
+   {
+    int t_value = aAccrueType.getValue();
+
+    // Accrue values 0 to 2 map to start, end and prorated.
+    switch(t_value)
+    {
+     case 0: return new pelnotec.fixedcostaccrual.Start();
+     case 1: return new pelnotec.fixedcostaccrual.End();
+     case 2: return new pelnotec.fixedcostaccrual.Prorated();
+
+     // Any other value returns null, which callers must check before use.
+     default: return null;
+    }
+
+   }
+ }
+}

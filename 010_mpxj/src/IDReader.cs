@@ -1,0 +1,22 @@
+using java.lang;
+
+namespace mpxj
+{
+  /// <summary>
+  /// Copies the task's ID. A missing ID leaves the task's ID null.
+  /// </summary>
+  class IDReader : TaskPropertyReader
+  {
+    public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
+      net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
+    {
+      pelnotec.TaskID worker_ID = null;
+      Integer mpxjID = aMPXJTask.getID();
+      if (mpxjID != null)
+      {
+        worker_ID = new pelnotec.TaskID(mpxjID.intValue());
+      }
+      aTask.ID = worker_ID;
+    }
+  }
+}

@@ -1,0 +1,36 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies Number13 into the PELNOTEC task, storing null when the number is missing or zero.
+   /// </summary>
+   internal class Number13Reader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskNumber13 X = null;
+
+         // Read value
+         java.lang.Number N = aMPXJTask.getNumber13();
+
+         // Check for nil value
+         if (N != null) {
+            // Converts to a double before the zero check, so any numeric type is accepted.
+            double V = N.doubleValue();
+            if (V != 0) {
+               X = new pelnotec.TaskNumber13(V);
+            }
+         }
+
+         // Write value
+         aTask.Number13 = X;
+      }
+   }
+}

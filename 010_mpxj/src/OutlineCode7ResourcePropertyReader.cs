@@ -1,0 +1,34 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the resource's outline code 7 into the PELNOTEC resource. Both null and empty codes are
+   /// stored as null.
+   /// </summary>
+   internal class OutlineCode7ResourcePropertyReader : ResourcePropertyReader 
+   {
+      /// <see cref="ResourcePropertyReader.Read"/>
+      public override void Read(
+         Resource    aMPXJResource,
+         pelnotec.Resource    aResource,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.ResourceOutlineCode7 X = null;
+
+         // Read value
+         string V = aMPXJResource.getOutlineCode7();
+
+         // Check for nil value
+         if (V != null && V != string.Empty) {
+            // Only non-empty codes reach here.
+            X = new pelnotec.ResourceOutlineCode7(V);
+         }
+
+         // Write value
+         aResource.OutlineCode7 = X;
+      }
+   }
+}

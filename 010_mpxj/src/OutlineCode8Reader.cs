@@ -1,0 +1,20 @@
+namespace mpxj
+{
+  /// <summary>
+  /// Copies outline code 8. Both null and empty strings become null.
+  /// </summary>
+  class OutlineCode8Reader : TaskPropertyReader
+  {
+    public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, 
+      net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
+    {
+      pelnotec.TaskOutlineCode8 worker_Code = null;
+      string mpxjCode = aMPXJTask.getOutlineCode8();
+      if (mpxjCode != null && mpxjCode != string.Empty)
+      {
+        worker_Code = new pelnotec.TaskOutlineCode8(mpxjCode);
+      }
+      aTask.OutlineCode8 = worker_Code;
+    }
+  }
+}

@@ -1,0 +1,37 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the remaining cost into the PELNOTEC task, storing null when the cost is missing or zero.
+   /// </summary>
+   internal class RemainingCostReader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskRemainingCost X = null;
+
+         // Read value
+         java.lang.Number N = aMPXJTask.getRemainingCost();
+
+         // Check for nil value
+         if (N != null) {
+            // Converts to a double first, so a zero remaining cost is dropped whatever its numeric
+            // type.
+            double V = N.doubleValue();
+            if (V != 0) {
+               X = new pelnotec.TaskRemainingCost(V);
+            }
+         }
+
+         // Write value
+         aTask.RemainingCost = X;
+      }
+   }
+}

@@ -1,0 +1,38 @@
+using cs = System.IO;
+
+namespace mpxj
+{
+	internal class SiblingPathFinder : PathFinder
+	{
+		/// <summary>
+		/// Looks for the subproject file inside a folder named like its last folder, placed beside
+		/// the parent's folder.
+		/// </summary>
+		public override bool Find(string aParentPath, string aSubProjectPath)
+		{
+			bool b = false;
+			
+			PathModel pr= new PathModel(aParentPath);
+			PathModel sp = new PathModel(aSubProjectPath);
+
+			string pp = pr.ParentPath;
+			string sf = sp.LastFolder;
+			if((pp != string.Empty) && (sf != string.Empty))
+			{
+				string p = cs.Path.Combine(pp, sf);
+				string f = cs.Path.GetFileName(aSubProjectPath);
+				p = cs.Path.Combine(p, f);
+				// Path is updated only when the built file exists, so a failed search keeps the
+				// earlier path.
+				b = System.IO.File.Exists(p);
+				if(b)
+				{
+					SetPath(p);
+				}
+			}
+
+			return b;
+		}
+
+	}
+}

@@ -1,0 +1,34 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the task's Start10 date into the PELNOTEC task, or null when the source has no date.
+   /// </summary>
+   internal class StartDate10Reader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskStartDate10 X = null;
+
+         // Read value
+         java.util.Date R = aMPXJTask.getStart10();
+
+         // Check for nil value
+         if (R != null) {
+            // Converts the Java date into the value the PELNOTEC property takes.
+            JavaDate J = new JavaDate(R);
+            X = new pelnotec.TaskStartDate10(J.Value);
+         }
+
+         // Write value
+         aTask.StartDate10 = X;
+      }
+   }
+}

@@ -1,0 +1,34 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the task's Start2 date into the PELNOTEC task, or null when the source has no date.
+   /// </summary>
+   internal class StartDate2Reader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskStartDate2 X = null;
+
+         // Read value
+         java.util.Date R = aMPXJTask.getStart2();
+
+         // Check for nil value
+         if (R != null) {
+            // Converts the Java date into the value the PELNOTEC property takes.
+            JavaDate J = new JavaDate(R);
+            X = new pelnotec.TaskStartDate2(J.Value);
+         }
+
+         // Write value
+         aTask.StartDate2 = X;
+      }
+   }
+}

@@ -1,0 +1,34 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the resource's Start8 date into the PELNOTEC resource, or null when the source has no date.
+   /// </summary>
+   internal class StartDate8ResourcePropertyReader : ResourcePropertyReader 
+   {
+      /// <see cref="ResourcePropertyReader.Read"/>
+      public override void Read(
+         Resource    aMPXJResource,
+         pelnotec.Resource    aResource,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.ResourceStartDate8 X = null;
+
+         // Read value
+         java.util.Date R = aMPXJResource.getStart8();
+
+         // Check for nil value
+         if (R != null) {
+            // Converts the Java date into the value the PELNOTEC property takes.
+            JavaDate J = new JavaDate(R);
+            X = new pelnotec.ResourceStartDate8(J.Value);
+         }
+
+         // Write value
+         aResource.StartDate8 = X;
+      }
+   }
+}

@@ -1,0 +1,42 @@
+namespace mpxj
+{
+  using net.sf.mpxj;
+
+  using pelnotec;
+
+  /// <summary>
+  /// Copies a task's type through the task type factory.
+  /// </summary>
+  class
+  TaskTypeReader : TaskPropertyReader
+  {
+    TaskTypeFactory
+    _Factory;
+
+    #region Construction
+
+    public
+    TaskTypeReader()
+    {
+      _Factory = new TaskTypeFactory();
+    }
+
+    #endregion
+
+    override public void
+    Read(net.sf.mpxj.Task aMPXJTask,
+         pelnotec.Task aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         FinderBag aFinderBag)
+    {
+      // The factory is called even when the source type is null.
+      pelnotec.tasktype.Enumeration
+      aMCTaskType =
+      _Factory.Make(aMPXJTask.getType());
+
+      // Unlike the other task readers, a type is always assigned and never null.
+      aTask.Type = new pelnotec.TaskType(aMCTaskType);
+    }
+  }
+}

@@ -1,0 +1,34 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies the resource's Text10 into the PELNOTEC resource. Both null and empty text are stored as
+   /// null.
+   /// </summary>
+   internal class Text10ResourcePropertyReader : ResourcePropertyReader 
+   {
+      /// <see cref="ResourcePropertyReader.Read"/>
+      public override void Read(
+         Resource    aMPXJResource,
+         pelnotec.Resource    aResource,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.ResourceText10 X = null;
+
+         // Read value
+         string V = aMPXJResource.getText10();
+
+         // Check for nil value
+         if (V != null && V != string.Empty) {
+            // Only non-empty text reaches here.
+            X = new pelnotec.ResourceText10(V);
+         }
+
+         // Write value
+         aResource.Text10 = X;
+      }
+   }
+}

@@ -1,0 +1,33 @@
+using net.sf.mpxj;
+
+namespace mpxj
+{
+   /// <summary>
+   /// Copies Text24 into the PELNOTEC task. Both null and empty text are stored as null.
+   /// </summary>
+   internal class Text24Reader : TaskPropertyReader 
+   {
+      /// <see cref="TaskPropertyReader.Read"/>
+      public override void Read(
+         Task        aMPXJTask,
+         pelnotec.Task    aTask,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         pelnotec.FinderBag    aFinderBag) {
+
+         pelnotec.TaskText24 X = null;
+
+         // Read value
+         string V = aMPXJTask.getText24();
+
+         // Check for nil value
+         if (V != null && V != string.Empty) {
+            // Only non-empty text reaches here.
+            X = new pelnotec.TaskText24(V);
+         }
+
+         // Write value
+         aTask.Text24 = X;
+      }
+   }
+}

@@ -1,0 +1,58 @@
+namespace mpxj
+{
+  using net.sf.mpxj;
+  using pelnotec;
+
+  /// <summary>
+  /// Copies a resource's work into the resource, keeping the unit of the source duration.
+  /// </summary>
+  class
+  WorkResourcePropertyReader : ResourcePropertyReader
+  {
+    TimeValueFactory
+    _Factory;
+
+    #region Construction
+
+    public
+    WorkResourcePropertyReader()
+    {
+      _Factory = new TimeValueFactory();
+    }
+
+    #endregion
+
+    override public void
+    Read(net.sf.mpxj.Resource aMPXJResource,
+         pelnotec.Resource aResource,
+         ProjectFile aMPXJProjectFile,
+         pelnotec.Project aProject,
+         FinderBag aFinderBag)
+    {
+      ResourceWork
+      result = null;
+
+      Duration
+      work = aMPXJResource.getWork();
+
+      if(work != null)
+      {
+        TimeUnit
+        unit = work.getUnits();
+
+        double
+        duration = work.getDuration();
+
+        // Zero work is stored as no value, so zero and missing cannot be told apart afterwards.
+        if(duration != 0)
+        {
+          result =
+          new ResourceWork(_Factory.Make(duration, unit));
+        }
+      }
+
+      // Always assigned, so an earlier value is replaced, by null when nothing is read.
+      aResource.Work = result;
+    }
+  }
+}

@@ -29,16 +29,12 @@ namespace PluginManager
         private string GetPluginLocation()
         {
             // track down where the executing assembly lives
-            string s = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
+            string s = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
-            // convert codebase to an ordinary file path
-            s = s.Substring(8);
+            // drop the file name and goto Plugin directory
+            s = Path.GetDirectoryName(s);
 
-            // drop executable and goto Plugin directory
-            s = s.Substring(0, s.LastIndexOf('/'));
-            s = s.Replace('/', '\\');
-
-            return s + '\\' + @"Plugins";
+            return Path.Combine(s, "Plugins");
         }
 
         /// <summary>
@@ -74,8 +70,17 @@ namespace PluginManager
                 {
                     AssemblyName name = AssemblyName.GetAssemblyName(s);
                     // Loading by assembly name rather than path keeps the plugin in the default
-                    // load context, so a duplicate identity resolves to the copy already loaded.
-                    Assembly file = Assembly.Load(name);
+                    // load context, so a duplicate identity resolves to the copy already loaded;
+                    // an assembly found only in the Plugins folder is loaded from its path.
+                    Assembly file;
+                    try
+                    {
+                        file = Assembly.Load(name);
+                    }
+                    catch (FileNotFoundException)
+                    {
+                        file = Assembly.LoadFrom(s);
+                    }
 
                     Type[] typelist = file.GetTypes();
                     foreach (Type currenttype in typelist)

@@ -331,6 +331,7 @@ namespace GALDEVIOCommon
             actualWork = taskObject.ActualWork;
             baselineCost = taskObject.BaselineCost;
             baselineDuration = taskObject.BaselineDuration;
+            baselineDurationText = taskObject.BaselineDurationText;
             baselineDurationEstimated = taskObject.BaselineDurationEstimated;
             baselineFinish = taskObject.BaselineFinish;
             baselineFinishText = taskObject.BaselineFinishText;
@@ -498,6 +499,7 @@ namespace GALDEVIOCommon
             remainingWork = taskObject.RemainingWork;
             resourceInitials = taskObject.ResourceInitials;
             resourceNames = taskObject.ResourceNames;
+            resources = taskObject.Resources;
             resume = taskObject.Resume;
             rollup = taskObject.Rollup;
             scheduledDuration = taskObject.ScheduledDuration;
@@ -517,7 +519,7 @@ namespace GALDEVIOCommon
             start10 = taskObject.Start10;
             startSlack = taskObject.StartSlack;
             startVariance = taskObject.StartVariance;
-            statusDate = taskObject.StatusDate;
+            StatusDate = taskObject.StatusDate;
             stop = taskObject.Stop;
             subproject = taskObject.Subproject;
             successors = taskObject.Successors;
@@ -554,6 +556,7 @@ namespace GALDEVIOCommon
             text30 = taskObject.Text30;
             totalSlack = taskObject.TotalSlack;
             uniqueID = taskObject.UniqueID;
+            uniqueQualifier = taskObject.UniqueQualifier;
             uniqueIDPredecessors = taskObject.UniqueIDPredecessors;
             uniqueIDSuccessors = taskObject.UniqueIDSuccessors;
             vac = taskObject.VAC;

@@ -1,6 +1,5 @@
 using System;
 using GALDEVIOCommon.Objects;
-using Belrovel_Plan_It.Types;
 
 namespace GALDEVIOCommon
 {

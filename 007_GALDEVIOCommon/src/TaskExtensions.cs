@@ -1,5 +1,4 @@
 using System;
-using Belrovel_Plan_It.Types;
 
 namespace GALDEVIOCommon
 {

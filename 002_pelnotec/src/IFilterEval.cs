@@ -5,6 +5,6 @@ namespace pelnotec
         /// </summary>
         public interface IFilterEval
         {
-            Set<Task> ExecuteFilter(Set<Task> inputTasks, FilterItem filter);
+            Set<Task> ExecuteFilter(string fileName, Set<Task> inputTasks, FilterItem filter);
         }
     }

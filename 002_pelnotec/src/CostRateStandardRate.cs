@@ -1,0 +1,28 @@
+namespace pelnotec
+{
+  /// <summary>
+  /// Like CostRateOvertimeRate, Rate and Format are mutable after construction.
+  /// </summary>
+  public class CostRateStandardRate
+  {
+    private ResourceRate _Rate;
+    public ResourceRate Rate
+    {
+        get { return _Rate; }
+        set { _Rate = value; }
+    }
+
+    private TimeValue _Format;
+    public TimeValue Format
+    {
+        get { return _Format; }
+        set { _Format = value; }
+    }
+
+    public CostRateStandardRate(ResourceRate aResourceRate, TimeValue aFormat)
+    {
+      _Rate = aResourceRate;
+      _Format = aFormat;
+    }
+  }
+}

@@ -1,0 +1,18 @@
+namespace pelnotec
+{
+    /// <summary>
+    /// Holds one cost fixed at construction; no range or sign check is made.
+    /// </summary>
+    public class ResourceBaseline5Cost
+    {
+        private double _Value;
+        public ResourceBaseline5Cost(double aValue)
+        {
+            _Value = aValue;
+        }
+        public double Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Stores the cost as a Double exactly as given, with no range check.
+    /// </summary>
+    public class ResourceCost10
+    {
+
+        private Double _Value;
+
+        public ResourceCost10(Double aDouble)
+        {
+            _Value = aDouble;
+        }
+
+        #region Public Properties
+
+        public Double Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

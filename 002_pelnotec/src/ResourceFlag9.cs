@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Immutable Boolean wrapper; once constructed, its value can never change.
+    /// </summary>
+    public class ResourceFlag9
+    {
+
+        private Boolean _Value;
+
+        public ResourceFlag9(Boolean aValue)
+        {
+            _Value = aValue;
+        }
+
+        #region Public Properties
+
+        public Boolean Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,21 @@
+namespace pelnotec {
+
+	public class ResourceOvertimeCost {
+
+		/// <summary>
+		/// Stores the cost as a Double exactly as given, with no range check.
+		/// </summary>
+		private double _Value;
+
+		public ResourceOvertimeCost(double aValue) {
+			_Value = aValue;
+		}
+
+		public double Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Holds a string as passed, null included, with no trimming or length check.
+    /// </summary>
+    public class ResourceText30
+    {
+
+        private String _Value;
+
+        public ResourceText30(String aValue)
+        {
+            _Value = aValue;
+        }
+
+        #region Public Properties
+
+        public String Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,26 @@
+namespace pelnotec
+{
+    /// <summary>
+    /// Keeps the given TimeValue reference; the unit comes from the TimeValue subclass passed in.
+    /// </summary>
+    public class TaskBaseline5Work:Field
+    {
+
+        private TimeValue _Value;
+
+        public TaskBaseline5Work(TimeValue aValue)
+        {
+            _Value = aValue;
+        }
+
+        #region Public Properties
+
+        public TimeValue Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Stores the baseline cost as a Double exactly as given, with no range check.
+    /// </summary>
+    public class TaskBaseline8Cost:Field
+    {
+
+        private Double _Value;
+
+        public TaskBaseline8Cost(Double aValue)
+        {
+            _Value = aValue;
+        }
+
+        #region Public Properties
+
+        public Double Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

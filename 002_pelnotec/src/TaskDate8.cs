@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// DateTime is a struct, so Value is DateTime.MinValue if built from default.
+    /// </summary>
+    public class TaskDate8:CustomField
+    {
+
+        private DateTime _Value;
+
+        public TaskDate8(DateTime aDateTime)
+        {
+            _Value = aDateTime;
+        }
+
+        #region Public Properties
+
+        public DateTime Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace pelnotec
+{
+
+    /// <summary>
+    /// Immutable Boolean custom field; once constructed, its value can never change.
+    /// </summary>
+    public class TaskFlag20:CustomField
+    {
+
+        private Boolean _Value;
+
+        public TaskFlag20(Boolean aIsSummary)
+        {
+            _Value = aIsSummary;
+        }
+
+        #region Public Properties
+
+        public Boolean Value
+        {
+            get { return _Value; }
+        }
+
+        #endregion
+
+    }
+}

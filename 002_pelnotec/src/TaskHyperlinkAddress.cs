@@ -1,0 +1,21 @@
+namespace pelnotec {
+
+	public class TaskHyperlinkAddress : CalculatedField {
+
+		/// <summary>
+		/// Holds a string as passed, null included, with no trimming or length check.
+		/// </summary>
+		private string _Value;
+
+		public TaskHyperlinkAddress(string aValue) {
+			_Value = aValue;
+		}
+
+		public string Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

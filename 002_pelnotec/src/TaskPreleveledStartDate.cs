@@ -1,0 +1,23 @@
+namespace pelnotec {
+
+	using System;
+
+	public class TaskPreleveledStartDate : CalculatedField {
+
+		/// <summary>
+		/// DateTime is a struct, so Value is DateTime.MinValue if built from default.
+		/// </summary>
+		private DateTime _Value;
+
+		public TaskPreleveledStartDate(DateTime aValue) {
+			_Value = aValue;
+		}
+
+		public DateTime Value {
+
+			get {
+				return _Value;
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace pelnotec.accrueat
+{
+    /// <summary>
+    /// Accrual option with no members; its type alone identifies the choice.
+    /// </summary>
+    public class Prorated : Enumeration
+    {
+        public Prorated()
+        {
+        }
+    }
+}

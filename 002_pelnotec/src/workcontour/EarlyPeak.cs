@@ -1,0 +1,12 @@
+namespace pelnotec.workcontour
+{
+    /// <summary>
+    /// Work contour option with no members; its type alone identifies the contour.
+    /// </summary>
+    public class EarlyPeak : Enumeration
+    {
+        public EarlyPeak()
+        {
+        }
+    }
+}

@@ -200,7 +200,7 @@ namespace MIVEVAN
         {
             ScoringStructure ss = new ScoringStructure();
 
-            ss.GradeType = GradingType.GradeABCDF;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0;
             ss.Middle = 1;
             ss.Right = 0;
@@ -215,7 +215,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.RawPercent;
+            return ScoreType.TaskCount;
         }
 
         #endregion

@@ -23,8 +23,8 @@ namespace MIVEVAN
         {
             // inputs[0] is read as the milestone flag and inputs[1] as the BCWP flag; a
             // replacement list from SetInputs must keep that order.
-            this.inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_EarnedManHours));
-            this.inputs.Add(new CriteriaInput("BCWP Entry Task Flag", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_ApplyEvRule));
+            this.inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.Field, CriteriaFieldType.Performance_EarnedManHours));
+            this.inputs.Add(new CriteriaInput("BCWP Entry Task Flag", CriteriaInputType.Field, CriteriaFieldType.Performance_ApplyEvRule));
         }
 
         #region ISSPACriteria Members
@@ -203,7 +203,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -217,7 +217,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }//end criteriatype
 
 

@@ -152,7 +152,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -166,7 +166,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

@@ -8,7 +8,7 @@ namespace MIVEVAN
 
     /// <summary>
     /// Rule plugin that marks active tasks with an empty cost-account manager field. Its default
-    /// scoring is DontGrade, unlike the other rules here.
+    /// scoring is NoGrade, unlike the other rules here.
     /// </summary>
     public class CostAccountManager : ISPACriteria
     {
@@ -22,7 +22,7 @@ namespace MIVEVAN
         public CostAccountManager()
         {
             // PerformCalculation reads only inputs[0] as the CAM field.
-            this.inputs.Add(new CriteriaInput("CAM Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Responsible_CostAccountManager));  
+            this.inputs.Add(new CriteriaInput("CAM Field", CriteriaInputType.Field, CriteriaFieldType.Responsible_CostAccountManager));  
          }
 
         #region ISSPACriteria Members
@@ -172,9 +172,9 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            // DontGrade means the Left/Middle/Right values below are set but, by that enum name,
+            // NoGrade means the Left/Middle/Right values below are set but, by that enum name,
             // take no part in grading.
-            ss.GradeType = GradingType.DontGrade;
+            ss.GradeType = GradingType.NoGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -188,7 +188,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

@@ -33,9 +33,9 @@ namespace MIVEVAN
         public EVMethod4()
         {
 
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
-            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_1));
-            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_2));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
+            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_1));
+            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_2));
 
         }
 
@@ -220,13 +220,13 @@ namespace MIVEVAN
         }
 
         /// <summary>
-        /// The default grading is TestMiddle with Left 0, Middle 1 and Right 0.
+        /// The default grading is BooleanGrade with Left 0, Middle 1 and Right 0.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             var result = new ScoringStructure();
 
-            result.GradeType = GradingType.TestMiddle;
+            result.GradeType = GradingType.BooleanGrade;
             result.Left = 0d;
             result.Middle = 1d;
             result.Right = 0d;
@@ -244,7 +244,7 @@ namespace MIVEVAN
         }
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Criteria;
+            return ScoreType.TaskCount;
         }
         #endregion
 

@@ -21,12 +21,12 @@ namespace MIVEVAN
 
         public EVPctComplete()
         {
-            this.inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_PercentComplete));
-            this.inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_PerformanceMethod));
-            this.inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.ElementType));
+            this.inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.Field, CriteriaFieldType.Performance_PercentComplete));
+            this.inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.Performance_PerformanceMethod));
+            this.inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Field, CriteriaFieldType.ElementType));
             // The fourth input uses the same field type as the EV method input but is read as MEV;
             // PerformCalculation depends on this order: percent, method, element type, MEV.
-            this.inputs.Add(new CriteriaInput("MEV", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_PerformanceMethod));
+            this.inputs.Add(new CriteriaInput("MEV", CriteriaInputType.Field, CriteriaFieldType.Performance_PerformanceMethod));
         }
 
         #region ISSPACriteria Members
@@ -223,7 +223,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -237,7 +237,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

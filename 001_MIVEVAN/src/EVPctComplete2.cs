@@ -30,9 +30,9 @@ namespace MIVEVAN
         /// </summary>
         public EVPctComplete2()
         {
-            inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_EV_Pct_Complete));
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
-            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Element_Type));              
+            inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_EV_Pct_Complete));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
+            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Element_Type));              
         }
         #endregion
                
@@ -227,13 +227,13 @@ namespace MIVEVAN
         }
 
         /// <summary>
-        /// The default grading is TestMiddle with boundaries 0, 1 and 0.
+        /// The default grading is BooleanGrade with boundaries 0, 1 and 0.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             var result = new ScoringStructure();
 
-            result.GradeType = GradingType.TestMiddle;
+            result.GradeType = GradingType.BooleanGrade;
             result.Left = 0d;
             result.Middle = 1d;
             result.Right = 0d;
@@ -250,7 +250,7 @@ namespace MIVEVAN
         }
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Criteria;
+            return ScoreType.TaskCount;
         }
         #endregion
 

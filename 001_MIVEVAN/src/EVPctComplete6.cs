@@ -24,9 +24,9 @@ namespace MIVEVAN
         #region Constructor
         public EVPctComplete6()
         {
-            inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.Combo, CriteriaFieldType.EVPctComplete_Value));
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Combo, CriteriaFieldType.EVMethod_Text));
-            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Combo, CriteriaFieldType.ElementType_Text));
+            inputs.Add(new CriteriaInput("EV Percent Complete Field", CriteriaInputType.Field, CriteriaFieldType.EVPctComplete_Value));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.EVMethod_Text));
+            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Field, CriteriaFieldType.ElementType_Text));
         }
         #endregion
 
@@ -135,12 +135,11 @@ namespace MIVEVAN
         }
 
         /// <summary>
-        /// Returns the score field, which Reset sets to 0. The match count is available from
-        /// GetMatched.
+        /// The score is the raw match count, as in the sibling rules.
         /// </summary>
         public float GetScore()
         {
-            return this.score;
+            return this.matchCount;
         }
 
         public int GetMatched()
@@ -195,7 +194,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedRightSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -213,7 +212,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

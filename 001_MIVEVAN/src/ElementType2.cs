@@ -29,14 +29,14 @@ namespace MIVEVAN
         public ElementType2()
         {
 
-            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Element_Type));
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
-            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_1));
-            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.CriteriaField, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_2));
+            inputs.Add(new CriteriaInput("Element Type Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Element_Type));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_EV_Method));
+            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_1));
+            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Field, CriteriaFieldType.GALDEVIO_MPM_Import_Flag_2));
             // The default text is the date at construction time, not at calculation time, so an
             // instance kept across a month boundary still points at the earlier month unless the
             // input is edited.
-            inputs.Add(new CriteriaInput("Current Fiscal Month/Day/Year (MM/dd/yyyy)", CriteriaInputType.Text, DateTime.Now.ToString("MM/dd/yyyy")));
+            inputs.Add(new CriteriaInput("Current Fiscal Month/Day/Year (MM/dd/yyyy)", CriteriaInputType.String, DateTime.Now.ToString("MM/dd/yyyy")));
 
         }
 
@@ -271,13 +271,13 @@ namespace MIVEVAN
         }
 
         /// <summary>
-        /// The default grading is TestMiddle with values 0, 1 and 0.
+        /// The default grading is BooleanGrade with values 0, 1 and 0.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             var result = new ScoringStructure();
 
-            result.GradeType = GradingType.TestMiddle;
+            result.GradeType = GradingType.BooleanGrade;
             result.Left = 0d;
             result.Middle = 1d;
             result.Right = 0d;
@@ -295,7 +295,7 @@ namespace MIVEVAN
         }
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Criteria;
+            return ScoreType.TaskCount;
         }
         #endregion
 

@@ -28,8 +28,8 @@ namespace MIVEVAN
         #region Constructor
         public MilestoneWeight3()
         {
-            inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.Combo, CriteriaFieldType.Flag_98));
-            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Combo, CriteriaFieldType.Milestone_Weight));
+            inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.Field, CriteriaFieldType.Flag_98));
+            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Field, CriteriaFieldType.Milestone_Weight));
         }
         #endregion
 
@@ -199,7 +199,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedRightSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -216,7 +216,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
 
@@ -258,9 +258,9 @@ namespace MIVEVAN
         #region Constructor
         public MilestoneVerification()
         {
-            inputs.Add(new CriteriaInput("Milestone ID", CriteriaInputType.Combo, CriteriaFieldType.MilestoneID_Number));
-            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Combo, CriteriaFieldType.Flag_97));
-            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Combo, CriteriaFieldType.Flag_98));
+            inputs.Add(new CriteriaInput("Milestone ID", CriteriaInputType.Field, CriteriaFieldType.MilestoneID_Number));
+            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Field, CriteriaFieldType.Flag_97));
+            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Field, CriteriaFieldType.Flag_98));
 
         }
         #endregion
@@ -426,7 +426,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedRightSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -444,7 +444,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

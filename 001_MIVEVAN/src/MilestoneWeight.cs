@@ -23,8 +23,8 @@ namespace MIVEVAN
         {
             // Position matters: PerformCalculation reads inputs[0] as the import flag and
             // inputs[1] as the weight, so a list passed to SetInputs must keep this order.
-            this.inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_EarnedManHours));
-            this.inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_MilestoneWeight));
+            this.inputs.Add(new CriteriaInput("MPM Milestone Flag", CriteriaInputType.Field, CriteriaFieldType.Performance_EarnedManHours));
+            this.inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Field, CriteriaFieldType.Performance_MilestoneWeight));
         }
 
         #region ISSPACriteria Members
@@ -204,7 +204,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -218,7 +218,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

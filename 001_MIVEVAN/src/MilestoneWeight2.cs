@@ -21,7 +21,7 @@ namespace MIVEVAN
         #region Constructor
         public MilestoneWeight2()
         {
-            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Combo, CriteriaFieldType.Milestone_Weight));
+            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Field, CriteriaFieldType.Milestone_Weight));
         }
         #endregion
 
@@ -164,7 +164,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedRightSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -181,7 +181,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
 

@@ -146,7 +146,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ret = new ScoringStructure();
-            ret.GradeType = GradingType.NearPerfect;
+            ret.GradeType = GradingType.BooleanGrade;
             ret.Left = 0;
             ret.Middle = 1;
             ret.Right = 0;
@@ -159,7 +159,7 @@ namespace MIVEVAN
         }
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.LowerCountPass;
+            return ScoreType.TaskCount;
         }
         public string HelpFile
         {

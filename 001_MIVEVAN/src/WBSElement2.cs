@@ -25,11 +25,11 @@ namespace MIVEVAN
         #region Constructor
         public WBSElement2()
         {
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Combo, CriteriaFieldType.EVMethod_Text));
-            inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Combo, CriteriaFieldType.WBSElement_Text));
-            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Combo, CriteriaFieldType.Flag_97));
-            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Combo, CriteriaFieldType.Flag_98));
-            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Combo, CriteriaFieldType.Milestone_Weight));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.EVMethod_Text));
+            inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Field, CriteriaFieldType.WBSElement_Text));
+            inputs.Add(new CriteriaInput("Performance Import Flag 1", CriteriaInputType.Field, CriteriaFieldType.Flag_97));
+            inputs.Add(new CriteriaInput("Performance Import Flag 2", CriteriaInputType.Field, CriteriaFieldType.Flag_98));
+            inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Field, CriteriaFieldType.Milestone_Weight));
 
         }
         #endregion
@@ -217,7 +217,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedRightSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -235,7 +235,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

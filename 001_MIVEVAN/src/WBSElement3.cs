@@ -24,8 +24,8 @@ namespace MIVEVAN
         #region Constructor
         public WBSElement3()
         {
-            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Combo, CriteriaFieldType.EVMethod_Text));
-            inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Combo, CriteriaFieldType.WBSElement_Text));
+            inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.EVMethod_Text));
+            inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Field, CriteriaFieldType.WBSElement_Text));
         }
         #endregion
 
@@ -181,12 +181,12 @@ namespace MIVEVAN
         }
 
         /// <summary>
-        /// This rule uses OneSidedWrongSide, while the other rules shown use OneSidedRightSide.
+        /// Graded pass or fail, like the other rules shown.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retScoreStruct = new ScoringStructure();
-            retScoreStruct.GradeType = GradingType.OneSidedWrongSide;
+            retScoreStruct.GradeType = GradingType.BooleanGrade;
             retScoreStruct.Left = 0;
             retScoreStruct.Middle = 1;
             retScoreStruct.Right = 0;
@@ -204,7 +204,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.WBS;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -8,7 +8,7 @@ namespace MIVEVAN
 
     /// <summary>
     /// Rule plugin that marks non-summary tasks whose WBS element is "na" or "n/a" (any case) while
-    /// their baseline work is empty or nonzero.
+    /// their milestone weight is nonzero.
     /// </summary>
     public class WBSElement4 : ISPACriteria
     {
@@ -23,9 +23,9 @@ namespace MIVEVAN
         {
             // The order is fixed: method, WBS element, milestone weight; PerformCalculation reads
             // them by index 0 to 2.
-            this.inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_PerformanceMethod));
-            this.inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_WbsElement));
-            this.inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_MilestoneWeight));
+            this.inputs.Add(new CriteriaInput("EV Method Field", CriteriaInputType.Field, CriteriaFieldType.Performance_PerformanceMethod));
+            this.inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Field, CriteriaFieldType.Performance_WbsElement));
+            this.inputs.Add(new CriteriaInput("Milestone Weight", CriteriaInputType.Field, CriteriaFieldType.Performance_MilestoneWeight));
         }
 
         #region ISSPACriteria Members
@@ -121,9 +121,7 @@ namespace MIVEVAN
                             }
                             else
                             {
-                                // The weight must convert to a double or the catch ends the run,
-                                // yet the weight plays no part in the marking test; the test uses
-                                // baseline work instead.
+                                // The weight must convert to a double or the catch ends the run.
                                 weightValue = Convert.ToDouble(fieldValue);
                             }
 
@@ -134,12 +132,8 @@ namespace MIVEVAN
                                 // excludes summary tasks.
                                 if (!task.Summary)
                                 {
-                                    // Convert.ToInt32 with base 10 throws on any text that is not
-                                    // a whole number, for example "8.5" or a value with units, so
-                                    // such a baseline ends the run through the catch. Example:
-                                    // baseline "0" passes and "480" marks the task.
-                                    if ((task.BaselineWork.ToString()).Length == 0 ||
-                                        Convert.ToInt32((task.BaselineWork.ToString()), 10) != 0)
+                                    // Example: weight 0 passes and 480 marks the task.
+                                    if (weightValue != 0)
                                     {
                                         missingWbs = true;
                                     }
@@ -230,7 +224,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -244,7 +238,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

@@ -21,7 +21,7 @@ namespace MIVEVAN
 
         public WBSElement5()
         {
-            this.inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.FIELD_INPUT, CriteriaFieldType.Performance_WbsElement));
+            this.inputs.Add(new CriteriaInput("WBS Element Field", CriteriaInputType.Field, CriteriaFieldType.Performance_WbsElement));
         }
 
         #region ISSPACriteria Members
@@ -188,7 +188,7 @@ namespace MIVEVAN
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure ss = new ScoringStructure();
-            ss.GradeType = GradingType.GradeSegments3;
+            ss.GradeType = GradingType.BooleanGrade;
             ss.Left = 0.0;
             ss.Middle = 1.0;
             ss.Right = 0.0;
@@ -202,7 +202,7 @@ namespace MIVEVAN
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.GALDEVIO_VALUE;
+            return ScoreType.TaskCount;
         }
 
 

@@ -235,9 +235,14 @@ namespace GALDEVIO.Tools
 
                 string circularPath = trim(cp_in,uid);
 
-                thePaths.Add(circularPath);
+                // A cycle reached again by another path, or entered at another of its tasks, is
+                // reported once.
+                if (!isKnownCycle(circularPath))
+                {
+                    thePaths.Add(circularPath);
 
-                UpdateProgress(-1, "Found: " + circularPath + Environment.NewLine);
+                    UpdateProgress(-1, "Found: " + circularPath + Environment.NewLine);
+                }
 
                 return;
             }
@@ -270,6 +275,26 @@ namespace GALDEVIO.Tools
                     totalPaths++;
                 }
             }
+        }
+
+        /// <summary>
+        /// True when a cycle already found holds the same tasks in the same order, starting at any
+        /// of them: "/4/7/4/" and "/7/4/7/" are one cycle.
+        /// </summary>
+        private bool isKnownCycle(string circularPath)
+        {
+            // "/4/7/4/" without its closing uid is "/4/7/"; a rotation of it lies inside
+            // "/4/7/" + "4/7/".
+            string ring = circularPath.Substring(0, circularPath.LastIndexOf('/', circularPath.Length - 2) + 1);
+            foreach (string found in thePaths)
+            {
+                string foundRing = found.Substring(0, found.LastIndexOf('/', found.Length - 2) + 1);
+                if (foundRing.Length == ring.Length && (foundRing + foundRing.Substring(1)).Contains(ring))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace GALDEVIO.Tools
         /// </summary>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            log = new SPLog(appDataFolder, "14pt.log", LogType.Debug);
+            log = new SPLog(appDataFolder, "14pt.log", LogType.Verbose);
 
             buttonPrint.IsEnabled = false;
             buttonCopyToClipboard.IsEnabled = false;
@@ -126,10 +126,10 @@ namespace GALDEVIO.Tools
                 // the LOE definition picked in buttonAnalyze_Click always has the kind that its
                 // radio button implies.
                 this.comboBoxLOETextFieldName.ItemsSource = taskProvider.GetCustomFields()
-                    .Where(p => p.InputType == CriteriaInputType.Text);
+                    .Where(p => p.InputType == CriteriaInputType.String);
 
                 this.comboBoxLOEFlagField.ItemsSource = taskProvider.GetCustomFields()
-                    .Where(p => p.InputType == CriteriaInputType.Flag);
+                    .Where(p => p.InputType == CriteriaInputType.Boolean);
             }
         }
 
@@ -248,7 +248,7 @@ namespace GALDEVIO.Tools
                     IgnoreConstraints = ignoreConstraints
                 };
 
-                Globals.Log.WriteLogLine(LogType.Debug, "Beginning 14 pt assessment with the following project settings:");
+                Globals.Log.WriteLogLine(LogType.Verbose, "Beginning 14 pt assessment with the following project settings:");
 
                 // ToProjectSetItem can yield null when the project cannot be loaded. The run stops
                 // here, before the button is switched to Cancel, so the Analyze button stays
@@ -259,10 +259,10 @@ namespace GALDEVIO.Tools
                     return;
                 }
 
-                Globals.Log.WriteLogLine(LogType.Debug, "Name: " + settings.ProjectItem.Name);
-                Globals.Log.WriteLogLine(LogType.Debug, "Description: " + settings.ProjectItem.Description);
-                Globals.Log.WriteLogLine(LogType.Debug, "Set Type: " + settings.ProjectItem.SetType);
-                Globals.Log.WriteLogLine(LogType.Debug, "Task Provider ID: " + settings.ProjectItem.TaskProviderId);
+                Globals.Log.WriteLogLine(LogType.Verbose, "Name: " + settings.ProjectItem.Name);
+                Globals.Log.WriteLogLine(LogType.Verbose, "Description: " + settings.ProjectItem.Description);
+                Globals.Log.WriteLogLine(LogType.Verbose, "Set Type: " + settings.ProjectItem.SetType);
+                Globals.Log.WriteLogLine(LogType.Verbose, "Task Provider ID: " + settings.ProjectItem.TaskProviderId);
 
                 buttonAnalyze.Click -= buttonAnalyze_Click;
                 buttonAnalyze.Click += buttonAnalyzeCancel_Click;
@@ -283,26 +283,26 @@ namespace GALDEVIO.Tools
         /// </summary>
         private MappingRelationship GetRelationshipMapping()
         {
-            MappingRelationship result = MappingRelationship.NotSpecified;
+            MappingRelationship result = MappingRelationship.NotIdentified;
 
             if ((radioButtonLOENotIdentified.IsChecked ?? false) == true)
             {
-                result = MappingRelationship.NotSpecified;
+                result = MappingRelationship.NotIdentified;
             }
 
             if ((radioButtonLOEFilter.IsChecked ?? false) == true)
             {
-                result = MappingRelationship.IsInFilter;
+                result = MappingRelationship.Filter;
             }
 
             if ((radioButtonLOECustomFlag.IsChecked ?? false) == true)
             {
-                result = MappingRelationship.IsFlagSet;
+                result = MappingRelationship.FlagField;
             }
 
             if ((radioButtonLOECustomTextField.IsChecked ?? false) == true)
             {
-                result = MappingRelationship.HasValue;
+                result = MappingRelationship.TextField;
             }
 
             return result;
@@ -338,7 +338,7 @@ namespace GALDEVIO.Tools
 
                 if (e.UserState != null)
                 {
-                    Globals.Log.WriteLogLine(LogType.Message, e.UserState.ToString());
+                    Globals.Log.WriteLogLine(LogType.Info, e.UserState.ToString());
                     labelStatusUpdate.Content = e.UserState;
                 }
             }
@@ -361,7 +361,7 @@ namespace GALDEVIO.Tools
                 }
                 else
                 {
-                    Globals.Log.WriteLogLine(LogType.Message, "Analysis Completed");
+                    Globals.Log.WriteLogLine(LogType.Info, "Analysis Completed");
 
                     if (!e.Cancelled)
                     {
@@ -421,11 +421,11 @@ namespace GALDEVIO.Tools
         {
             if (dcmaTool == null)
             {
-                Globals.Log.WriteLogLine(LogType.Message, "dcmalTool == null.");
+                Globals.Log.WriteLogLine(LogType.Info, "dcmalTool == null.");
                 return;
             }
 
-            Globals.Log.WriteLogLine(LogType.Message, "Total tasks: " + dcmaTool.numTotalTasks());
+            Globals.Log.WriteLogLine(LogType.Info, "Total tasks: " + dcmaTool.numTotalTasks());
 
             string appDataFolder = this.appDataFolder;
 
@@ -721,10 +721,10 @@ namespace GALDEVIO.Tools
                     sb.AppendLine("Hard Constraints: 0 Tasks");
                 }
 
-                sb.AppendLine("<p>Must Start On: " + dcmaTool.getCountByConstraint(ConstraintType.MustStartOn) + " task(s).<br />");
-                sb.AppendLine("Must Finish On: " + dcmaTool.getCountByConstraint(ConstraintType.MustFinishOn) + " task(s).<br />");
-                sb.AppendLine("Start No Later Than: " + dcmaTool.getCountByConstraint(ConstraintType.StartNoLaterThan) + " task(s).<br />");
-                sb.AppendLine("Finish No Later Than: " + dcmaTool.getCountByConstraint(ConstraintType.FinishNoLaterThan) + " task(s).<br />");
+                sb.AppendLine("<p>Must Start On: " + dcmaTool.getCountByConstraint(ConstraintType.MSO) + " task(s).<br />");
+                sb.AppendLine("Must Finish On: " + dcmaTool.getCountByConstraint(ConstraintType.MFO) + " task(s).<br />");
+                sb.AppendLine("Start No Later Than: " + dcmaTool.getCountByConstraint(ConstraintType.SNLT) + " task(s).<br />");
+                sb.AppendLine("Finish No Later Than: " + dcmaTool.getCountByConstraint(ConstraintType.FNLT) + " task(s).<br />");
 
                 sb.AppendLine("<a name=\"hf\" />");
                 sb.AppendLine("<h2>6. High Float</h2>");
@@ -1042,7 +1042,7 @@ namespace GALDEVIO.Tools
                 if (dcmaTool.BEIBaselineTasks.Count > 0)
                 {
                     sb.AppendLine("<p><a name=\"beibaselinetasks\"><strong>BEI Baseline Tasks:</strong></p>");
-                    drawTable(sb, dcmaTool.RevisedBEITasks);
+                    drawTable(sb, dcmaTool.BEIBaselineTasks);
                 }
 
                 if (dcmaTool.MissingLogicTasks.Count > 0)
@@ -1287,13 +1287,13 @@ namespace GALDEVIO.Tools
 
         private void WebBrowserResults_Navigating(object sender, NavigatingCancelEventArgs e)
         {
-            log.WriteLogLine(LogType.Message,"14pt Analysis: Navigation requested");
+            log.WriteLogLine(LogType.Info,"14pt Analysis: Navigation requested");
 
             // A null URI comes from the Navigate((Uri)null) calls that blank the report after an
             // error or cancel, so it is let through.
             if (e.Uri == null)
             {
-                log.WriteLogLine(LogType.Message,"14pt Analysis: e.Uri is null");
+                log.WriteLogLine(LogType.Info,"14pt Analysis: e.Uri is null");
 
                 e.Cancel = false;
                 return;
@@ -1303,7 +1303,7 @@ namespace GALDEVIO.Tools
 
             string url = uri.OriginalString;
 
-            log.WriteLogLine(LogType.Message,"uri.OriginalString: " + url);
+            log.WriteLogLine(LogType.Info,"uri.OriginalString: " + url);
 
             // The CPLI "Constraint Method" link is an in-page anchor ending in "opencplihelp". It
             // is intercepted here to open a PDF from the application data folder instead of
@@ -1324,7 +1324,7 @@ namespace GALDEVIO.Tools
             {
                 if (!url.StartsWith("data"))
                 {
-                    log.WriteLogLine(LogType.Message,"does not start with data, so allow navigation to proceed as normal.");
+                    log.WriteLogLine(LogType.Info,"does not start with data, so allow navigation to proceed as normal.");
                     e.Cancel = false;
                 }
                 else
@@ -1337,7 +1337,7 @@ namespace GALDEVIO.Tools
                     // offset assumes.
                     string metric = url.Substring(29);
 
-                    log.WriteLogLine(LogType.Message,"Metric: " + metric);
+                    log.WriteLogLine(LogType.Info,"Metric: " + metric);
 
                     List<string> taskUniqueIds;
 
@@ -1429,7 +1429,7 @@ namespace GALDEVIO.Tools
                         }
 
                         Cursor = Cursors.Wait;
-                        log.WriteLogLine(LogType.Message,"14 pt Analysis: Performing filter on tasks");
+                        log.WriteLogLine(LogType.Info,"14 pt Analysis: Performing filter on tasks");
                         // The navigation is cancelled so the browser keeps showing the report
                         // instead of loading the data URI as a page.
                         e.Cancel = true;
@@ -1442,7 +1442,7 @@ namespace GALDEVIO.Tools
             }
             else
             {
-                log.WriteLogLine(LogType.Message,"this is not a good Url, does not start with data and does not contain .html");
+                log.WriteLogLine(LogType.Info,"this is not a good Url, does not start with data and does not contain .html");
                 e.Cancel = true;
             }
         }

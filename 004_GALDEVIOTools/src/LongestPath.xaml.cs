@@ -69,7 +69,7 @@ namespace GALDEVIO.Tools
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            log = new GALDEVIOInternal.SPLog(System.IO.Path.Combine(settings.ApplicationFolder, "cp.log"), LogType.Debug);
+            log = new GALDEVIOInternal.SPLog(settings.ApplicationFolder, "cp.log", LogType.Verbose);
 
             buttonPrint.IsEnabled = false;
             buttonCopyToClipboard.IsEnabled = false;
@@ -161,8 +161,6 @@ namespace GALDEVIO.Tools
 
                 // Item 2 of the end-point list is the selected-task option; it is enabled only
                 // while a task is selected.
-                WrapPanel item = (WrapPanel)radioButtonListStep2.Items[2];
-
                 ListBoxItem lbi = radioButtonListStep2.ItemContainerGenerator.ContainerFromIndex(2) as ListBoxItem;
                 lbi.IsEnabled = true;
 
@@ -213,7 +211,7 @@ namespace GALDEVIO.Tools
                     {
                         cancelling = true;
 
-                        GALDEVIOInternal.Globals.Log.WriteLogLine(LogType.Debug, "Cancel clicked during LongestPath calculation");
+                        GALDEVIOInternal.Globals.Log.WriteLogLine(LogType.Verbose, "Cancel clicked during LongestPath calculation");
                         backgroundWorkerCriticalPathCalculation.StopImmediately();
                     }
                 }
@@ -241,7 +239,7 @@ namespace GALDEVIO.Tools
             backgroundWorkerCriticalPathCalculation.ProgressChanged
                 += new ProgressChangedEventHandler(backgroundWorkerCriticalPathCalculation_ProgressChanged);
 
-            GALDEVIOInternal.Globals.Log.WriteLogLine(LogType.Debug, "Initializing Worker threads");
+            GALDEVIOInternal.Globals.Log.WriteLogLine(LogType.Verbose, "Initializing Worker threads");
 
             settings.LongestPathUseBaseline = (checkBoxStep3_1.IsChecked.HasValue && checkBoxStep3_1.IsChecked.Value);
             settings.LongestPathShowOnePath = (checkBoxStep3_2.IsChecked.HasValue && checkBoxStep3_2.IsChecked.Value);
@@ -448,8 +446,9 @@ namespace GALDEVIO.Tools
 
 
             // ShowOnePath must be set before calculatePath so the calculation can stop at the
-            // first path.
+            // first path; UseBaseline likewise, so it measures baseline dates and durations.
             cp.ShowOnePath = settings.LongestPathShowOnePath;
+            cp.UseBaseline = settings.LongestPathUseBaseline;
 
 
             if (settings.LongestPathUseSelectedTask == true)

@@ -208,7 +208,7 @@ namespace GALDEVIO.Tools
                                         {
                                             // Path-qualified successors are reduced to
                                             // "filename-without-extension\ID".
-                                            trimmed = convertSuccessor(s);
+                                            trimmed = convertSuccessor(trimmed);
                                         }
                                     }
                                     if(uidDictionary.ContainsKey(trimmed))

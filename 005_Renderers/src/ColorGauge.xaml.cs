@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using GALDEVIOCommon.Reflection;
 using GALDEVIOCommon;
-using GALDEVIOCommon.Types;
 
 namespace Renderers
 {
@@ -81,7 +79,7 @@ namespace Renderers
             // Counts and match totals have no place on the 0–100 scale, so the arrow is hidden.
             // Hidden, not Collapsed, keeps the arrow's row height so the bars do not move up.
             bool showIndicator = true;
-            if (renderedScore.Criteria.CountOnly || renderedScore.Criteria.ScoreType == GALDEVIOCommon.ScoreType.Matches )
+            if (renderedScore.Criteria.CountOnly || renderedScore.Criteria.ScoreType == GALDEVIOCommon.ScoreType.TaskCount )
                 showIndicator = false;
 
             if (showIndicator)
@@ -100,7 +98,7 @@ namespace Renderers
             }
 
             // render colored rectangles
-            if ( renderedScore.Criteria.Grading == GradingType.Zero )
+            if ( renderedScore.Criteria.Grading == GradingType.BooleanGrade )
             {
                 // Zero grading uses a single full-width bar. It is green only when the raw score
                 // is exactly 0.
@@ -134,7 +132,7 @@ namespace Renderers
                 columnLeft.Width = new GridLength(renderedScore.Criteria.MiddleValue, GridUnitType.Star);
                 columnRight.Width = new GridLength(100 - renderedScore.Criteria.MiddleValue, GridUnitType.Star);
 
-                if ( renderedScore.Criteria.Grading == GradingType.Normal )
+                if ( renderedScore.Criteria.Grading == GradingType.LowerIsBetter )
                 {
                     leftRectangle.Fill = greenBrush;
                     rightRectangle.Fill = redBrush;
@@ -166,7 +164,7 @@ namespace Renderers
                     textBlockLeftValue.Margin = new Thickness(-5, 0, 0, 0);
                 }
 
-                if ( renderedScore.Criteria.Grading == GradingType.Normal )
+                if ( renderedScore.Criteria.Grading == GradingType.LowerIsBetter )
                 {
                     leftRectangle.Fill = greenBrush;
                     rightRectangle.Fill = redBrush;
@@ -187,10 +185,10 @@ namespace Renderers
             double pos = 0;
             switch (renderedScore.Criteria.ScoreType)
             {
-                case (GALDEVIOCommon.ScoreType.Matches):
+                case (GALDEVIOCommon.ScoreType.TaskCount):
                     pos = renderedScore.Score.Matched;
                     break;
-                case (GALDEVIOCommon.ScoreType.Raw):
+                case (GALDEVIOCommon.ScoreType.RawValue):
                     pos = renderedScore.Score.Raw;
                     break;
                 default:
@@ -215,7 +213,7 @@ namespace Renderers
                 pos = 0;
 
             bool showIndicator = true;
-            if (renderedScore.Criteria.CountOnly || renderedScore.Criteria.ScoreType == GALDEVIOCommon.ScoreType.Matches)
+            if (renderedScore.Criteria.CountOnly || renderedScore.Criteria.ScoreType == GALDEVIOCommon.ScoreType.TaskCount)
                 showIndicator = false;
 
             if (showIndicator)

@@ -27,7 +27,7 @@ namespace Renderers
                     if (!System.IO.Directory.Exists(logPath))
                         System.IO.Directory.CreateDirectory(logPath);
 
-                    log = new SPLog(logPath, "Renderers.log", LogType.File);
+                    log = new SPLog(logPath, "Renderers.log", LogType.Info);
                     log.LoggingEnabled = Log.LoggingEnabled;
                 }
                 return log;

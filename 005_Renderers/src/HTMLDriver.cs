@@ -7,11 +7,8 @@ using System.Windows.Threading;
 using System.Windows;
 
 using GALDEVIOCommon;
-using GALDEVIOCommon.Types;
-using GALDEVIOCommon.Interfaces;
 using GALDEVIOInternal;
 using GALDEVIOCommon.Objects;
-using GALDEVIOCommon.Settings;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -282,7 +279,8 @@ namespace Renderers
             bool retValue = true;
 
             // Checked first so a missing file yields the common not-found message. Process.Start
-            // then opens the file with its shell-associated program.
+            // then opens the file with its shell-associated program (UseShellExecute, which .NET
+            // no longer sets by default).
             if (!File.Exists(outputDefinition.OutputFileName))
             {
                 this.lastError = RendererCommon.ReturnOutputFileNotFoundError(outputDefinition.OutputFileName);
@@ -291,7 +289,7 @@ namespace Renderers
 
             try
             {
-                System.Diagnostics.Process.Start(outputDefinition.OutputFileName);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(outputDefinition.OutputFileName) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -22,7 +22,7 @@ namespace Renderers
             renderedScore.MatchLinkEnabled = score.Matched > 0;
             renderedScore.DisplayColorGauge = true;
 
-            if (criteria.Grading == GradingType.Compliance)
+            if (criteria.Grading == GradingType.BooleanGrade)
             {
 				renderedScore.CompliantScore = true;
 				renderedScore.DisplayColorGauge = false;
@@ -35,7 +35,7 @@ namespace Renderers
 					renderedScore.ScoreText = "Non Compliant";
 				}
             }
-            else if (criteria.Grading == GradingType.Informational)
+            else if (criteria.Grading == GradingType.NoGrade)
             {
                 renderedScore.DisplayColorGauge = false;
             }
@@ -43,10 +43,10 @@ namespace Renderers
             {
                 switch (criteria.ScoreType)
                 {
-                    case ScoreType.Count:
+                    case ScoreType.TaskCount:
                         renderedScore.ScoreText = string.Format("{0}", (int)score.Matched);
                         break;
-                    case ScoreType.Raw:
+                    case ScoreType.RawValue:
                         renderedScore.ScoreText = string.Format("{0:F2}", score.Raw);
                         break;
                     default:
@@ -120,6 +120,22 @@ namespace Renderers
             set;
         }
 
+        /// <summary>
+        /// The colour of the score as "#RRGGBB", for the scorecard's colour cells (WPF turns the
+        /// string into a brush) and the HTML report; Transparent when no colour flag is set.
+        /// </summary>
+        public string ScoreColor
+        {
+            get
+            {
+                if (IsGray) return "#A0A0A0";
+                if (IsGreen) return "#4CAF50";
+                if (IsYellow) return "#FFD700";
+                if (IsRed) return "#E53935";
+                return "Transparent";
+            }
+        }
+
         public bool DisplayColorGauge
         {
             get;
@@ -139,11 +155,11 @@ namespace Renderers
             double num;
             switch (criteria.ScoreType)
             {
-                case ScoreType.Count:
+                case ScoreType.TaskCount:
                     num = score.Matched;
                     break;
 
-                case ScoreType.Raw:
+                case ScoreType.RawValue:
                     num = score.Raw;
                     break;
 
@@ -157,7 +173,7 @@ namespace Renderers
                 renderedScore.IsGray = true;
                 renderedScore.ColorSort = -1;
             }
-            else if (criteria.Grading == GradingType.RangeValue)
+            else if (criteria.Grading == GradingType.Ideal)
             {
                 var number1 = criteria.LeftValue;
                 var number2 = criteria.MiddleValue;
@@ -173,23 +189,26 @@ namespace Renderers
 
                 if (num >= lowRed && num <= highRed)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsGreen = true;
                     renderedScore.ColorSort = 2;
                 }
 
                 if (num > highRed && num <= highYellow)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsYellow = true;
                     renderedScore.ColorSort = 1;
                 }
 
                 if (num < lowRed && num >= lowYellow)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsYellow = true;
                     renderedScore.ColorSort = 1;
                 }
             }
-            else if (criteria.Grading == GradingType.Compliance)
+            else if (criteria.Grading == GradingType.BooleanGrade)
             {
                 if (num != 0)
                 {
@@ -206,7 +225,7 @@ namespace Renderers
             {
                 if (num <= criteria.LeftValue)
                 {
-                    if (criteria.Grading == GradingType.RedAndGreen)
+                    if (criteria.Grading == GradingType.LowerIsBetter)
                     {
                         renderedScore.IsGreen = true;
                         renderedScore.ColorSort = 2;
@@ -224,7 +243,7 @@ namespace Renderers
                 }
                 else
                 {
-                    if (criteria.Grading == GradingType.RedAndGreen)
+                    if (criteria.Grading == GradingType.LowerIsBetter)
                     {
                         renderedScore.IsRed = true;
                         renderedScore.ColorSort = 0;
@@ -238,9 +257,10 @@ namespace Renderers
             }
 
             //< bug 9820 - If 2 color, don't let the yellow zone exist.
-            if (criteria.ScoreColorCount == 2 && renderedScore.IsYellow && criteria.Grading != GradingType.RangeValue)
+            if (criteria.ScoreColorCount == 2 && renderedScore.IsYellow && criteria.Grading != GradingType.Ideal)
             {
-                if (criteria.Grading == GradingType.RedAndGreen)
+                renderedScore.IsYellow = false;
+                if (criteria.Grading == GradingType.LowerIsBetter)
                 {
                     renderedScore.IsGreen = true;
                     renderedScore.ColorSort = 2;

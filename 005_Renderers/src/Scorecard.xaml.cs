@@ -15,7 +15,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Navigation;
 using GALDEVIOInternal;
-using GALDEVIOInternal.Data;
 using GALDEVIOInternal.Objects;
 using GALDEVIOInternal.UI;
 using GALDEVIOCommon;
@@ -664,14 +663,20 @@ namespace Renderers
 			Criteria criteria = renderedScore.Criteria;
 			string helpFile = "";
 
-			// Help comes from the criteria plugin for CC-sourced criteria. Any other source gets
+			// Help comes from the criteria plugin for library (plug-in) criteria. Any other source gets
 			// an HTML page built from the local template.
-			if (criteria.ScoringSource == ScoringSource.CC)
+			if (criteria.ScoringSource == ScoringSource.BelrovelLibrary)
 			{
 				ISPACriteria plugin = CriteriaPluginManager.Instance.GetCriteriaById(criteria.CriteriaId);
 				if (plugin != null)
 				{
-					helpFile = plugin.GetHelpFile();
+					helpFile = plugin.HelpFile;
+					// Plug-ins name their help page relative to the program's folder; a page that
+					// is not there leaves the help pane as it is.
+					if (!string.IsNullOrEmpty(helpFile) && !Path.IsPathRooted(helpFile))
+						helpFile = Path.Combine(Win32Helper.GetGALDEVIOLocation(), helpFile);
+					if (!File.Exists(helpFile))
+						helpFile = "";
 				}
 			}
 			else
@@ -756,13 +761,13 @@ namespace Renderers
 			var scrollViewer = border.Child as ScrollViewer;
 			if (scrollViewer.ComputedHorizontalScrollBarVisibility == Visibility.Visible)
 			{
-				Globals.Log.WriteLogLine(LogType.Debug, @"Yes, we have a scroll bar!  Scroll bar height is: " + scrollViewer.ScrollableHeight);
+				Globals.Log.WriteLogLine(LogType.Verbose, @"Yes, we have a scroll bar!  Scroll bar height is: " + scrollViewer.ScrollableHeight);
 				// While a horizontal scroll bar is visible, the scroller's scrollable height is
 				// added to the top row.
 				desiredHeight += scrollViewer.ScrollableHeight;
 			}
 			else
-				Globals.Log.WriteLogLine(LogType.Debug, @"No horizontal scroll bar detected");
+				Globals.Log.WriteLogLine(LogType.Verbose, @"No horizontal scroll bar detected");
 				
 			topGridRow.Height = new GridLength(desiredHeight, GridUnitType.Pixel);
 			// The help pane takes all remaining space.

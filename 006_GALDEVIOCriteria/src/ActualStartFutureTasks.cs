@@ -25,7 +25,7 @@ namespace GALDEVIOCriteria
             this.inputs = new List<CriteriaInput>();
             // This default date is DateTime's zero value. Inputs are turned off below, so this
             // list is never handed out.
-            this.inputs.Add(new CriteriaInput("Date", CriteriaInputType.DATE, new DateTime().ToShortDateString()));
+            this.inputs.Add(new CriteriaInput("Date", CriteriaInputType.DateTime, new DateTime().ToShortDateString()));
         }
 
         public string CriteriaName()
@@ -97,7 +97,7 @@ namespace GALDEVIOCriteria
             if (this.totalCount > 0)
             {
                 // The percentage is stored in score, but GetScore returns the raw match count to
-                // fit the COUNT score type.
+                // fit the TaskCount score type.
                 this.score = ((float)this.matchCount / totalCount * 100);
             }
             return retVal;
@@ -157,7 +157,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.ISBETWEEN,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0f,
                 Middle = 1.0f,
                 Right = 0.0f,
@@ -171,7 +171,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.COUNT;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

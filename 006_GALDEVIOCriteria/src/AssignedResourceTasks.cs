@@ -138,7 +138,7 @@ namespace GALDEVIOCriteria
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.MoreIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 5;
             retVal.Middle = 10;
             retVal.Right = 0;

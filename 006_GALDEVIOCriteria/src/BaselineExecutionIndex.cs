@@ -187,13 +187,13 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// AtLeast grading with bounds 0.85 and 0.95 on the ratio itself, not a percentage.
+        /// HigherIsBetter grading with bounds 0.85 and 0.95 on the ratio itself, not a percentage.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.AtLeast,
+                GradeType = GradingType.HigherIsBetter,
                 Left = 0.85,
                 Middle = 0.95,
                 Right = 0.0
@@ -219,7 +219,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.RawValue;
         }
     }
 }

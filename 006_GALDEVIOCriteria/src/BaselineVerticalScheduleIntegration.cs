@@ -171,7 +171,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.LESSTHAN,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 0.0,
                 Middle = 1.0,
                 Right = 0.0
@@ -185,7 +185,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.COUNT;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -146,12 +146,12 @@ namespace GALDEVIOCriteria
 
         /// <summary>
         /// These are the default grading thresholds for the percentage score. The host decides how
-        /// Left, Middle and Right are read for the MoreIsBetter grade type.
+        /// Left, Middle and Right are read for the LowerIsBetter grade type.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.MoreIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 15;
             retVal.Middle = 20;
             retVal.Right = 0;

@@ -156,7 +156,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.AtLeast,
+                GradeType = GradingType.HigherIsBetter,
                 Left = 0,
                 Middle = 0.95,
                 Right = 0.0,
@@ -185,7 +185,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.RawValue;
         }
 
     }

@@ -60,7 +60,7 @@ namespace GALDEVIOCriteria
                     // Duration is compared in days, converted with the project's DayDuration, and
                     // must be strictly greater than 20. A task of exactly 20 days does not match.
                     // Milestones, summaries and completed tasks are excluded.
-                    if (cu.DurationEvaluation(task, DurationUnits.DAY, DurationEvaluator.GT, 20, projectInformation.DayDuration) &&
+                    if (cu.DurationEvaluation(task, DurationUnits.Days, DurationEvaluator.GreaterThan, 20, projectInformation.DayDuration) &&
 						(!cu.IsMilestoneTask(task)) && (!task.Summary) && (!complete))
                     {
                         matchCount++;
@@ -142,7 +142,7 @@ namespace GALDEVIOCriteria
             // scores grade worse.
             return new ScoringStructure
             {
-                GradeType = GradingType.NOTGREATER,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 5.0,
                 Middle = 10.0,
                 Right = 0.0
@@ -156,7 +156,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PERFORMANCE;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile
@@ -197,7 +197,7 @@ namespace GALDEVIOCriteria
         {
             inputs = new List<CriteriaInput>();
             inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 20));
-			inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.Comparison, CriteriaOperatorType.GreaterThan));
+			inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.Operator, CriteriaOperatorType.GreaterThan));
         }
 
         public string CriteriaName()
@@ -245,7 +245,7 @@ namespace GALDEVIOCriteria
 
                     // The duration test runs first. The milestone, summary and completion checks
                     // apply only to tasks that pass it.
-                    if (cu.DurationEvaluation(task, DurationUnits.DAY, duration_comparison, duration_input, projectInformation.DayDuration))
+                    if (cu.DurationEvaluation(task, DurationUnits.Days, duration_comparison, duration_input, projectInformation.DayDuration))
                     {
                         bool summary = task.Summary;
                         bool milestone = cu.IsMilestoneTask(task);
@@ -331,7 +331,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure
             {
-                GradeType = GradingType.NOTGREATER,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 25.0,
                 Middle = 35.0,
                 Right = 0.0
@@ -346,7 +346,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PERFORMANCE;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile
@@ -477,7 +477,7 @@ namespace GALDEVIOCriteria
             // Count grading: the raw number is graded with all limits at zero.
             return new ScoringStructure
             {
-                GradeType = GradingType.COUNT,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0,
                 Middle = 0.0,
                 Right = 0.0
@@ -491,7 +491,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.QUALITY;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile
@@ -634,7 +634,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure
             {
-                GradeType = GradingType.REVERSE_RATIO,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0,
                 Middle = 1.0,
                 Right = 0.0
@@ -648,7 +648,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.QUALITY;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile
@@ -691,10 +691,10 @@ namespace GALDEVIOCriteria
             inputs.Add(new CriteriaInput("Started", CriteriaInputType.Boolean, false));
             inputs.Add(new CriteriaInput("Finished", CriteriaInputType.Boolean, false));
             inputs.Add(new CriteriaInput("Starts", CriteriaInputType.Boolean, true));
-            inputs.Add(new CriteriaInput("Within", CriteriaInputType.Comparison, CriteriaOperatorType.EqualTo));
+            inputs.Add(new CriteriaInput("Within", CriteriaInputType.Operator, CriteriaOperatorType.EqualTo));
             inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 0));
             inputs.Add(new CriteriaInput("Finishes", CriteriaInputType.Boolean, false));
-            inputs.Add(new CriteriaInput("Within", CriteriaInputType.Comparison, CriteriaOperatorType.EqualTo));
+            inputs.Add(new CriteriaInput("Within", CriteriaInputType.Operator, CriteriaOperatorType.EqualTo));
             inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 0));
         }
 
@@ -824,7 +824,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure
             {
-                GradeType = GradingType.NOTGREATER,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 25.0,
                 Middle = 35.0,
                 Right = 0.0
@@ -838,7 +838,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.QUALITY;
+            return ScoreType.TaskCount;
         }
 
 

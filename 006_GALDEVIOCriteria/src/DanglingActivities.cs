@@ -143,8 +143,8 @@ namespace GALDEVIOCriteria
                             switch (taskRelationship)
                             {
                                 // FS or SS predecessor
-                                case TaskRelationship.FS:
-                                case TaskRelationship.SS:
+                                case TaskRelationship.FinishToStart:
+                                case TaskRelationship.StartToStart:
                                     predIsSS = true;
                                     break;
                             }
@@ -167,8 +167,8 @@ namespace GALDEVIOCriteria
                             switch (taskRelationship)
                             {
                                 // FF or FS successor
-                                case TaskRelationship.FF:
-                                case TaskRelationship.FS:
+                                case TaskRelationship.FinishToFinish:
+                                case TaskRelationship.FinishToStart:
                                     succIsFF = true;
                                     break;
                             }
@@ -200,10 +200,10 @@ namespace GALDEVIOCriteria
         private TaskRelationship GetRelationship(IBelrovelTask task, string successors)
         {
             string[] items = successors.Split(',');
-            TaskRelationship tr = TaskRelationship.FS;
+            TaskRelationship tr = TaskRelationship.FinishToStart;
             foreach (string item in items)
             {
-                TaskRelationship defaultTR = TaskRelationship.FS;
+                TaskRelationship defaultTR = TaskRelationship.FinishToStart;
                 string subItem = item;
                 int index = subItem.LastIndexOf('\\');
                 if (-1 != index)
@@ -217,22 +217,22 @@ namespace GALDEVIOCriteria
                     switch (subItem2.ToUpper())
                     {
                         case "SS":
-                            defaultTR = TaskRelationship.SS;
+                            defaultTR = TaskRelationship.StartToStart;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "FF":
-                            defaultTR = TaskRelationship.FF;
+                            defaultTR = TaskRelationship.FinishToFinish;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "SF":
-                            defaultTR = TaskRelationship.SF;
+                            defaultTR = TaskRelationship.StartToFinish;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "FS":
-                            defaultTR = TaskRelationship.FS;
+                            defaultTR = TaskRelationship.FinishToStart;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
                     }
@@ -247,7 +247,7 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// Returns the raw match count and not a percentage, even though the score type is Percent.
+        /// Returns the raw match count and not a percentage, to suit the TaskCount score type.
         /// The score field is not used here.
         /// </summary>
         public float GetScore()
@@ -297,7 +297,7 @@ namespace GALDEVIOCriteria
         public ScoringStructure GetDefaultScoring()
         {
             // Graded yes or no. A score of 0 (no dangling tasks) is the passing side of the range.
-            return new ScoringStructure { GradeType = GradingType.RANGE_YESNO, Left = 0, Middle = 1, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.BooleanGrade, Left = 0, Middle = 1, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -307,7 +307,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Percent;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -107,7 +107,7 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// Returns the raw count, matching ScoreType.COUNT. No percentage is computed here.
+        /// Returns the raw count, matching ScoreType.TaskCount. No percentage is computed here.
         /// </summary>
         public  float GetScore()
         {
@@ -158,7 +158,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.ISBETWEEN,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0,
                 Middle = 1.0,
                 Right = 0.0
@@ -172,7 +172,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.COUNT;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -65,7 +65,7 @@ namespace GALDEVIOCriteria
                     bool incompleteTask = utils.IsCompleteTask(task);
                     // Duration is compared in days using the project's DayDuration. For example,
                     // with 480 minutes per day, 1920 minutes is 4 days, which is under 5.
-                    if (utils.DurationEvaluation(task, DurationUnits.DAY, DurationEvaluator.LESSTHAN, 5, projectInformation.DayDuration))
+                    if (utils.DurationEvaluation(task, DurationUnits.Days, DurationEvaluator.LessThan, 5, projectInformation.DayDuration))
                     {
                         if (!utils.IsMilestoneTask(task) && !task.Summary && !incompleteTask)
                         {
@@ -139,13 +139,13 @@ namespace GALDEVIOCriteria
         public void SetInputs(List<CriteriaInput> inputs) { }
 
         /// <summary>
-        /// LESSTHAN grading with 25 and 35 as its two bounds, applied to the percentage.
+        /// LowerIsBetter grading with 25 and 35 as its two bounds, applied to the percentage.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.LESSTHAN,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 25.0f,
                 Middle = 35.0f,
                 Right = 0.0f
@@ -159,7 +159,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PERCENTAGE;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

@@ -129,13 +129,13 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// AtLeast 60/70: a higher share of effort tasks grades better.
+        /// HigherIsBetter 60/70: a higher share of effort tasks grades better.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.AtLeast,
+                GradeType = GradingType.HigherIsBetter,
                 Left = 60,
                 Middle = 70,
                 Right = 0.0
@@ -162,7 +162,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PercentageTasks;
+            return ScoreType.Percentage;
         }
     }
 }

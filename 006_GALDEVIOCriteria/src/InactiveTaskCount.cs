@@ -126,12 +126,12 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// Advisory grading means the count is reported without thresholds.
+        /// NoGrade grading means the count is reported without thresholds.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.Advisory;
+            retVal.GradeType = GradingType.NoGrade;
             retVal.Left = 0;
             retVal.Middle = 0;
             retVal.Right = 0;
@@ -146,7 +146,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Integer;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

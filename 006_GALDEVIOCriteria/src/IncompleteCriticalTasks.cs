@@ -135,7 +135,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure { GradeType = GradingType.UPPER_PIECE_WISE_LINEAR, Left = 15, Middle = 25, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.LowerIsBetter, Left = 15, Middle = 25, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -145,7 +145,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

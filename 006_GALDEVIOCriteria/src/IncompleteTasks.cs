@@ -142,7 +142,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.LessThan,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 25,
                 Middle = 50,
                 Right = 0.0
@@ -167,7 +167,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PercentageTasks;
+            return ScoreType.Percentage;
         }
 
     }

@@ -131,7 +131,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure { GradeType = GradingType.UPPER_PIECE_WISE_LINEAR, Left = 0, Middle = 0, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.LowerIsBetter, Left = 0, Middle = 0, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -141,7 +141,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Percent;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

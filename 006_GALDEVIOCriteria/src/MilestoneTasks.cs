@@ -139,7 +139,7 @@ namespace GALDEVIOCriteria
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.MoreIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 20;
             retVal.Middle = 30;
             retVal.Right = 0;

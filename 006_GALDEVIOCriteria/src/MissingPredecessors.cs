@@ -139,13 +139,13 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// These are the default thresholds for the percentage score under the MoreIsBetter grade
+        /// These are the default thresholds for the percentage score under the LowerIsBetter grade
         /// type.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.MoreIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 2;
             retVal.Middle = 6;
             retVal.Right = 0;

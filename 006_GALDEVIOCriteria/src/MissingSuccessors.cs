@@ -139,7 +139,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure { GradeType = GradingType.RANGE_PERCENTAGE, Left = 2, Middle = 6, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.LowerIsBetter, Left = 2, Middle = 6, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -149,7 +149,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

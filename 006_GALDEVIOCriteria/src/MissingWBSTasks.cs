@@ -132,7 +132,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure { GradeType = GradingType.RANGE_PERCENTAGE, Left = 2, Middle = 5, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.LowerIsBetter, Left = 2, Middle = 5, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -142,7 +142,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

@@ -143,7 +143,7 @@ namespace GALDEVIOCriteria
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.MoreIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 15;
             retVal.Middle = 25;
             retVal.Right = 0;

@@ -7,7 +7,7 @@ namespace GALDEVIOCriteria
 {
     /// <summary>
     /// Counts open non-summary, non-milestone tasks whose total float lies within two user-set
-    /// bounds; the score is never set and stays 0.
+    /// bounds; the score is the matched count.
     /// </summary>
     public class OpenFloat : ISPACriteria
     {
@@ -32,10 +32,10 @@ namespace GALDEVIOCriteria
         {
             inputs = new List<CriteriaInput>();
 
-            inputs.Add(new CriteriaInput("Days", CriteriaInputType.LongText, 0, CriteriaSubType.WorkingDay));
-            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.OperatorType, CriteriaOperatorType.LessThanEqual, CriteriaSubType.WorkingDay));
-            inputs.Add(new CriteriaInput("Days", CriteriaInputType.LongText, 20, CriteriaSubType.WorkingDay));
-            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.OperatorType, CriteriaOperatorType.GreaterThanEqual, CriteriaSubType.WorkingDay));
+            inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 20, CriteriaSubType.WorkingDay));
+            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.Operator, CriteriaOperatorType.LessThanOrEqualTo, CriteriaSubType.WorkingDay));
+            inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 0, CriteriaSubType.WorkingDay));
+            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.Operator, CriteriaOperatorType.GreaterThanOrEqualTo, CriteriaSubType.WorkingDay));
         }
 
         public string CriteriaName()
@@ -114,7 +114,8 @@ namespace GALDEVIOCriteria
                 // The total counts every open effort task, matched or not.
                 totalCount++;
             }
-            
+
+            score = matchCount;
             return true;
         }
 
@@ -168,20 +169,20 @@ namespace GALDEVIOCriteria
                 this.inputs = inputs;
                 inputs.ForEach(delegate (CriteriaInput p)
                 {
-                    p.SubType = (p.SubType == CriteriaSubType.Default) ? (p.SubType = CriteriaSubType.WorkingDay) : p.SubType;
+                    p.SubType = (p.SubType == CriteriaSubType.NotSet) ? (p.SubType = CriteriaSubType.WorkingDay) : p.SubType;
                 });
             }
 
         }
 
         /// <summary>
-        /// Between with 25 and 35 graded against the matched count.
+        /// Ideal with 25 and 35 graded against the matched count.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.Between,
+                GradeType = GradingType.Ideal,
                 Left = 25,
                 Middle = 35,
                 Right = 0.0
@@ -207,7 +208,7 @@ namespace GALDEVIOCriteria
         
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Tasks;
+            return ScoreType.TaskCount;
         }
 
         void ResetLastError()

@@ -260,7 +260,7 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// The value returned is matchCount, to suit the Integer score type.
+        /// The value returned is matchCount, to suit the TaskCount score type.
         /// </summary>
         public float GetScore()
         {
@@ -309,13 +309,13 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// Quota grading with Middle set to 1 applies to the integer count of out-of-sequence
+        /// BooleanGrade grading with Middle set to 1 applies to the integer count of out-of-sequence
         /// tasks.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.Quota;
+            retVal.GradeType = GradingType.BooleanGrade;
             retVal.Left = 0;
             retVal.Middle = 1;
             retVal.Right = 0;
@@ -330,7 +330,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Integer;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

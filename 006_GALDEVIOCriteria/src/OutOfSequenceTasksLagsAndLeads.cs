@@ -7,7 +7,7 @@ namespace GALDEVIOCriteria
     /// Flags tasks that progressed while a linked predecessor had not. Each task is counted at most
     /// once, but every offending link is written to AdditionalInformation.
     /// </summary>
-    public class OutOfSequenceTasksLagsAndLeads
+    public class OutOfSequenceTasksLagsAndLeads : ISPACriteria
     {
         private string lastError = "";
 
@@ -103,7 +103,8 @@ namespace GALDEVIOCriteria
 
                         // The names in these flags are crossed: "start*" flags describe this task
                         // (the successor), and "finish*" flags describe the predecessor. The
-                        // conditions below are written against these names.
+                        // conditions below are written against these names and follow
+                        // OutOfSequenceTasks for each link type.
                         if (finishActualFinish != DateTime.MinValue)
                             startHasActualFinish = true;
 
@@ -124,27 +125,27 @@ namespace GALDEVIOCriteria
                         if (dependencyHelper.LinkLagTable.ContainsKey(linkKey))
                         {
                             lag = dependencyHelper.LinkLagTable[linkKey];
-                            // Converts the stored lag to days. For example, a lag of 960 with
-                            // DayDuration 480 gives 2.
-                            lag = lag / projectInformation.DayDuration;
+                            // Converts the stored lag (minutes) to days. For example, a lag of 960
+                            // with DayDuration 8 gives 2.
+                            lag = lag / (projectInformation.DayDuration * 60);
                         }
 
                         switch (taskRelationship)
                         {
-                            case TaskRelationship.StartStart:
+                            case TaskRelationship.FinishToFinish:
                                 if (startHasActualFinish && !finishHasActualFinish)
                                     outOfSequence = true;
                                 break;
-                            case TaskRelationship.StartFinish:
+                            case TaskRelationship.FinishToStart:
                                 if (!finishHasActualFinish)
                                     if (startHasActualStart)
                                         outOfSequence = true;
                                 break;
-                            case TaskRelationship.FinishStart:
+                            case TaskRelationship.StartToFinish:
                                 if (startHasActualFinish && !finishHasActualStart)
                                     outOfSequence = true;
                                 break;
-                            case TaskRelationship.FinishFinish:
+                            case TaskRelationship.StartToStart:
                                 if (startHasActualStart && !finishHasActualStart)
                                     outOfSequence = true;
                                 break;
@@ -159,7 +160,7 @@ namespace GALDEVIOCriteria
                         {
                             switch (taskRelationship)
                             {
-                                case TaskRelationship.StartFinish:
+                                case TaskRelationship.FinishToStart:
                                     if (finishHasActualFinish)
                                     {
                                         if (startHasActualStart)
@@ -237,7 +238,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.ISBETWEEN,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0f,
                 Middle = 1.0f,
                 Right = 0.0f,
@@ -251,7 +252,17 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.COUNT;
+            return ScoreType.TaskCount;
+        }
+
+        public string HelpFile
+        {
+            get { return "OutOfSequence.html"; }
+        }
+
+        public bool IsGeneric
+        {
+            get { return false; }
         }
 
         private void ResetLastError()

@@ -30,8 +30,8 @@ namespace GALDEVIOCriteria
         public PerformanceIndex()
         {
             inputs = new List<CriteriaInput>();
-            inputs.Add(new CriteriaInput("Numerator", CriteriaInputType.NTask, CriteriaFieldType.Number1));
-            inputs.Add(new CriteriaInput("Denominator", CriteriaInputType.NTask, CriteriaFieldType.Number2));
+            inputs.Add(new CriteriaInput("Numerator", CriteriaInputType.Field, CriteriaFieldType.Number1));
+            inputs.Add(new CriteriaInput("Denominator", CriteriaInputType.Field, CriteriaFieldType.Number2));
         }
 
         public string CriteriaName()
@@ -182,10 +182,10 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            // Band grading: 0.85 and 0.95 are the band edges for this ratio.
+            // HigherIsBetter grading: 0.85 and 0.95 are the band edges for this ratio.
             return new ScoringStructure
             {
-                GradeType = GradingType.BAND,
+                GradeType = GradingType.HigherIsBetter,
                 Left = 0.85,
                 Middle = 0.95,
                 Right = 0.0
@@ -199,7 +199,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.BASELINE;
+            return ScoreType.RawValue;
         }
 
 

@@ -178,7 +178,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure() { GradeType = GradingType.RANGE_PERCENTAGE, Left = 10, Middle = 15, Right = 0 };
+            return new ScoringStructure() { GradeType = GradingType.LowerIsBetter, Left = 10, Middle = 15, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -188,7 +188,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

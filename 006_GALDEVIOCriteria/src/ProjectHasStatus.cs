@@ -105,7 +105,7 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            return new ScoringStructure { GradeType = GradingType.RANGE_YESNO, Left = 0, Middle = 1, Right = 0, ColorCount = 2 };
+            return new ScoringStructure { GradeType = GradingType.BooleanGrade, Left = 0, Middle = 1, Right = 0, ColorCount = 2 };
         }
 
         public string AdditionalInformation()
@@ -121,7 +121,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Percent;
+            return ScoreType.RawValue;
         }
 
         public string HelpFile

@@ -154,7 +154,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure
             {
-                GradeType = GradingType.BAND,
+                GradeType = GradingType.HigherIsBetter,
                 Left = 0.0,
                 Middle = 0.95,
                 Right = 0.0,
@@ -171,7 +171,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.BASELINE;
+            return ScoreType.RawValue;
         }
 
         public string HelpFile

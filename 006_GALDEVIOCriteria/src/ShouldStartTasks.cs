@@ -196,7 +196,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.LessThan,
+                GradeType = GradingType.LowerIsBetter,
                 Left = 0,
                 Middle = 1,
                 Right = 0.0
@@ -222,7 +222,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Tasks;
+            return ScoreType.TaskCount;
         }
     }
 }

@@ -25,10 +25,10 @@ namespace GALDEVIOCriteria
         public SlackTasks()
         {
             inputs = new List<CriteriaInput>();
-            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.ListBox, CriteriaOperatorType.GreaterThan));
-            inputs.Add(new CriteriaInput("Days", CriteriaInputType.ValueBox, 20));
+            inputs.Add(new CriteriaInput("Comparison", CriteriaInputType.Operator, CriteriaOperatorType.GreaterThan));
+            inputs.Add(new CriteriaInput("Days", CriteriaInputType.Integer, 20));
             // PerformCalculation never reads this checkbox.
-            inputs.Add(new CriteriaInput("Actual Finish = NA", CriteriaInputType.CheckBox, false));
+            inputs.Add(new CriteriaInput("Actual Finish = NA", CriteriaInputType.Boolean, false));
         }
         
         public string CriteriaName()
@@ -64,7 +64,7 @@ namespace GALDEVIOCriteria
         {
             // These defaults, Equal and 0, apply only if the input list lacks a matching entry.
             int slackVal = 0;
-            CriteriaOperatorType op = CriteriaOperatorType.Equal;
+            CriteriaOperatorType op = CriteriaOperatorType.EqualTo;
             foreach (CriteriaInput input in inputs)
             {
                 if (input.InputName == "Comparison")
@@ -185,7 +185,7 @@ namespace GALDEVIOCriteria
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.LessIsBetter;
+            retVal.GradeType = GradingType.LowerIsBetter;
             retVal.Left = 10;
             retVal.Middle = 15;
             retVal.Right = 0;

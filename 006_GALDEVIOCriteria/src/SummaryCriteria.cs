@@ -141,7 +141,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.QUALITY;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile
@@ -283,10 +283,10 @@ namespace GALDEVIOCriteria
 
         public ScoringStructure GetDefaultScoring()
         {
-            // Reverse-ratio grading with middle 1: lower values grade better.
+            // BooleanGrade grading with middle 1: lower values grade better.
             return new ScoringStructure
             {
-                GradeType = GradingType.REVERSE_RATIO,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0,
                 Middle = 1f,
                 Right = 0
@@ -300,7 +300,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.QUALITY;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -132,7 +132,7 @@ namespace GALDEVIOCriteria
         {
             // These thresholds are compared against the percentage in score. For example, 20 sits
             // at the left bound and 30 at the middle bound.
-            return new ScoringStructure { GradeType = GradingType.RANGE_PERCENTAGE, Left = 20, Middle = 30, Right = 0 };
+            return new ScoringStructure { GradeType = GradingType.LowerIsBetter, Left = 20, Middle = 30, Right = 0 };
         }
 
         public string AdditionalInformation()
@@ -143,7 +143,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Ratio;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

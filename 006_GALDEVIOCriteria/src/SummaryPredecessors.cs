@@ -132,7 +132,7 @@ namespace GALDEVIOCriteria
         {
             return new ScoringStructure()
             {
-                GradeType = GradingType.ISBETWEEN,
+                GradeType = GradingType.BooleanGrade,
                 Left = 0.0,
                 Middle = 1.0,
                 Right = 0.0
@@ -146,7 +146,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.COUNT;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

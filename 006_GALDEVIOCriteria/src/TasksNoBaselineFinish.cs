@@ -149,7 +149,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.PERCENTAGE;
+            return ScoreType.Percentage;
         }
 
         public string HelpFile

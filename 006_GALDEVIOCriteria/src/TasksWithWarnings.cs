@@ -68,7 +68,7 @@ namespace GALDEVIOCriteria
                 }
             }
 
-            // The score is the raw count, which matches the Integer score type.
+            // The score is the raw count, which matches the TaskCount score type.
             score = matchCount;
 
             return success;
@@ -131,13 +131,13 @@ namespace GALDEVIOCriteria
         }
 
         /// <summary>
-        /// Advisory grading with all-zero thresholds means the count is reported without a pass or
+        /// NoGrade grading with all-zero thresholds means the count is reported without a pass or
         /// fail grade.
         /// </summary>
         public ScoringStructure GetDefaultScoring()
         {
             ScoringStructure retVal = new ScoringStructure();
-            retVal.GradeType = GradingType.Advisory;
+            retVal.GradeType = GradingType.NoGrade;
             retVal.Left = 0;
             retVal.Middle = 0;
             retVal.Right = 0;
@@ -152,7 +152,7 @@ namespace GALDEVIOCriteria
 
         public ScoreType CriteriaScoreType()
         {
-            return ScoreType.Integer;
+            return ScoreType.TaskCount;
         }
 
         public string HelpFile

@@ -8,7 +8,11 @@ namespace GALDEVIOCommon
     public enum CriteriaSubType
     {
         NotSet,
-        Between
+        Between,
+        /// <summary>
+        /// The input's value counts working days.
+        /// </summary>
+        WorkingDay
     }
 
     public enum ConstraintType
@@ -348,6 +352,45 @@ namespace GALDEVIOCommon
         /// Custom stands for a field outside this fixed list.
         /// </summary>
         Custom,
+        /// <summary>
+        /// The task's UniqueID without its project qualifier (IBelrovelTaskExtensions.StrippedUniqueID).
+        /// </summary>
+        StrippedUniqueID,
+        /// <summary>
+        /// Earned-value (MPM) fields that a provider maps to its own custom fields: EV method,
+        /// performance import flags, EV percent complete, element type, WBS element, milestone
+        /// weight and id, MPM milestone flag, BCWP entry flag, CAM and MPM EVM, each under the
+        /// names the MPM criteria use.
+        /// </summary>
+        BelrovelEVME01TaskField,
+        BelrovelEVME02TaskField,
+        BelrovelEVME03TaskField,
+        EVMethod,
+        EVMethod_Text,
+        EVPctComplete,
+        EVPctComplete_Value,
+        ElementType,
+        ElementType_Text,
+        Flag_97,
+        Flag_98,
+        GALDEVIO_MPM_EV_Method,
+        GALDEVIO_MPM_EV_Pct_Complete,
+        GALDEVIO_MPM_Element_Type,
+        GALDEVIO_MPM_Import_Flag_1,
+        GALDEVIO_MPM_Import_Flag_2,
+        MPMEVM,
+        MilestoneID_Number,
+        Milestone_Weight,
+        Performance_ApplyEvRule,
+        Performance_EarnedManHours,
+        Performance_MilestoneWeight,
+        Performance_PercentComplete,
+        Performance_PerformanceMethod,
+        Performance_WbsElement,
+        Responsible_CostAccountManager,
+        SRAMElementTypeField,
+        SRAMWBSElementField,
+        WBSElement_Text,
         NumberOfFields
     }
 

@@ -63,8 +63,8 @@ namespace GALDEVIOCommon
         }
 
         /// <summary>
-        /// dayDuration is the length of a working day in minutes; lags in days and weeks are scaled
-        /// by it.
+        /// dayDuration is the length of a working day in hours; lags in days and weeks are scaled
+        /// by it into minutes.
         /// </summary>
         public TaskDependencyHelper(List<IBelrovelTask> tasks, double dayDuration)
         {
@@ -253,7 +253,7 @@ namespace GALDEVIOCommon
         /// </summary>
         /// <param name="tag">Predecessor sub-string</param>
         /// <param name="percent">If true, lag is stipulated as a percentage of duration</param>
-        /// <returns>duration in hours</returns>
+        /// <returns>duration in minutes</returns>
         private double getLinkLag(string tag, out bool percent)
         {
             int startSearch = 0;
@@ -334,11 +334,11 @@ namespace GALDEVIOCommon
                 case "day":
                 case "days":
                 case "edays":
-                    multiplier = this.dayDuration;
+                    multiplier = this.dayDuration * 60;
                     break;
                 case "wk":
                 case "wks":
-                    multiplier = this.dayDuration * 5;
+                    multiplier = this.dayDuration * 60 * 5;
                     break;
                 case "%":
                     multiplier = 1;

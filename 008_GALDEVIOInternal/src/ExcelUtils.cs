@@ -79,7 +79,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == retries - 1)
+                if (i == retries - 1 && retry)
                 {
                     LastError = "Timed out waiting to open the workbook: " + fileName;
                 }
@@ -117,7 +117,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == ExcelUtils.defaultRetries - 1)
+                if (i == ExcelUtils.defaultRetries - 1 && retry)
                 {
                     LastError = "Timed out waiting to set Excel visibility to true";
                 }
@@ -150,7 +150,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == ExcelUtils.defaultRetries - 1)
+                if (i == ExcelUtils.defaultRetries - 1 && retry)
                 {
                     LastError = "Timed out waiting for Excel to add a new workbook.";
                 }
@@ -184,7 +184,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == ExcelUtils.defaultRetries - 1)
+                if (i == ExcelUtils.defaultRetries - 1 && retry)
                 {
                     LastError = "Timed out waiting for Excel to add a new worksheet.";
                 }
@@ -217,7 +217,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == ExcelUtils.defaultRetries - 1)
+                if (i == ExcelUtils.defaultRetries - 1 && retry)
                 {
                     LastError = "Timed out waiting for Excel to retrieve the active workbook.";
                 }
@@ -262,7 +262,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == retries - 1)
+                if (i == retries - 1 && retry)
                 {
                     LastError = "Timed out trying to save a workbook as : " + fileName;
                 }
@@ -305,7 +305,7 @@ namespace GALDEVIOInternal
                         LastError = ex.Message + Environment.NewLine + ex.StackTrace;
                     }
                 }
-                if (i == retries - 1)
+                if (i == retries - 1 && retry)
                 {
                     LastError = "Timed out trying to close workbook";
                 }

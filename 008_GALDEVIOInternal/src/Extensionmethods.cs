@@ -55,6 +55,15 @@ namespace GALDEVIOInternal
         }
 
         /// <summary>
+        /// Cuts the string at the first c: "page.htm#part" scrubbed of '#' gives "page.htm".
+        /// </summary>
+        public static string Scrub(this string str, char c)
+        {
+            int index = str.IndexOf(c);
+            return index < 0 ? str : str.Substring(0, index);
+        }
+
+        /// <summary>
         /// Returns a fraction, not a percent: 3 of 12 gives 0.25. Zero or negative inputs give 0
         /// instead of dividing.
         /// </summary>

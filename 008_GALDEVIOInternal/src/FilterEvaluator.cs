@@ -219,13 +219,13 @@ namespace GALDEVIOInternal
 
                    switch (comparisonOperator)
                    {
-                       case ComparisonOperator.Equals:
+                       case ComparisonOperator.EqualTo:
                            if (taskValue == itemValue)
                            {
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.NotEquals:
+                       case ComparisonOperator.NotEqual:
                            if (taskValue != itemValue)
                            {
                                result = true;
@@ -246,13 +246,13 @@ namespace GALDEVIOInternal
 
             switch (comparisonOperator)
             {
-                case ComparisonOperator.Equals:
+                case ComparisonOperator.EqualTo:
                     if (taskValue == itemValue)
                     {
                         result = true;
                     }
                     break;
-                case ComparisonOperator.NotEquals:
+                case ComparisonOperator.NotEqual:
                     if (taskValue != itemValue)
                     {
                         result = true;
@@ -295,13 +295,13 @@ namespace GALDEVIOInternal
 
                    switch (comparisonOperator)
                    {
-                       case ComparisonOperator.Equals:
+                       case ComparisonOperator.EqualTo:
                            if (taskValue == itemValue)
                            {
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.NotEquals:
+                       case ComparisonOperator.NotEqual:
                            if (taskValue != itemValue)
                            {
                                result = true;
@@ -347,13 +347,13 @@ namespace GALDEVIOInternal
 
                    switch (comparisonOperator)
                    {
-                       case ComparisonOperator.Equals:
+                       case ComparisonOperator.EqualTo:
                            if (taskValue == itemValue)
                            {
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.NotEquals:
+                       case ComparisonOperator.NotEqual:
                            if (taskValue != itemValue)
                            {
                                result = true;
@@ -405,7 +405,7 @@ namespace GALDEVIOInternal
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.ContainsExact:
+                       case ComparisonOperator.ContainsExactly:
                            if (taskValue.Contains(itemValue))
                            {
                                result = true;
@@ -418,13 +418,13 @@ namespace GALDEVIOInternal
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.Equals:
+                       case ComparisonOperator.EqualTo:
                            if (taskValue == itemValue)
                            {
                                result = true;
                            }
                            break;
-                       case ComparisonOperator.NotEquals:
+                       case ComparisonOperator.NotEqual:
                            if (taskValue != itemValue)
                            {
                                result = true;

@@ -198,29 +198,29 @@ namespace GALDEVIOInternal
         /// <returns>GALDEVIO Constraint type</returns>
         public static ConstraintType ParseConstraintInt(int val)
         {
-            var returnVal = ConstraintType.AsSoonAsPossible;
+            var returnVal = ConstraintType.ASAP;
             switch (val)
             {
                 case 1:
-                    returnVal = ConstraintType.AsLateAsPossible;
+                    returnVal = ConstraintType.ALAP;
                     break;
                 case 2:
-                    returnVal = ConstraintType.MustStartOn;
+                    returnVal = ConstraintType.MSO;
                     break;
                 case 3:
-                    returnVal = ConstraintType.MustFinishOn;
+                    returnVal = ConstraintType.MFO;
                     break;
                 case 4:
-                    returnVal = ConstraintType.StartNoEarlierThan;
+                    returnVal = ConstraintType.SNET;
                     break;
                 case 5:
-                    returnVal = ConstraintType.StartNoLaterThan;
+                    returnVal = ConstraintType.SNLT;
                     break;
                 case 6:
-                    returnVal = ConstraintType.FinishNoEarlierThan;
+                    returnVal = ConstraintType.FNET;
                     break;
                 case 7:
-                    returnVal = ConstraintType.FinishNoLaterThan;
+                    returnVal = ConstraintType.FNLT;
                     break;
             }
 
@@ -234,30 +234,30 @@ namespace GALDEVIOInternal
         /// <returns>GALDEVIO Constraint type</returns>
         public static ConstraintType ParseConstraintString(string val)
         {
-            var returnVal = ConstraintType.AsSoonAsPossible;
+            var returnVal = ConstraintType.ASAP;
 
             switch (val.ToLower())
             {
                 case "finish no later than":
-                    returnVal = ConstraintType.FinishNoLaterThan;
+                    returnVal = ConstraintType.FNLT;
                     break;
                 case "start no earlier than":
-                    returnVal = ConstraintType.StartNoEarlierThan;
+                    returnVal = ConstraintType.SNET;
                     break;
                 case "as late as possible":
-                    returnVal = ConstraintType.AsLateAsPossible;
+                    returnVal = ConstraintType.ALAP;
                     break;
                 case "finish no earlier than":
-                    returnVal = ConstraintType.FinishNoEarlierThan;
+                    returnVal = ConstraintType.FNET;
                     break;
                 case "must finish on":
-                    returnVal = ConstraintType.MustFinishOn;
+                    returnVal = ConstraintType.MFO;
                     break;
                 case "must start on":
-                    returnVal = ConstraintType.MustStartOn;
+                    returnVal = ConstraintType.MSO;
                     break;
                 case "start no later than":
-                    returnVal = ConstraintType.StartNoLaterThan;
+                    returnVal = ConstraintType.SNLT;
                     break;
             }
 
@@ -483,34 +483,34 @@ namespace GALDEVIOInternal
                 case CriteriaFieldType.Duration10:
                     doubleVal = ParseProjectDouble(task.Duration10);
                     break;
-                case CriteriaFieldType.Duration1Estimated:
+                case CriteriaFieldType.DurationEstimated1:
                     boolVal = ParseProjectBool(task.Duration1Estimated);
                     break;
-                case CriteriaFieldType.Duration2Estimated:
+                case CriteriaFieldType.DurationEstimated2:
                     boolVal = ParseProjectBool(task.Duration2Estimated);
                     break;
-                case CriteriaFieldType.Duration3Estimated:
+                case CriteriaFieldType.DurationEstimated3:
                     boolVal = ParseProjectBool(task.Duration3Estimated);
                     break;
-                case CriteriaFieldType.Duration4Estimated:
+                case CriteriaFieldType.DurationEstimated4:
                     boolVal = ParseProjectBool(task.Duration4Estimated);
                     break;
-                case CriteriaFieldType.Duration5Estimated:
+                case CriteriaFieldType.DurationEstimated5:
                     boolVal = ParseProjectBool(task.Duration5Estimated);
                     break;
-                case CriteriaFieldType.Duration6Estimated:
+                case CriteriaFieldType.DurationEstimated6:
                     boolVal = ParseProjectBool(task.Duration6Estimated);
                     break;
-                case CriteriaFieldType.Duration7Estimated:
+                case CriteriaFieldType.DurationEstimated7:
                     boolVal = ParseProjectBool(task.Duration7Estimated);
                     break;
-                case CriteriaFieldType.Duration8Estimated:
+                case CriteriaFieldType.DurationEstimated8:
                     boolVal = ParseProjectBool(task.Duration8Estimated);
                     break;
-                case CriteriaFieldType.Duration9Estimated:
+                case CriteriaFieldType.DurationEstimated9:
                     boolVal = ParseProjectBool(task.Duration9Estimated);
                     break;
-                case CriteriaFieldType.Duration10Estimated:
+                case CriteriaFieldType.DurationEstimated10:
                     boolVal = ParseProjectBool(task.Duration10Estimated);
                     break;
                 case CriteriaFieldType.DurationVariance:
@@ -1147,7 +1147,7 @@ namespace GALDEVIOInternal
             var pcm = new ProjectCriteriaManager();
             // Returns the names of the CriteriaFieldType values for user fields of Flag input
             // type.
-            return pcm.GetUserFieldsOfType(CriteriaInputType.Flag).ConvertAll<string>(p => p.FieldType.ToString()).ToList();
+            return pcm.GetUserFieldsOfType(CriteriaInputType.Boolean).ConvertAll<string>(p => p.FieldType.ToString()).ToList();
         }
 
         /// <summary>
@@ -1170,8 +1170,8 @@ namespace GALDEVIOInternal
 
             var returnVal = new List<string>();
             // Number and Indicator fields are returned together as one list, Number entries first.
-            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Number).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
-            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Indicator).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
+            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Integer).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
+            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Double).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
 
             return returnVal;
         }
@@ -1284,7 +1284,7 @@ namespace GALDEVIOInternal
             {
                 // GetActiveObject only attaches to an instance that is already running. The
                 // exception it throws when none is running is the normal "not running" case.
-                app = (MSP._MSProject)System.Runtime.InteropServices.Marshal.GetActiveObject("MSProject.Application");
+                app = (MSP._MSProject)Win32Helper.GetActiveObject("MSProject.Application");
             }
             catch (Exception)
             {
@@ -1320,7 +1320,7 @@ namespace GALDEVIOInternal
             List<int> filteredIds = new List<int>();
             try
             {
-                app = (MSP._MSProject)System.Runtime.InteropServices.Marshal.GetActiveObject("MSProject.Application");
+                app = (MSP._MSProject)Win32Helper.GetActiveObject("MSProject.Application");
             }
             catch (Exception)
             {
@@ -1353,7 +1353,7 @@ namespace GALDEVIOInternal
             bool returnVal = false;
             try
             {
-                app = (MSP._MSProject)System.Runtime.InteropServices.Marshal.GetActiveObject("MSProject.Application");
+                app = (MSP._MSProject)Win32Helper.GetActiveObject("MSProject.Application");
             }
             catch (Exception)
             {
@@ -1679,7 +1679,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i==retries-1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out waiting to open the file: " + fileName;
                 }
@@ -1739,7 +1739,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i == retries - 1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out waiting to open the project: " + projectName;
                 }
@@ -1846,7 +1846,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i == retries - 1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out applying all tasks filter";
                 }
@@ -1895,7 +1895,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i == retries - 1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out applying all tasks filter";
                 }
@@ -1985,7 +1985,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i == retries - 1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out attempting to show all sub tasks";
                 }
@@ -2076,7 +2076,7 @@ namespace GALDEVIOInternal
                     }
                 }
 
-                if (i == retries - 1)
+                if (i == retries - 1 && bTryAgain)
                 {
                     returnVal = "Timed out attempting to show all sub tasks";
                 }

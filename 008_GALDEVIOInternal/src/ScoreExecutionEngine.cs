@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GALDEVIOCommon.Objects;
 using GALDEVIOCommon;
-using ProcessingEngine;
-using ProcessingEngine.Enums;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -158,6 +156,8 @@ namespace GALDEVIOInternal
 
                     foreach (var item in scoringInputs.ExtractedTasksByProject.Keys)
 					{
+                        // File-sourced prerequisites need the project's provider too.
+                        projectTaskProvider = Objects.TaskProviderPluginManager.Instance.GetTaskProviderById(item.TaskProviderId);
                         if (!DoScore(item, prerequisiteCriteria, true))
 						{
                             return false;
@@ -300,9 +300,8 @@ namespace GALDEVIOInternal
                 {
                     List<Score> scores = preCalculatedScores[extractedTaskInformation];
                     var prereqScore = scores.Where(p => p.CriteriaId == item.FilterId).FirstOrDefault();
-                    // The prerequisite must also be in criteriaDictionary (referenced by a
-                    // report), or this indexer throws.
-                    Criteria prereqCriteria = criteriaDictionary[item.FilterId];
+                    // Looked up among all loaded criteria, as on the prerequisite pass.
+                    Criteria prereqCriteria = loadedCriteriaDictionary[item.FilterId];
 
                     if (prereqScore != null && prereqCriteria != null)
                     {
@@ -352,7 +351,7 @@ namespace GALDEVIOInternal
         {
             Score score = new Score();
 
-            if (criteria.ScoringSource == ScoringSource.File)
+            if (criteria.ScoringSource == ScoringSource.ProjectFile)
             {
                 // Keeps the part after the last '|', or the whole id when there is none. For
                 // example, "Plan|42" gives "42" and "42" stays "42".
@@ -416,7 +415,7 @@ namespace GALDEVIOInternal
 
                 score.computePercent();
             }
-            else if (criteria.ScoringSource == ScoringSource.GALDEVIOFilters)
+            else if (criteria.ScoringSource == ScoringSource.CustomGALDEVIOFilters)
             {
                 // Total defaults to every task and is narrowed when AllCustomFilterID is set. Raw
                 // is not set on this path.
@@ -523,11 +522,11 @@ namespace GALDEVIOInternal
         /// </summary>
         public ScorecardColors GradeScore(Criteria criteria, Score score)
         {
-            ScorecardColors color = ScorecardColors.Red;
+            ScorecardColors color = ScorecardColors.ScorecardRed;
 
             double s = score.Percent;
 
-            if (criteria.Grading == GradingType.Symetrical)
+            if (criteria.Grading == GradingType.Ideal)
             {
                 double centerLimit = criteria.LeftValue;
                 double midZoneLimit = criteria.MiddleValue;
@@ -540,17 +539,17 @@ namespace GALDEVIOInternal
 
                 if ((s >= (redLeftLimit) && (s <= (redRightLimit))))
                 {
-                    color = ScorecardColors.Green;
+                    color = ScorecardColors.ScorecardGreen;
                 }
 
                 if (s > (redRightLimit) && (s <= yellowRightLimit))
                 {
-                    color = ScorecardColors.Yellow;
+                    color = ScorecardColors.ScorecardYellow;
                 }
 
                 if (s < redLeftLimit && s >= (yellowLeftLimit))
                 {
-                    color = ScorecardColors.Yellow;
+                    color = ScorecardColors.ScorecardYellow;
                 }
             }
             else
@@ -561,29 +560,29 @@ namespace GALDEVIOInternal
                 // green, 7 is yellow and 10 is red.
                 if (s <= criteria.LeftValue)
                 {
-                    if (criteria.Grading == GradingType.Standard)
+                    if (criteria.Grading == GradingType.LowerIsBetter)
                     {
-                        color = ScorecardColors.Green;
+                        color = ScorecardColors.ScorecardGreen;
                     }
                     else
                     {
-                        color = ScorecardColors.Red;
+                        color = ScorecardColors.ScorecardRed;
                     }
                 }
                 else if (s < criteria.MiddleValue)
                 {
-                    color = ScorecardColors.Yellow;
+                    color = ScorecardColors.ScorecardYellow;
                 }
                 else
                 {
-                    if (criteria.Grading == GradingType.Standard)
+                    if (criteria.Grading == GradingType.LowerIsBetter)
                     {
-                        color = ScorecardColors.Red;
+                        color = ScorecardColors.ScorecardRed;
 
                     }
                     else
                     {
-                        color = ScorecardColors.Green;
+                        color = ScorecardColors.ScorecardGreen;
                     }
                 }
             }

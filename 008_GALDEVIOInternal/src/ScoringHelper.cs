@@ -27,13 +27,13 @@ namespace GALDEVIOInternal
 
             switch (crit.ScoreType)
             {
-                case ScoreType.Raw:
+                case ScoreType.RawValue:
                     scorePct = score.Raw;
                     break;
-                case ScoreType.Matched:
+                case ScoreType.TaskCount:
                     scorePct = score.Matched;
                     break;
-                case ScoreType.Percent:
+                case ScoreType.Percentage:
                 default:
                     scorePct = score.Percent;
                     break;
@@ -47,7 +47,7 @@ namespace GALDEVIOInternal
                 return Color.Gray;
             }
 
-            if (crit.Grading == GradingType.Centered)
+            if (crit.Grading == GradingType.Ideal)
             {
                 // gradingType == CENTERED
 
@@ -80,7 +80,7 @@ namespace GALDEVIOInternal
                     fillColor = Color.Yellow;
                 }
             }
-            else if (crit.Grading == GradingType.Count)
+            else if (crit.Grading == GradingType.BooleanGrade)
             {
                 // Count grading is pass/fail: only an exact zero counts as green.
                 if (scorePct != 0)
@@ -99,7 +99,7 @@ namespace GALDEVIOInternal
                 // the two.
                 if (scorePct <= crit.LeftValue)
                 {
-                    fillColor = crit.Grading == GradingType.LowOk ? Color.Green : Color.Red;
+                    fillColor = crit.Grading == GradingType.LowerIsBetter ? Color.Green : Color.Red;
                 }
                 else if (scorePct < crit.MiddleValue)
                 {
@@ -107,7 +107,7 @@ namespace GALDEVIOInternal
                 }
                 else
                 {
-                    fillColor = crit.Grading == GradingType.LowOk ? Color.Red : Color.Green;
+                    fillColor = crit.Grading == GradingType.LowerIsBetter ? Color.Red : Color.Green;
                 }
             }
 
@@ -115,7 +115,7 @@ namespace GALDEVIOInternal
             // type, Centered and HighOk included.
             if (crit.ScoreColorCount == 2 && fillColor == Color.Yellow)
             {
-                fillColor = crit.Grading == GradingType.LowOk ? Color.Green : Color.Red;
+                fillColor = crit.Grading == GradingType.LowerIsBetter ? Color.Green : Color.Red;
             }
 
             return fillColor;
@@ -133,13 +133,13 @@ namespace GALDEVIOInternal
 
             switch (crit.ScoreType)
             {
-                case ScoreType.Raw:
+                case ScoreType.RawValue:
                     scorePct = score.Raw;
                     break;
-                case ScoreType.Matched:
+                case ScoreType.TaskCount:
                     scorePct = score.Matched;
                     break;
-                case ScoreType.Percent:
+                case ScoreType.Percentage:
                 default:
                     scorePct = score.Percent;
                     break;

@@ -7,9 +7,9 @@ namespace mpxj
 	{
 		public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, FinderBag aFinderBag)
 		{
-			// A missing or zero actual cost leaves the property null, so zero is never stored.
+			// A missing or zero ACWP leaves the property null, so zero is never stored.
 			TaskACWP lTaskACWP = null;
-			java.lang.Number lAcwp = aMPXJTask.getActualCost();
+			java.lang.Number lAcwp = aMPXJTask.getACWP();
 			
 			if (lAcwp != null)
 			{

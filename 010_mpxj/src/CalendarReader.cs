@@ -28,7 +28,7 @@ namespace mpxj
         var calendar = new pelnotec.Calendar();
 
         // Each property reader fills one field of the new calendar.
-        foreach (var worker_CalendarPropertyReader in this._PropertyReaders)
+        foreach (CalendarPropertyReader worker_CalendarPropertyReader in this._PropertyReaders)
         {
           worker_CalendarPropertyReader.Read(mpxjCalendar, calendar);
         }

@@ -18,7 +18,7 @@ namespace mpxj
       result = false;
 
       string
-      parentDirectory = Path.GetDirectoryName(aParentPath);
+      parentDirectory = System.IO.Path.GetDirectoryName(aParentPath);
 
       PathModel
       aPathModel = new PathModel(aSubProjectPath);
@@ -34,13 +34,13 @@ namespace mpxj
         // checked is C:\a\sub\s.mpp.
         string
         subProjectDirectory =
-        Path.Combine(parentDirectory,aPathModel.LastFolder);
+        System.IO.Path.Combine(parentDirectory,aPathModel.LastFolder);
 
         string
-        fileName = Path.GetFileName(aSubProjectPath);
+        fileName = System.IO.Path.GetFileName(aSubProjectPath);
 
         subProjectDirectory =
-        Path.Combine(subProjectDirectory,fileName);
+        System.IO.Path.Combine(subProjectDirectory,fileName);
 
         result = File.Exists(subProjectDirectory);
 

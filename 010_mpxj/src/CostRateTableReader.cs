@@ -53,7 +53,7 @@ namespace mpxj
 
                         // The entry end date is converted directly, with no null check before the
                         // conversion.
-                        mpxj.helper.JavaDate d = new mpxj.helper.JavaDate(mpxjEntry.getEndDate());
+                        JavaDate d = new JavaDate(mpxjEntry.getEndDate());
                         crt.ExpirationDate = new CostRateExpirationDate(d.Value);
                         crt.StandardRate = new CostRateStandardRate(standardResourceUnit, standardRateFormat);
                         crt.OvertimeRate = new CostRateOvertimeRate(overtimeResourceUnit, overtimeRateFormat);

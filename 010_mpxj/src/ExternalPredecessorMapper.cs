@@ -18,12 +18,16 @@ namespace mpxj
                 var task = aExternalPredecessor.Task;
                 var relation = aExternalPredecessor.MPXJRelation;
                 var externalTask = relation.getTargetTask();
-                // The target is found by its task unique ID in the subproject, looked up across
-                // all tasks in the dictionary.
+                // The target is found by its task unique ID in the subproject plus that subproject's
+                // unique ID offset, the key its tasks were stored under, across all tasks in the
+                // dictionary.
                 int uniqueID = ((java.lang.Number)externalTask.getSubprojectTaskUniqueID()).intValue();
+                uniqueID += externalTask.getSubprojectTasksUniqueIDOffset().intValue();
                 var uniqueIDTemp = new pelnotec.TaskUniqueID(uniqueID);
-                // The code does not check whether a task was found; a miss leaves task2 null.
+                // A link to a task of a project that was not read (no task found) is left out.
                 var task2 = aAllTaskDictionary.Find(uniqueIDTemp);
+                if (task2 == null)
+                    continue;
                 var p2pRelation = new pelnotec.Relation();
 
                 p2pRelation.Task = new pelnotec.RelationTask(task2);

@@ -6,12 +6,12 @@ namespace mpxj
    {
     int t_value = aAccrueType.getValue();
 
-    // Accrue values 0 to 2 map to start, end and prorated.
+    // Accrue values 1 to 3 map to start, end and prorated.
     switch(t_value)
     {
-     case 0: return new pelnotec.fixedcostaccrual.Start();
-     case 1: return new pelnotec.fixedcostaccrual.End();
-     case 2: return new pelnotec.fixedcostaccrual.Prorated();
+     case 1: return new pelnotec.fixedcostaccrual.Start();
+     case 2: return new pelnotec.fixedcostaccrual.End();
+     case 3: return new pelnotec.fixedcostaccrual.Prorated();
 
      // Any other value returns null, which callers must check before use.
      default: return null;

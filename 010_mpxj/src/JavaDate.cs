@@ -39,3 +39,9 @@ namespace mpxj
    }
  }
 }
+
+// The readers import mpxj.helper, the namespace JavaDate was once kept in; JavaDate stays in mpxj,
+// where the other readers name it.
+namespace mpxj.helper
+{
+}

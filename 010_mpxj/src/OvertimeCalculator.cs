@@ -9,7 +9,7 @@ namespace mpxj
         public void Calculate(pelnotec.Project aProject)
         {
             TimeValueFactory f = new TimeValueFactory();
-            foreach (pelnotec.Task t in aProject.Tasks)
+            foreach (pelnotec.Task t in AllTasks(aProject.Tasks))
             {
                 bool overallocated = false;
                 Double overtimeWorkTotal = 0.0;
@@ -52,6 +52,19 @@ namespace mpxj
                     pelnotec.TimeValue overtimeWork = (pelnotec.TimeValue)Activator.CreateInstance(overtimeUnitsClass, pArgsOvertimeUnits);
                     t.OvertimeWork = new pelnotec.TaskOvertimeWork(overtimeWork);
                 }
+            }
+        }
+
+        // Every task of the tree, each before its children.
+        private static System.Collections.Generic.IEnumerable<pelnotec.Task> AllTasks(pelnotec.Set<pelnotec.Task> aTasks)
+        {
+            if (aTasks == null)
+                yield break;
+            foreach (pelnotec.Task t in aTasks)
+            {
+                yield return t;
+                foreach (pelnotec.Task child in AllTasks(t.ChildTasks))
+                    yield return child;
             }
         }
     }

@@ -127,17 +127,16 @@ namespace mpxj
 
                   aExternalPredecessorList.Add(aExternalPredecessor);
                 }
-                else
-                {
-                  // Links to tasks in this file are resolved straight away.
-                  _RelationReader.Read(aMPXJProjectFile,
-                                      aProject,
-                                      aMPXJTask,
-                                      aTask,
-                                      aFinderBag,
-                                      aUniqueIDOffsetModel);
-                }
               }
+
+              // Links to tasks in this file are resolved straight away; the relation reader reads
+              // all of the task's links at once, so it runs once per task.
+              _RelationReader.Read(aMPXJProjectFile,
+                                  aProject,
+                                  aMPXJTask,
+                                  aTask,
+                                  aFinderBag,
+                                  aUniqueIDOffsetModel);
             }
           }
         }

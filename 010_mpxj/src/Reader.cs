@@ -23,6 +23,13 @@ namespace mpxj
 		private FinderBag _FinderBag;
 		private UniqueIDOffsetModel _UniqueIDOffsetModel;
 		
+		// The MPXJ connector's type map is registered once, before the first read looks it up.
+		static Reader()
+		{
+			if (!ConnectorRegistry.ConnectorTypes.Contains(typeof(MPXJConnectorType)))
+				ConnectorRegistry.Register(new MPXJConnectorType(), new MPXJTypeMap());
+		}
+		
 		public Reader()
 		{
 			_FileReader = new FileReader();

@@ -253,6 +253,7 @@ namespace mpxj
             this.Add(new StartSlackReader());
             this.Add(new StartVarianceReader());
             this.Add(new StopDateReader());
+            this.Add(new SubProjectReadOnlyReader());
             // Text1 to Text30: an empty string is stored as unset, like a null one.
             this.Add(new Text1Reader());
             this.Add(new Text2Reader());

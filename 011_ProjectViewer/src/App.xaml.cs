@@ -28,7 +28,7 @@ namespace ProjectViewer
         {
             base.OnStartup(e);
 
-            Main window = new Main();
+            MainWindow window = new MainWindow();
 
             // Create the ViewModel to which
             // the main window binds.

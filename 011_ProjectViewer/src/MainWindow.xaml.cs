@@ -40,6 +40,7 @@ namespace ProjectViewer
                             this.project = helper.LoadProjectFile(fileName);                
                             allTasksView.DataContext = this.project;
                             resourceSheetView.DataContext = this.project;
+                            if (this.DataContext is ViewModel.MainViewModel viewModel) viewModel.Project = this.project;
                             // Export is turned on only after a project loads without error,
                             // because export reads this.project.
                             this.miExportToExcel.IsEnabled = true;

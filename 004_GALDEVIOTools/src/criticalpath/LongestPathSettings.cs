@@ -1,6 +1,5 @@
 using System;
 using GALDEVIOCommon.Objects;
-using GALDEVIOCommon.Queries;
 using pelnotec;
 
 namespace GALDEVIO.Tools.criticalpath

@@ -357,7 +357,7 @@ namespace GALDEVIO.Tools.dcma
             }
 
             // If the user is mapping LOE criteria via a Filter, build a list of the tasks from that filter
-            if (settings.LOEMappingRelationship == MappingRelationship.UseFilter)
+            if (settings.LOEMappingRelationship == MappingRelationship.Filter)
             {
                 BuildFilteredLOETaskList();
             }
@@ -747,13 +747,13 @@ namespace GALDEVIO.Tools.dcma
                         }
                     }
 
-                    // 13 - No resources are assigned to the task - Duration >= 0, but no cost or work
+                    // 13 - No resources are assigned to the task - Duration >= 1 day, but no cost or work
                     double taskBaselineWork = task.BaselineWork;
                     double taskBaselineCost = task.BaselineCost;
 
-                    // A task counts as unresourced only when baseline work, baseline cost and
-                    // current cost are all zero or below.
-                    var noAssignedResources = plannedDuration >= 0 && taskBaselineWork <= 0 && taskBaselineCost <= 0 && task.Cost <= 0;
+                    // A task of at least one working day counts as unresourced only when baseline
+                    // work, baseline cost and current cost are all zero or below.
+                    var noAssignedResources = GreaterThanOrEqualTo1Day(plannedDuration) && taskBaselineWork <= 0 && taskBaselineCost <= 0 && task.Cost <= 0;
 
                     if (isAnalyzedTask == true)
                     {
@@ -917,12 +917,16 @@ namespace GALDEVIO.Tools.dcma
                 // other provider falls through to the CPLI error text.
                 if (projectInformation.TaskProvider.Id == "{0C55248B-1F8C-4422-8E7B-9D6D56BEEE7B}" ||  projectInformation.TaskProvider.Id == "E42E8CE9-86BB-4e9a-9241-A5DA8D04CCD7")
                 {
-                    Globals.Log.WriteLogLine(LogType.Debug, "Calculating CPLI");
+                    Globals.Log.WriteLogLine(LogType.Verbose, "Calculating CPLI");
+                    // Without Microsoft Project (or when it fails) no CPLI task is made, and the
+                    // error text below says so instead of the whole assessment failing.
+                    try
+                    {
                     pculib.PCUtil pc = new pculib.PCUtil();
                     MSProject.Application msApp = pc.LaunchProject();
 
                     //start project if required
-                    msApp.TryOpenFile(settings.ProjectItem.ProjectFiles.FirstOrDefault().FileName, false);
+                    ProjectUtils.TryOpenFile(msApp, settings.ProjectItem.ProjectFiles.FirstOrDefault().FileName, false);
 
                     MSProject.Project project = msApp.ActiveProject;
                    
@@ -933,39 +937,39 @@ namespace GALDEVIO.Tools.dcma
                     {
                         // The calculation and auto-level settings are captured here so they can be
                         // restored after the temporary task is removed.
-                        PjCalculation pjCalc = msApp.GetCalculationSetting();
-                        var pjResourceAutoLevel = msApp.GetResourceAutoLevelCalculationSetting();
-                        msApp.ToggleAutoCalculation(false);
-                        msApp.ToggleResourceAutoLevelCalculationSetting(false);
+                        PjCalculation pjCalc = ProjectUtils.GetCalculationSetting(msApp);
+                        var pjResourceAutoLevel = ProjectUtils.GetResourceAutoLevelCalculationSetting(msApp);
+                        ProjectUtils.ToggleAutoCalculation(msApp, false);
+                        ProjectUtils.ToggleResourceAutoLevelCalculationSetting(msApp, false);
                         UpdateProgress(amountCompleted, "Creating CPLI Task (this may take a few minutes)");
-                        Globals.Log.WriteLogLine(LogType.Debug, "Creating dummy task");
+                        Globals.Log.WriteLogLine(LogType.Verbose, "Creating dummy task");
                         var tempTask = project.Tasks.Add("GALDEVIO DUMMY TASK", missingParam);
                         // Constraining the temporary task to start no earlier than the status date
                         // makes its duration measure the span from the status date to the latest
                         // finish.
                         tempTask.ConstraintType = "Start No Earlier Than";
                         tempTask.ConstraintDate = projectInformation.StatusDate;
-                        msApp.ForceCalculation();
-                        Globals.Log.WriteLogLine(LogType.Debug, "Forced dummy task calculation");
+                        ProjectUtils.ForceCalculation(msApp);
+                        Globals.Log.WriteLogLine(LogType.Verbose, "Forced dummy task calculation");
                         double taskDurationInMinutes = 0;
 
                         // With zero slack, the starting duration is the calendar days from the
                         // status date to the latest finish, times minutes per day. Example: 30
                         // days × 480 = 14400 minutes. With nonzero slack, it is the slack plus one
                         // day. Either way the loop below trims it down.
-                        if (tempTask.TotalSlack.ParseProjectDouble() == 0)
+                        if (ProjectUtils.ParseProjectDouble(tempTask.TotalSlack) == 0)
                         {
                             taskDurationInMinutes = (latestFinish - projectInformation.StatusDate).Days *
                                 (60 * projectInformation.DayDuration);
                         }
                         else
                         {
-                            taskDurationInMinutes = tempTask.TotalSlack.ParseProjectDouble() +
+                            taskDurationInMinutes = ProjectUtils.ParseProjectDouble(tempTask.TotalSlack) +
                                 (60 * projectInformation.DayDuration);
                         }
 
                         tempTask.Duration = (int)taskDurationInMinutes;
-                        Globals.Log.WriteLogLine(LogType.Debug, "Begin duration count down");
+                        Globals.Log.WriteLogLine(LogType.Verbose, "Begin duration count down");
                         // The duration shrinks one working day at a time until the task's early
                         // finish no longer passes the latest finish. The final duration is the
                         // CPLI length.
@@ -975,22 +979,27 @@ namespace GALDEVIO.Tools.dcma
                             tempTask.Duration = (int)taskDurationInMinutes;
                         }
 
-                        Globals.Log.WriteLogLine(LogType.Debug, "End duration count down");
+                        Globals.Log.WriteLogLine(LogType.Verbose, "End duration count down");
 
                         cpliFloat = (int)minFloat; // CPLI Float
                         cpliLength = (int)taskDurationInMinutes; // CPLI Planned Duration
                         // CPLI = (length + minimum float) / length. Example: a length of 14400
                         // with a float of -960 gives 13440 / 14400 ≈ 0.933.
                         cpliScore = (float)((cpliLength + minFloat) / (cpliLength));
-                        Globals.Log.WriteLogLine(LogType.Debug, "cpliScore = " + cpliScore.ToString());
+                        Globals.Log.WriteLogLine(LogType.Verbose, "cpliScore = " + cpliScore.ToString());
                         // Remove the temporary task
                         tempTask.Delete();
                         createdCpliTask = true;
-                        Globals.Log.WriteLogLine(LogType.Debug, "Cleanup complete");
+                        Globals.Log.WriteLogLine(LogType.Verbose, "Cleanup complete");
 
-                        msApp.ToggleAutoCalculation((pjCalc == PjCalculation.pjAutomatic) ? true : false);
-                        msApp.ToggleResourceAutoLevelCalculationSetting(pjResourceAutoLevel);
+                        ProjectUtils.ToggleAutoCalculation(msApp, (pjCalc == PjCalculation.pjAutomatic) ? true : false);
+                        ProjectUtils.ToggleResourceAutoLevelCalculationSetting(msApp, pjResourceAutoLevel);
 
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        Globals.Log.WriteLogLine(LogType.Error, "CPLI task: " + ex.Message);
                     }
                 }
             }
@@ -1001,7 +1010,7 @@ namespace GALDEVIO.Tools.dcma
             {
                 CPLIErrorText = "For this calculation, Belrovel Project Analyzer needs to direct your Project Management Platform to create a new task. " +
                    "That operation was not successful. &nbsp;This is typically caused when the file is read-only or you do not have permission to add a task.  To correct the problem, please make sure that Belrovel has the ability to modify the selected schedule.";
-                Globals.Log.WriteLogLine(LogType.Debug, "CPLI auto calculation was off because we could not create the CPLI task.");
+                Globals.Log.WriteLogLine(LogType.Verbose, "CPLI auto calculation was off because we could not create the CPLI task.");
             }
 
             return true; 
@@ -1044,7 +1053,7 @@ namespace GALDEVIO.Tools.dcma
         private bool IsLOETask(IBelrovelTask task)
         {
             // If the mapping relationship is set to none, it can't be an LOE task.
-            if (settings.LOEMappingRelationship == MappingRelationship.NoRelationship)
+            if (settings.LOEMappingRelationship == MappingRelationship.NotIdentified)
             {
                 return false;
             }
@@ -1052,7 +1061,7 @@ namespace GALDEVIO.Tools.dcma
             bool isLOETask = false;
 
             // Dynamically match the fields
-            if (settings.LOEMappingRelationship != MappingRelationship.UseFilter)
+            if (settings.LOEMappingRelationship != MappingRelationship.Filter)
             {
                 if (ValueMatches(task, settings.LOEFieldDefinition, settings.LOEFieldValue))
                 {
@@ -1087,7 +1096,7 @@ namespace GALDEVIO.Tools.dcma
                 return false;
             }
 
-            if (def.InputType == CriteriaInputType.Flag)
+            if (def.InputType == CriteriaInputType.Boolean)
             {
                 ret = bool.Parse(obj.ToString());
             }
@@ -1127,10 +1136,10 @@ namespace GALDEVIO.Tools.dcma
         {
             switch (task.ConstraintType)
             {
-                case ConstraintType.MF0:
+                case ConstraintType.MFO:
                     mfotasks++;
                     return true;
-                case ConstraintType.MS0:
+                case ConstraintType.MSO:
                     msotasks++;
                     return true;
                 case ConstraintType.SNLT:
@@ -1153,10 +1162,10 @@ namespace GALDEVIO.Tools.dcma
                     switch (task.ConstraintType2)
                     {
                         // Check the 2nd constraint
-                        case ConstraintType.MF0:
+                        case ConstraintType.MFO:
                             mfotasks++;
                             return true;
-                        case ConstraintType.MS0:
+                        case ConstraintType.MSO:
                             msotasks++;
                             return true;
                         case ConstraintType.SNLT:
@@ -1341,9 +1350,9 @@ namespace GALDEVIO.Tools.dcma
         {
             switch (type)
             {
-                case ConstraintType.MF0:
+                case ConstraintType.MFO:
                     return mfotasks;
-                case ConstraintType.MS0:
+                case ConstraintType.MSO:
                     return msotasks;
                 case ConstraintType.SNLT:
                     return snlttasks;

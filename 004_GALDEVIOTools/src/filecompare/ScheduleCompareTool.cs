@@ -199,7 +199,7 @@ namespace GALDEVIO.Tools.filecompare
             this.p2UniqueFieldType = p2UniqueFieldType;
 
             // The log goes to schedulecompare.log in the application data folder.
-            log = new SPLog(Globals.AppDataFolder, "schedulecompare.log", LogType.File, true);
+            log = new SPLog(Globals.AppDataFolder, "schedulecompare.log", LogType.Info, true);
 
             backgroundWorker = worker;
         }
@@ -429,8 +429,9 @@ namespace GALDEVIO.Tools.filecompare
 
             // Only the first project information entry is used; Project2Information must be set
             // because its status date drives the start and finish checks below.
-            Project1Information = ta.GetProjectInformation(project1).Values.FirstOrDefault();
-            Project2Information = ta.GetProjectInformation(project2).Values.FirstOrDefault();
+            // A schedule that cannot be read has no information; its extraction below then fails.
+            Project1Information = ta.GetProjectInformation(project1)?.Values.FirstOrDefault();
+            Project2Information = ta.GetProjectInformation(project2)?.Values.FirstOrDefault();
 
             // Extraction events only refresh the status text; the percentage stays at the value
             // set between steps.
@@ -491,6 +492,13 @@ namespace GALDEVIO.Tools.filecompare
                         P2Tasks.Add(GetUniqueFieldTypeValue(p2UniqueFieldType, task), task);
                     }
                 }
+            }
+            else
+            {
+                // Without the second schedule every task would look removed, so the run stops.
+                ta.ErrorList.ForEach(p => LastError = LastError + p + " ");
+
+                return false;
             }
 
             AmountCompleted = 30;

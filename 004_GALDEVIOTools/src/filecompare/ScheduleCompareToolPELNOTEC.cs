@@ -78,7 +78,7 @@ namespace GALDEVIO.Tools.filecompare
             this.project2 = project2;
             this.p1UniqueFieldType = p1UniqueFieldType;
             this.p2UniqueFieldType = p2UniqueFieldType;
-            log = new SPLog(Globals.AppDataFolder, "schedulecompare.log");
+            log = new SPLog(Globals.AppDataFolder, "schedulecompare.log", LogType.Info);
             this.backgroundWorker = worker;
         }
 
@@ -407,30 +407,31 @@ namespace GALDEVIO.Tools.filecompare
                 else
                 {
                     // Get attributes of interest
-                    DateTime statusDate = Project2Information.StatusDate.Value;
+                    // A field the reader left unset has no wrapper; it reads as no date or zero.
+                    DateTime statusDate = Project2Information.StatusDate?.Value ?? DateTime.MinValue;
                     // DateTime.MinValue is treated as "no date" in the tests that follow.
-                    DateTime t1StartDate = kvp.Value.StartDate.Value;
-                    DateTime t2StartDate = P2Tasks[kvp.Key].StartDate.Value;
-                    DateTime t1ActualStartDate = kvp.Value.ActualStartDate.Value;
-                    DateTime t2ActualStartDate = P2Tasks[kvp.Key].ActualStartDate.Value;
-                    DateTime t1FinishDate = kvp.Value.FinishDate.Value;
-                    DateTime t2FinishDate = P2Tasks[kvp.Key].FinishDate.Value;
-                    DateTime t1ActualFinishDate = kvp.Value.ActualFinishDate.Value;
-                    DateTime t2ActualFinishDate = P2Tasks[kvp.Key].ActualFinishDate.Value;
-                    double t1Duration = kvp.Value.Duration.Value.Value;
-                    double t2Duration = P2Tasks[kvp.Key].Duration.Value.Value;
-                    Set<Assignment> t1Assignments = kvp.Value.Assignments.Value;
-                    Set<Assignment> t2Assignments = P2Tasks[kvp.Key].Assignments.Value;
-                    double t1Work = kvp.Value.Work.Value.Value;
-                    double t2Work = P2Tasks[kvp.Key].Work.Value.Value;
-                    DateTime t1BaselineStart = kvp.Value.BaselineStartDate.Value;
-                    DateTime t2BaselineStart = P2Tasks[kvp.Key].BaselineStartDate.Value;
-                    DateTime t1BaselineFinish = kvp.Value.BaselineFinishDate.Value;
-                    DateTime t2BaselineFinish = P2Tasks[kvp.Key].BaselineFinishDate.Value;
-                    double t1BaselineCost = kvp.Value.BaselineCost.Value;
-                    double t2BaselineCost = P2Tasks[kvp.Key].BaselineCost.Value;
-                    double t1BaselineDuration = kvp.Value.BaselineDuration.Value.Value;
-                    double t2BaselineDuration = P2Tasks[kvp.Key].BaselineDuration.Value.Value;
+                    DateTime t1StartDate = kvp.Value.StartDate?.Value ?? DateTime.MinValue;
+                    DateTime t2StartDate = P2Tasks[kvp.Key].StartDate?.Value ?? DateTime.MinValue;
+                    DateTime t1ActualStartDate = kvp.Value.ActualStartDate?.Value ?? DateTime.MinValue;
+                    DateTime t2ActualStartDate = P2Tasks[kvp.Key].ActualStartDate?.Value ?? DateTime.MinValue;
+                    DateTime t1FinishDate = kvp.Value.FinishDate?.Value ?? DateTime.MinValue;
+                    DateTime t2FinishDate = P2Tasks[kvp.Key].FinishDate?.Value ?? DateTime.MinValue;
+                    DateTime t1ActualFinishDate = kvp.Value.ActualFinishDate?.Value ?? DateTime.MinValue;
+                    DateTime t2ActualFinishDate = P2Tasks[kvp.Key].ActualFinishDate?.Value ?? DateTime.MinValue;
+                    double t1Duration = kvp.Value.Duration?.Value?.Value ?? 0;
+                    double t2Duration = P2Tasks[kvp.Key].Duration?.Value?.Value ?? 0;
+                    Set<Assignment> t1Assignments = kvp.Value.Assignments?.Value ?? new Set<Assignment>();
+                    Set<Assignment> t2Assignments = P2Tasks[kvp.Key].Assignments?.Value ?? new Set<Assignment>();
+                    double t1Work = kvp.Value.Work?.Value?.Value ?? 0;
+                    double t2Work = P2Tasks[kvp.Key].Work?.Value?.Value ?? 0;
+                    DateTime t1BaselineStart = kvp.Value.BaselineStartDate?.Value ?? DateTime.MinValue;
+                    DateTime t2BaselineStart = P2Tasks[kvp.Key].BaselineStartDate?.Value ?? DateTime.MinValue;
+                    DateTime t1BaselineFinish = kvp.Value.BaselineFinishDate?.Value ?? DateTime.MinValue;
+                    DateTime t2BaselineFinish = P2Tasks[kvp.Key].BaselineFinishDate?.Value ?? DateTime.MinValue;
+                    double t1BaselineCost = kvp.Value.BaselineCost?.Value ?? 0;
+                    double t2BaselineCost = P2Tasks[kvp.Key].BaselineCost?.Value ?? 0;
+                    double t1BaselineDuration = kvp.Value.BaselineDuration?.Value?.Value ?? 0;
+                    double t2BaselineDuration = P2Tasks[kvp.Key].BaselineDuration?.Value?.Value ?? 0;
 
                     // Should have started
                     if (t1StartDate != DateTime.MinValue && t1StartDate <= statusDate)
@@ -489,12 +490,12 @@ namespace GALDEVIO.Tools.filecompare
                     }
 
                     // Resources have been changed
-                    if (t1Assignments.Except(t2Assignments).Count() > 0)
+                    if (t1Assignments.Select(AssignmentKey).Except(t2Assignments.Select(AssignmentKey)).Count() > 0)
                     {
                         // Except is one-directional: only assignments in project 1 that are
                         // missing from project 2 are flagged. A task that only gains assignments
-                        // is not listed. The comparison relies on the equality defined by
-                        // Assignment.
+                        // is not listed. The two projects are read separately, so assignments
+                        // are compared by their resource, not as objects.
                         this.ResourceChanges.Add(kvp.Key);
                     }
 
@@ -536,8 +537,9 @@ namespace GALDEVIO.Tools.filecompare
                         // Only the project 1 side is checked for null. As with resources, only
                         // links that were dropped or changed count, not links that were only
                         // added.
-                        Set<Relation> p2Preds = P2Tasks[kvp.Key].Predecessors.Value;
-                        if (p1Preds.Except(p2Preds).Count() > 0)
+                        Set<Relation> p2Preds = P2Tasks[kvp.Key].Predecessors?.Value ?? new Set<Relation>();
+                        // Links are compared by linked task, type and lag, not as objects.
+                        if (p1Preds.Select(RelationKey).Except(p2Preds.Select(RelationKey)).Count() > 0)
                         {
                             PredecessorChanges.Add(kvp.Key);
                         }
@@ -548,8 +550,8 @@ namespace GALDEVIO.Tools.filecompare
                     {
                         // Get task relations
                         Set<Relation> p1Succs = kvp.Value.Successors.Value;
-                        Set<Relation> p2Succs = P2Tasks[kvp.Key].Successors.Value;
-                        if (p1Succs.Except(p2Succs).Count() > 0)
+                        Set<Relation> p2Succs = P2Tasks[kvp.Key].Successors?.Value ?? new Set<Relation>();
+                        if (p1Succs.Select(RelationKey).Except(p2Succs.Select(RelationKey)).Count() > 0)
                         {
                             SuccessorChanges.Add(kvp.Key);
                         }
@@ -575,6 +577,27 @@ namespace GALDEVIO.Tools.filecompare
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// An assignment as its resource's unique ID, the same in both projects.
+        /// </summary>
+        private static string AssignmentKey(Assignment assignment)
+        {
+            Resource resource = assignment?.Resource?.Value;
+            return resource?.UniqueID == null ? "" : resource.UniqueID.Value.ToString();
+        }
+
+        /// <summary>
+        /// A link as "linked task's unique ID/type/lag", the same in both projects.
+        /// </summary>
+        private static string RelationKey(Relation relation)
+        {
+            pelnotec.Task task = relation?.Task?.Value;
+            string uid = task?.UniqueID == null ? "" : task.UniqueID.Value.ToString();
+            string type = relation?.Type?.Value == null ? "" : relation.Type.Value.GetType().Name;
+            string lag = relation?.Lag?.Value is null ? "" : relation.Lag.Value.Value.ToString();
+            return uid + "/" + type + "/" + lag;
         }
 
         private void TaskExtractionUpdate(object sender, GALDEVIOCommon.Objects.TaskExtractionArgs e)

@@ -112,9 +112,8 @@ namespace GALDEVIOInternal.Controls
         /// <param name="criteria"></param>
         public void DeleteCriteria(Criteria criteria)
         {           
-            // The tree is refreshed before the view model deletes the criteria.
-            RefreshCriteriaTree();
             vm.DeleteCriteria(criteria);
+            RefreshCriteriaTree();
         }
         /// <summary>
         /// Saves changes to criteria object categories and item lists
@@ -584,8 +583,8 @@ namespace GALDEVIOInternal.Controls
 
         private void checkBoxCriteriaSelected_Checked(object sender, RoutedEventArgs e)
         {
-            // Every Checked event replaces the whole list with a fresh scan of the tree. Only
-            // checking is wired in the template.
+            // Every Checked and Unchecked event replaces the whole list with a fresh scan of the
+            // tree.
             vm.CheckedCriteria = GetCheckedCriteria().ToObservableCollection();
            
         }

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace GALDEVIOInternal.Objects
 {
-    public class CriteriaCategory
+    public partial class CriteriaCategory
     {
         public string CategoryName { get; set; }
         public string CategoryId { get;set; }

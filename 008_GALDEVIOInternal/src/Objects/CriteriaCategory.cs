@@ -5,35 +5,11 @@ using System.Xml.Serialization;
 namespace GALDEVIOInternal.Objects
 {
     /// <summary>
-    /// Represents a grouping of criteria - which are identified via their IDs
+    /// Represents a grouping of criteria - which are identified via their IDs.
+    /// CategoryId, CategoryName and CriteriaItems are declared in CriteriaCategory.2.cs.
     /// </summary>
-    public class CriteriaCategory
+    public partial class CriteriaCategory
     {
-        
-        /// <summary>
-        /// ID of the criteria to be grouped together
-        /// </summary>
-        public string CategoryId
-        {
-            get; set;
-        } 
-
-        /// <summary>
-        /// The category name of this grouping
-        /// </summary>
-        public string CategoryName
-        {
-            get; set;
-        } 
-
-        /// <summary>
-        /// Criteria IDs from the main criteria library
-        /// </summary>
-        public List<string> CriteriaItems
-        {
-            get;set;
-        }
-
         public CriteriaCategory()
         {
             // Starting with an empty list lets callers add and remove ids without a null check.

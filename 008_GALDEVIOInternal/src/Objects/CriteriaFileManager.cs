@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 
+using GALDEVIOCommon;
 using GALDEVIOCommon.Objects;
 
 namespace GALDEVIOInternal.Objects
@@ -129,11 +130,11 @@ namespace GALDEVIOInternal.Objects
 
                                                 if (localCountOnly)
                                                 {
-                                                    crit.ScoreType = ScoreType.Matched;
+                                                    crit.ScoreType = ScoreType.TaskCount;
                                                 }
                                                 else
                                                 {
-                                                    crit.ScoreType = ScoreType.Percent;
+                                                    crit.ScoreType = ScoreType.Percentage;
                                                 }
                                             }
 
@@ -277,14 +278,14 @@ namespace GALDEVIOInternal.Objects
                 errors.Add("Criteria with ID: " + criteria.FilterId + " contains a blank name.");
             }
 
-            if (criteria.Grading != GradingType.Count && criteria.Grading != GradingType.HighOk
-                && criteria.Grading != GradingType.LowOk && criteria.Grading != GradingType.Centered
-                && criteria.Grading != GradingType.MissingMandatory)
+            if (criteria.Grading != GradingType.BooleanGrade && criteria.Grading != GradingType.HigherIsBetter
+                && criteria.Grading != GradingType.LowerIsBetter && criteria.Grading != GradingType.Ideal
+                && criteria.Grading != GradingType.NoGrade)
             {
                 errors.Add("Criteria: " + criteria.Name + " (ID: " + criteria.FilterId + ") contains an invalid grading type");
             }
             //Missing mandatory criteria don't have value limits
-            if (criteria.Grading != GradingType.Count && criteria.Grading != GradingType.MissingMandatory && criteria.Grading != GradingType.Centered)
+            if (criteria.Grading != GradingType.BooleanGrade && criteria.Grading != GradingType.NoGrade && criteria.Grading != GradingType.Ideal)
             {
                 if (criteria.LeftValue > criteria.MiddleValue)
                 {
@@ -297,14 +298,14 @@ namespace GALDEVIOInternal.Objects
                 errors.Add("Criteria: " + criteria.Name + " (ID: " + criteria.FilterId + ") has a score color that is not 2 or 3 colors");
             }
 
-            if (criteria.ScoreType != ScoreType.Percent && criteria.ScoreType != ScoreType.Raw
-                && criteria.ScoreType != ScoreType.Matched)
+            if (criteria.ScoreType != ScoreType.Percentage && criteria.ScoreType != ScoreType.RawValue
+                && criteria.ScoreType != ScoreType.TaskCount)
             {
                 errors.Add("Criteria: " + criteria.Name + " (ID: " + criteria.FilterId + ") has an invalid score type: " + criteria.ScoreType);
             }
 
-            if (criteria.ScoringSource != ScoringSource.Text && criteria.ScoringSource != ScoringSource.MSProject
-                && criteria.ScoringSource != ScoringSource.StatsAndMetrics)
+            if (criteria.ScoringSource != ScoringSource.CustomGALDEVIOFilters && criteria.ScoringSource != ScoringSource.ProjectFile
+                && criteria.ScoringSource != ScoringSource.BelrovelLibrary)
             {
                 errors.Add("Criteria: " + criteria.Name + " (ID: " + criteria.FilterId + ") has an invalid scoring source: " + criteria.ScoringSource);
             }
@@ -337,7 +338,7 @@ namespace GALDEVIOInternal.Objects
 
 
             //If we're MS Project and we don't have a reference, add an error
-            if (criteria.ScoringSource == ScoringSource.MSProject)
+            if (criteria.ScoringSource == ScoringSource.ProjectFile)
             {
                 if (string.IsNullOrEmpty(criteria.FilterName))
                 {
@@ -346,7 +347,7 @@ namespace GALDEVIOInternal.Objects
 
                 // Only Percent scoring needs a denominator filter. Raw and Matched need the
                 // numerator filter alone.
-                if (criteria.ScoreType == ScoreType.Percent && string.IsNullOrEmpty(criteria.AllFilterName))
+                if (criteria.ScoreType == ScoreType.Percentage && string.IsNullOrEmpty(criteria.AllFilterName))
                 {
                     errors.Add("Criteria: " + criteria.Name + " (ID: " + criteria.FilterId + ") uses MS Project filters, but has not specified a filter name for the denominator.");
                 }

@@ -54,6 +54,7 @@ namespace GALDEVIOInternal.Objects
         {
             // initialize contained objects
             this.setItem = setItem;
+            this.Parent = parentItem;
         }
     }
 }

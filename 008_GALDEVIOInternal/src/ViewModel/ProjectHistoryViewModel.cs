@@ -31,10 +31,8 @@ namespace GALDEVIOInternal.ViewModel
             get { return (ProjectHistoryItem)GetValue(SelectedProjectHistoryItemProperty); }
             set 
             { 
-                // Setting through this property raises SelectedItemChanged twice: once from the
-                // change callback and once from the next line. Bindings call only the callback.
+                // The change callback raises SelectedItemChanged, for this setter and bindings alike.
                 SetValue(SelectedProjectHistoryItemProperty, value);
-                NotifySelectionChange();
             }
         }
 

@@ -34,9 +34,9 @@ namespace ProjectViewer.ViewModel
 
             foreach (MppTask task in resource.Tasks)
             {
-                // A null parent still selects the four-argument constructor, so each task brings
-                // its full subtree and resources.
-                Tasks.Add(new TaskViewModel(projectStartDate, projectFinishDate, task, null));
+                // The three-argument constructor builds no subtree or resources, so a task that lists
+                // this resource does not build this resource again without end.
+                Tasks.Add(new TaskViewModel(projectStartDate, projectFinishDate, task));
             }
 
             // Copies MppResource's own ToString text, unlike TaskViewModel, which formats its own.

@@ -84,9 +84,8 @@ namespace ProjectViewer.ViewModel
             foreach (TaskViewModel task in _allTasks)
             {
                 TaskViewModel temp = new TaskViewModel(_projectStartDate, _projectFinishDate, task.Task);
-                // This compares with tomorrow's midnight exactly, so only finish values without a
-                // time of day match.
-                if (filterCompletingTomorrow(temp) || (task.FinishDate.HasValue && (task.FinishDate.Value == DateTime.Today.AddDays(1))))
+                // Compares the finish day with tomorrow, so a finish at any time of day matches.
+                if (filterCompletingTomorrow(temp) || (task.FinishDate.HasValue && (task.FinishDate.Value.Date == DateTime.Today.AddDays(1))))
                     tempTasks.Add(temp);
             }
 
@@ -100,7 +99,7 @@ namespace ProjectViewer.ViewModel
             foreach (TaskViewModel task in _allTasks)
             {
                 TaskViewModel temp = new TaskViewModel(_projectStartDate, _projectFinishDate, task.Task);
-                if (filterCompletingToday(temp) || (task.FinishDate.HasValue && (task.FinishDate.Value == DateTime.Today)))
+                if (filterCompletingToday(temp) || (task.FinishDate.HasValue && (task.FinishDate.Value.Date == DateTime.Today)))
                     tempTasks.Add(temp);
             }
 
@@ -135,7 +134,7 @@ namespace ProjectViewer.ViewModel
             foreach (var item in task.Task.ChildTasks)
             {
                 TaskViewModel temp = new TaskViewModel(_projectStartDate, _projectFinishDate, item);
-                if (filterCompletingToday(temp) || (item.FinishDate.HasValue && (item.FinishDate.Value == DateTime.Today))) 
+                if (filterCompletingToday(temp) || (item.FinishDate.HasValue && (item.FinishDate.Value.Date == DateTime.Today))) 
                 {
                     task.ChildTasks.Add(temp);
                     passed = true;
@@ -187,7 +186,7 @@ namespace ProjectViewer.ViewModel
             foreach (var item in task.Task.ChildTasks)
             {
                 TaskViewModel temp = new TaskViewModel(_projectStartDate, _projectFinishDate, item);
-                if (filterCompletingTomorrow(temp) || (item.FinishDate.HasValue && (item.FinishDate.Value == DateTime.Today.AddDays(1))))
+                if (filterCompletingTomorrow(temp) || (item.FinishDate.HasValue && (item.FinishDate.Value.Date == DateTime.Today.AddDays(1))))
                 {
                     task.ChildTasks.Add(temp);
                     passed = true;

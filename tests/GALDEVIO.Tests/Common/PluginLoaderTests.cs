@@ -13,9 +13,12 @@ namespace GALDEVIO.Tests.Common
         {
             var loader = new PluginLoader();
 
-            List<IBelrovelTask> found = loader.GetPluginList<IBelrovelTask>(typeof(IBelrovelTask));
+            List<ISPACriteria> found = loader.GetPluginList<ISPACriteria>(typeof(ISPACriteria));
 
-            Assert.Contains(found, t => t is BelrovelTask);
+            // Every criterion class of the two criteria plug-ins: 39 schedule, 29 earned-value.
+            Assert.Equal(39, found.Count(c => c.GetType().Assembly.GetName().Name == "GALDEVIOCriteria"));
+            Assert.Equal(29, found.Count(c => c.GetType().Assembly.GetName().Name == "MIVEVAN"));
+            Assert.Contains(found, c => c is GALDEVIOCriteria.OutOfSequenceTasksLagsAndLeads);
             Assert.Equal("", loader.LastError);
         }
 

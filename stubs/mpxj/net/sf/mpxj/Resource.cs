@@ -31,10 +31,11 @@ namespace net.sf.mpxj
             return code == null ? null : ResourceType.getInstance(code.intValue());
         }
 
+        /// <summary>The resource's accrual; prorated, Microsoft Project's default, where the file leaves it out.</summary>
         public AccrueType getAccrueAt()
         {
             java.lang.Integer code = Int("AccrueAt");
-            return code == null ? null : AccrueType.getInstance(code.intValue());
+            return AccrueType.getInstance(code == null ? 3 : code.intValue());
         }
 
         public BookingType getBookingType()

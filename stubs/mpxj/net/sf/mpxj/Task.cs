@@ -11,9 +11,13 @@ namespace net.sf.mpxj
         internal readonly ArrayList Children = new ArrayList();
         internal ArrayList Predecessors;
         internal Task Parent;
-        // For a task that stands for a task of another project (a cross-project link).
+        // For a task that stands for a task of another project (a cross-project link): its own
+        // unique ID in this file and the task's unique ID in the other project.
         internal bool External;
+        internal java.lang.Integer OwnUniqueID;
         internal java.lang.Integer ExternalUniqueID;
+        // The offset of the unique IDs of an inserted project's tasks (see MPPReader).
+        internal int UniqueIDOffset;
 
         internal Task(ProjectFile file, XElement element) : base(file, element)
         {
@@ -21,7 +25,7 @@ namespace net.sf.mpxj
 
         public java.lang.Integer getUniqueID()
         {
-            return Int("UID");
+            return OwnUniqueID ?? Int("UID");
         }
 
         public java.lang.Integer getID()
@@ -170,24 +174,26 @@ namespace net.sf.mpxj
             return External || Flag("ExternalTask");
         }
 
-        // Coded values
+        // Coded values. Where the file leaves out a constraint, accrual or task type, Microsoft
+        // Project takes its default (as soon as possible; the project's default accrual and task
+        // type, else prorated and fixed units), and so do these getters.
 
         public ConstraintType getConstraintType()
         {
             java.lang.Integer code = Int("ConstraintType");
-            return code == null ? null : ConstraintType.getInstance(code.intValue());
+            return ConstraintType.getInstance(code == null ? 0 : code.intValue());
         }
 
         public AccrueType getFixedCostAccrual()
         {
-            java.lang.Integer code = Int("FixedCostAccrual");
-            return code == null ? null : AccrueType.getInstance(code.intValue());
+            java.lang.Integer code = Int("FixedCostAccrual") ?? _file.Header.Int("DefaultFixedCostAccrual");
+            return AccrueType.getInstance(code == null ? 3 : code.intValue());
         }
 
         public TaskType getType()
         {
-            java.lang.Integer code = Int("Type");
-            return code == null ? null : TaskType.getInstance(code.intValue());
+            java.lang.Integer code = Int("Type") ?? _file.Header.Int("DefaultTaskType");
+            return TaskType.getInstance(code == null ? 0 : code.intValue());
         }
 
         public EarnedValueMethod getEarnedValueMethod()
@@ -216,12 +222,13 @@ namespace net.sf.mpxj
         }
 
         /// <summary>
-        /// The offset added to the unique IDs of an inserted project's tasks. A Microsoft Project
-        /// XML document inserts no project's tasks, so it is 0.
+        /// For a subproject task, the offset added to the unique IDs of the inserted project's
+        /// tasks; for a task of another project, the offset of that project when this file
+        /// inserts it; else 0.
         /// </summary>
         public java.lang.Integer getSubprojectTasksUniqueIDOffset()
         {
-            return new java.lang.Integer(0);
+            return new java.lang.Integer(UniqueIDOffset);
         }
 
         /// <summary>For a task of another project: its unique ID in that project; else null.</summary>

@@ -30,7 +30,16 @@ namespace net.sf.mpxj.mpp
 
         public ProjectFile read(string fileName)
         {
-            XDocument document = XDocument.Load(fileName);
+            XDocument document;
+            try
+            {
+                document = XDocument.Load(fileName);
+            }
+            catch (System.Xml.XmlException ex)
+            {
+                // A binary .mpp file (or any other non-XML file) ends here.
+                throw new System.IO.InvalidDataException(fileName + " is not a Microsoft Project XML document: " + ex.Message, ex);
+            }
             XElement root = document.Root;
             ProjectFile file = new ProjectFile();
             file.Ns = root.Name.Namespace;
@@ -175,11 +184,28 @@ namespace net.sf.mpxj.mpp
                 stack.Add(task);
             }
 
+            // Inserted projects get unique ID offsets in the order Microsoft Project numbers them:
+            // 0x800000 for the first, then 0x400000 more for each further one.
+            Dictionary<string, int> offsets = new Dictionary<string, int>(System.StringComparer.OrdinalIgnoreCase);
+            int maxUniqueID = 0;
+            foreach (Task task in file.Tasks)
+            {
+                if (task.getSubProject() != null)
+                {
+                    task.UniqueIDOffset = 0x800000 + 0x400000 * offsets.Count;
+                    offsets[System.IO.Path.GetFileName(task.getSubProject().getFullPath().Replace('\\', '/'))] = task.UniqueIDOffset;
+                }
+                if (task.getUniqueID() != null && task.getUniqueID().intValue() > maxUniqueID)
+                {
+                    maxUniqueID = task.getUniqueID().intValue();
+                }
+            }
+
             foreach (Task task in file.Tasks)
             {
                 foreach (XElement link in task._element.Elements(ns + "PredecessorLink"))
                 {
-                    Task predecessor = Predecessor(file, task, link);
+                    Task predecessor = Predecessor(file, task, link, offsets, ref maxUniqueID);
                     if (predecessor == null)
                     {
                         continue;
@@ -196,9 +222,10 @@ namespace net.sf.mpxj.mpp
 
         /// <summary>
         /// The predecessor a link names: a task of this file, or for a link to another project
-        /// (CrossProjectName "path\unique ID") a task standing for that project's task.
+        /// (CrossProjectName "path\unique ID") a task standing for that project's task, with a
+        /// unique ID of its own after the file's highest one.
         /// </summary>
-        private static Task Predecessor(ProjectFile file, Task task, XElement link)
+        private static Task Predecessor(ProjectFile file, Task task, XElement link, Dictionary<string, int> offsets, ref int maxUniqueID)
         {
             double? uid = FieldContainer.ParseDouble(task.Text(link, "PredecessorUID"));
             Task predecessor = null;
@@ -216,7 +243,14 @@ namespace net.sf.mpxj.mpp
             }
             predecessor = new Task(file, null);
             predecessor.External = true;
+            predecessor.OwnUniqueID = new java.lang.Integer(++maxUniqueID);
             predecessor.ExternalUniqueID = new java.lang.Integer(int.Parse(match.Groups[1].Value));
+            string projectFile = System.IO.Path.GetFileName(crossProjectName.Substring(0, match.Index).Replace('\\', '/'));
+            int offset;
+            if (offsets.TryGetValue(projectFile, out offset))
+            {
+                predecessor.UniqueIDOffset = offset;
+            }
             return predecessor;
         }
 

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using GALDEVIOCommon;
+using Xunit;
+using static GALDEVIO.Tests.Common.TestTasks;
+
+namespace GALDEVIO.Tests.Common
+{
+    public class TaskDependencyHelperTests
+    {
+        [Fact]
+        public void SuccessorTextGivesLinkTablesWithTypesAndLagsInMinutes()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                Make("1", t => { t.Duration = 960; t.Successors = "2,3SS+2 days,4FF-4 hrs,5SF+50%"; }),
+                Make("2"), Make("3"), Make("4"), Make("5", t => t.Successors = "3"),
+            };
+
+            var helper = new TaskDependencyHelper(tasks, 8);
+
+            Assert.Equal(new[] { "2", "3", "4", "5" }, helper.Successors["1"]);
+            Assert.Empty(helper.Successors["2"]);
+            Assert.Equal(new[] { "1", "5" }, helper.Predecessors["3"]);
+            Assert.False(helper.Predecessors.ContainsKey("1"));
+            Assert.Equal(TaskRelationship.FinishToStart, helper.getTaskRelationship("1", "2"));
+            Assert.Equal(TaskRelationship.StartToStart, helper.getTaskRelationship("1", "3"));
+            Assert.Equal(TaskRelationship.FinishToFinish, helper.getTaskRelationship("1", "4"));
+            Assert.Equal(TaskRelationship.StartToFinish, helper.getTaskRelationship("1", "5"));
+            Assert.Equal(TaskRelationship.NoLink, helper.getTaskRelationship("2", "1"));
+            // 2 days of 8 hours, minus 4 hours, half of the 960-minute duration.
+            Assert.Equal(0, helper.LinkLagTable["1/2"]);
+            Assert.Equal(960, helper.LinkLagTable["1/3"]);
+            Assert.Equal(-240, helper.LinkLagTable["1/4"]);
+            Assert.Equal(480, helper.LinkLagTable["1/5"]);
+        }
+    }
+}

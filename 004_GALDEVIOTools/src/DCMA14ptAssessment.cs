@@ -279,7 +279,7 @@ namespace GALDEVIO.Tools
 
         /// <summary>
         /// This maps the checked LOE radio button to a relationship. Later checks override earlier
-        /// ones, and with none checked the result is NotSpecified.
+        /// ones, and with none checked the result is NotIdentified.
         /// </summary>
         private MappingRelationship GetRelationshipMapping()
         {

@@ -29,6 +29,7 @@ namespace GALDEVIOInternal
         private Dictionary<string, string> settings = new Dictionary<string, string>();
         private List<ErrorTask> errorTasks = new List<ErrorTask>();
         private string activeFile;
+        private DateTime activeFileWritten;
         private pelnotec.Project activeProject;
 
         public string Id
@@ -183,13 +184,20 @@ namespace GALDEVIOInternal
         }
 
         /// <summary>
-        /// Makes the file the one CountByFilter works on.
+        /// Makes the file the one CountByFilter works on; the same unchanged file is not read
+        /// again (the engine sets it before every file-filter criterion).
         /// </summary>
         public bool SetActiveProject(ProjectItemData projectItem)
         {
             ClearError();
-            activeFile = projectItem == null ? null : projectItem.Name;
-            activeProject = ReadProject(activeFile);
+            string fileName = projectItem == null ? null : projectItem.Name;
+            DateTime written = fileName != null && File.Exists(fileName) ? File.GetLastWriteTimeUtc(fileName) : DateTime.MinValue;
+            if (activeProject == null || fileName != activeFile || written != activeFileWritten)
+            {
+                activeFile = fileName;
+                activeFileWritten = written;
+                activeProject = ReadProject(activeFile);
+            }
             return activeProject != null;
         }
 

@@ -1048,7 +1048,7 @@ namespace GALDEVIO.Tools.dcma
 
         /// <summary>
         /// A task is LOE if it matches the configured field value, or, in filter mode, if its ID is
-        /// in the filter result. With NoRelationship, no task is ever LOE.
+        /// in the filter result. With NotIdentified, no task is ever LOE.
         /// </summary>
         private bool IsLOETask(IBelrovelTask task)
         {
@@ -1128,7 +1128,7 @@ namespace GALDEVIO.Tools.dcma
         }
 
         /// <summary>
-        /// MF0 and MS0 always count. On the first constraint, SNLT and FNLT count only when
+        /// MFO and MSO always count. On the first constraint, SNLT and FNLT count only when
         /// IgnoreConstraints is off. The second constraint is only checked when the first is none
         /// of the four, and there all four count regardless of IgnoreConstraints.
         /// </summary>

@@ -534,8 +534,8 @@ namespace GALDEVIO.Tools.filecompare
                     {
                         // Get task relations
                         Set<Relation> p1Preds = kvp.Value.Predecessors.Value;
-                        // Only the project 1 side is checked for null. As with resources, only
-                        // links that were dropped or changed count, not links that were only
+                        // A project 2 task without links has none to keep. As with resources,
+                        // only links that were dropped or changed count, not links that were only
                         // added.
                         Set<Relation> p2Preds = P2Tasks[kvp.Key].Predecessors?.Value ?? new Set<Relation>();
                         // Links are compared by linked task, type and lag, not as objects.

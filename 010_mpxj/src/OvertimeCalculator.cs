@@ -23,8 +23,8 @@ namespace mpxj
                     foreach (pelnotec.Assignment a in t.Assignments.Value)
                     {
                         // One overallocated resource is enough to mark the whole task as
-                        // overallocated.
-                        if (a.Resource.Value.Overallocated != null)
+                        // overallocated; an assignment without a resource has none.
+                        if (a.Resource != null && a.Resource.Value != null && a.Resource.Value.Overallocated != null)
                         {
                             overallocated = true;
                         }

@@ -75,12 +75,15 @@ namespace GALDEVIO
             return criteriaList;
         }
 
-        /// <summary>A project set of one project file, read by the given task provider.</summary>
+        /// <summary>
+        /// A project set of one project file, read by the given task provider; its name is the
+        /// file's path, as the provider's own project picker gives it.
+        /// </summary>
         public static ProjectSetItem CreateProjectSet(string fileName, string taskProviderId)
         {
             return new ProjectHistoryItem
             {
-                FriendlyName = Path.GetFileName(fileName),
+                FriendlyName = fileName,
                 ProjectIdentifier = fileName,
                 TaskProviderId = taskProviderId
             }.ToProjectSetItem();

@@ -54,7 +54,7 @@ namespace GALDEVIO
             }
 
             ProjectSetItem projectSet = project.ToProjectSetItem();
-            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, renderer.Id, criteria);
+            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, InternalReportType.SimpleList.ToString(), criteria);
             Analysis.SaveSets(projectSet, reportSet);
 
             buttonAnalyze.IsEnabled = false;
@@ -195,7 +195,7 @@ namespace GALDEVIO
                 return false;
             }
             ProjectSetItem projectSet = Analysis.CreateProjectSet(fileName, Globals.ProjectTaskProviderId);
-            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, renderer.Id, criteria);
+            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, InternalReportType.SimpleList.ToString(), criteria);
             ReportOutput output = analysis.Score(projectSet, reportSet, criteriaLibrary, null);
             textStatus.Text = analysis.LastError;
             return output != null && ShowOutput(renderer, output);

@@ -70,8 +70,14 @@ namespace GALDEVIO.Tests.Tools
             depUtils.trimEntryNodes();
             depUtils.trimExitNodes();
             depUtils.TotalNodes = toolUtils.TotalNodes;
-            depUtils.findChains(toolUtils);
-            Directory.Delete(folder, true);
+            try
+            {
+                depUtils.findChains(toolUtils);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
 
             Assert.Equal(new[] { "/2/3/2/", "/4/5/6/4/", "/9/10/9/" }, depUtils.ThePaths);
         }

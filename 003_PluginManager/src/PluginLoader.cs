@@ -82,7 +82,17 @@ namespace PluginManager
                         file = Assembly.LoadFrom(s);
                     }
 
-                    Type[] typelist = file.GetTypes();
+                    // An assembly with some types that cannot load (a WPF base class where WPF is
+                    // not installed) still offers the types that do.
+                    Type[] typelist;
+                    try
+                    {
+                        typelist = file.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException ex)
+                    {
+                        typelist = Array.FindAll(ex.Types, t => t != null);
+                    }
                     foreach (Type currenttype in typelist)
                     {
                         if (!currenttype.IsAbstract)

@@ -22,7 +22,6 @@ namespace GALDEVIO.Tests.Analyzer
         [Fact]
         public void ScoringTheSampleBuildsOneOutputItemPerReportRow()
         {
-            TestFiles.RegisterProjectTaskProvider();
             var criteria = new List<Criteria>
             {
                 PlugIn("{8B0874BA-4695-4815-867D-43648423BEE7}"), // milestones: 4 and 11 of the 11 tasks
@@ -49,7 +48,6 @@ namespace GALDEVIO.Tests.Analyzer
         [Fact]
         public void AMissingProjectFileGivesNoOutputAndTheReason()
         {
-            TestFiles.RegisterProjectTaskProvider();
             var criteria = new List<Criteria> { PlugIn("{8B0874BA-4695-4815-867D-43648423BEE7}") };
             var analysis = new Analysis();
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using GALDEVIO.Tools;
 using GALDEVIO.Tools.criticalpath;
 using GALDEVIO.Tools.dcma;
@@ -21,18 +20,6 @@ namespace GALDEVIO.Tests.Tools
     /// </summary>
     internal static class ToolData
     {
-        static ToolData()
-        {
-            // Without WPF at test time PluginLoader cannot list GALDEVIOInternal's types, so the
-            // project-file provider it holds is handed to the plug-in manager here.
-            TaskProviderPluginManager manager = TaskProviderPluginManager.Instance;
-            if (manager.GetTaskProviderById(Globals.ProjectTaskProviderId) == null)
-            {
-                FieldInfo providers = typeof(TaskProviderPluginManager).GetField("taskProviders", BindingFlags.NonPublic | BindingFlags.Instance);
-                providers.SetValue(manager, new List<ITaskProvider>((List<ITaskProvider>)providers.GetValue(manager)) { new ProjectTaskProvider() });
-            }
-        }
-
         public static ProjectSetItem Set(string file)
         {
             string path = Path.Combine(TestFiles.Root, "tests", "GALDEVIO.Tests", "Tools", "Data", file);

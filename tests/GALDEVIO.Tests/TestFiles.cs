@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using Xunit;
+
+// The plug-in managers and Globals are process-wide singletons, filled on first use: the tests run
+// one at a time so that none sees another's half-made state.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GALDEVIO.Tests
 {

@@ -18,7 +18,7 @@ namespace ProjectViewer
         public MainWindow()
         {
             InitializeComponent();
-            this.openFileDialog.Filter = "Microsoft Project Files| *.mpp";
+            this.openFileDialog.Filter = "Microsoft Project Files (*.mpp;*.xml)|*.mpp;*.xml";
         }     
 
         private void menuOpen_Click(object sender, RoutedEventArgs e)

@@ -175,8 +175,9 @@ namespace GALDEVIO.Tools {
 
 				TaskAbstracter taskAbstracter = new TaskAbstracter();
 				// Project information is read before the extraction event is hooked up, so this
-				// step gives no progress messages.
-				this.projectInfo = taskAbstracter.GetProjectInformation(projectItem).Values.FirstOrDefault();
+				// step gives no progress messages. A file that cannot be read gives none; the
+				// extraction below then reports the provider's message.
+				this.projectInfo = taskAbstracter.GetProjectInformation(projectItem)?.Values.FirstOrDefault();
 
 				lastError = string.Empty;
 				taskAbstracter.TaskExtractionEvent += this.TaskExtractionUpdate;

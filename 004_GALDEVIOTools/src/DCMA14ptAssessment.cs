@@ -236,7 +236,7 @@ namespace GALDEVIO.Tools
 
                 var settings = new DCMASettings
                 {
-                    ProjectItem = projectHistoryControl.SelectedProject.ToProjectSetItem(),
+                    ProjectItem = projectHistoryControl.SelectedProject?.ToProjectSetItem(),
                     ApplicationFolder = appDataFolder,
                     LOEMappingRelationship = loeMappingRelationship,
                     LOEFieldDefinition = loeFieldDefinition,
@@ -250,9 +250,8 @@ namespace GALDEVIO.Tools
 
                 Globals.Log.WriteLogLine(LogType.Verbose, "Beginning 14 pt assessment with the following project settings:");
 
-                // ToProjectSetItem can yield null when the project cannot be loaded. The run stops
-                // here, before the button is switched to Cancel, so the Analyze button stays
-                // usable.
+                // ProjectItem is null when no project is picked. The run stops here, before the
+                // button is switched to Cancel, so the Analyze button stays usable.
                 if (settings.ProjectItem == null)
                 {
                     labelStatusUpdate.Content = "ERROR: UNABLE TO LOAD SPECIFIED PROJECT";

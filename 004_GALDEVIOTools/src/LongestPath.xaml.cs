@@ -43,7 +43,6 @@ namespace GALDEVIO.Tools
     {
 
         private LongestPathSettings settings;
-        private IBelrovelTask activeTask;
         private bool haveActiveTask;
 
         private CriticalPath cp = null;
@@ -417,44 +416,7 @@ namespace GALDEVIO.Tools
         {
             LPSettings lpsettings = e.Argument as LPSettings;
 
-            ITaskProvider tp = TaskProviderPluginManager.Instance.GetTaskProviderById(lpsettings.ProjectItem.TaskProviderId);
-            ProjectSetItem pd = lpsettings.ProjectItem.ToProjectSetItem();
-            ProjectInformation projectInformation =
-                tp.GetProjectInformation(pd.ProjectFiles[0].CreateProjectItemData());
-
-            cp = new CriticalPath(pd,
-                projectInformation,
-                lpsettings.ApplicationFolder, backgroundWorkerCriticalPathCalculation);
-
-            DateTime startDate;
-            if (lpsettings.Settings.LongestPathUseProjectStart == true)
-                startDate = Convert.ToDateTime(projectInformation.StartDate);
-            else
-                startDate = lpsettings.Settings.LongestPathStartDate;
-
-            // Reads the provider's selection again on the worker thread, so a selection changed
-            // after clicking Calculate is what gets traced.
-            activeTask = tp.GetSelectedTask();
-
-            DateTime endDate;
-            if (lpsettings.Settings.LongestPathUseProjectEnd == true)
-                endDate = projectInformation.FinishDate;
-            else if (lpsettings.UseSettingsEndDate == true)
-                endDate = lpsettings.Settings.LongestPathEndDate;
-            else
-                endDate = DateTime.MaxValue;
-
-
-            // ShowOnePath must be set before calculatePath so the calculation can stop at the
-            // first path; UseBaseline likewise, so it measures baseline dates and durations.
-            cp.ShowOnePath = settings.LongestPathShowOnePath;
-            cp.UseBaseline = settings.LongestPathUseBaseline;
-
-
-            if (settings.LongestPathUseSelectedTask == true)
-                e.Result = cp.calculatePath(startDate, activeTask);
-            else
-                e.Result = cp.calculatePath(startDate, endDate);
+            e.Result = lpsettings.Trace(backgroundWorkerCriticalPathCalculation, out cp);
         }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using GALDEVIOCommon;
@@ -23,7 +24,8 @@ namespace GALDEVIO.Tools
         private ScheduleCompareTool compareTool;
 
         /// <summary>
-        /// The key fields that match the tasks of the two schedules; UniqueID in both unless set.
+        /// The key fields that match the tasks of the two schedules, as chosen in the window;
+        /// UniqueID in both unless changed.
         /// </summary>
         public ScheduleCompareSettings CompareSettings { get; set; }
 
@@ -52,6 +54,14 @@ namespace GALDEVIO.Tools
             }
             projectHistoryControl1.LoadMRU(Properties.Settings.Default.CompareHistory1.HistoryItems);
             projectHistoryControl2.LoadMRU(Properties.Settings.Default.CompareHistory2.HistoryItems);
+
+            // The fields GetUniqueFieldTypeValue can match tasks by.
+            List<CriteriaFieldType> keyFields = Enum.GetValues(typeof(CriteriaFieldType)).Cast<CriteriaFieldType>()
+                .Where(f => f == CriteriaFieldType.UniqueID || f == CriteriaFieldType.StrippedUniqueID || Regex.IsMatch(f.ToString(), @"^(Number|Text)\d+$")).ToList();
+            comboBoxKeyField1.ItemsSource = keyFields;
+            comboBoxKeyField2.ItemsSource = keyFields;
+            comboBoxKeyField1.SelectedItem = CompareSettings.UniqueFieldType1;
+            comboBoxKeyField2.SelectedItem = CompareSettings.UniqueFieldType2;
             Activate();
         }
 
@@ -70,6 +80,8 @@ namespace GALDEVIO.Tools
 
             ProjectSetItem project1 = projectHistoryControl1.SelectedProject.ToProjectSetItem();
             ProjectSetItem project2 = projectHistoryControl2.SelectedProject.ToProjectSetItem();
+            CompareSettings.UniqueFieldType1 = (CriteriaFieldType)comboBoxKeyField1.SelectedItem;
+            CompareSettings.UniqueFieldType2 = (CriteriaFieldType)comboBoxKeyField2.SelectedItem;
 
             backgroundWorker = new BackgroundWorkerEx();
             backgroundWorker.WorkerReportsProgress = true;

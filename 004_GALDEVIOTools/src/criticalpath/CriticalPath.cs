@@ -60,9 +60,9 @@ namespace GALDEVIO.Tools.criticalpath
         public int TotalProcessCount { get; private set; }
 
         /// <summary>
-        /// Why the last calculatePath returned -1.
+        /// Why the last calculatePath (or LPSettings.Trace) returned -1.
         /// </summary>
-        public string CalcError { get; private set; }
+        public string CalcError { get; set; }
 
         /// <summary>
         /// The longest paths, each a list of task unique IDs from first to last.

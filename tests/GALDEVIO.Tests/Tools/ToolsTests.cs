@@ -145,6 +145,23 @@ namespace GALDEVIO.Tests.Tools
         }
 
         [Fact]
+        public void AFileThatCannotBeReadEndsInTheProvidersMessage()
+        {
+            // The window's worker run on a project picked from the recent projects.
+            string path = Path.Combine(Path.GetTempPath(), "Missing.xml");
+            LPSettings settings = new LPSettings
+            {
+                ProjectItem = new ProjectHistoryItem { FriendlyName = path, ProjectIdentifier = path, TaskProviderId = Globals.ProjectTaskProviderId },
+                ApplicationFolder = Path.GetTempPath(),
+                Settings = new LongestPathSettings { LongestPathUseProjectStart = true, LongestPathUseProjectEnd = true }
+            };
+            CriticalPath cp;
+
+            Assert.Equal(-1, settings.Trace(null, out cp));
+            Assert.Equal("The project file " + path + " was not found.", cp.CalcError);
+        }
+
+        [Fact]
         public void ACircleOfLinksHasNoLongestPath()
         {
             ProjectInformation info = ToolData.Info("Cycles.xml");

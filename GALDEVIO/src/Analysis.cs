@@ -46,27 +46,9 @@ namespace GALDEVIO
             {
                 foreach (ISPACriteria plugin in CriteriaPluginManager.Instance.GetCriteriaList())
                 {
-                    ScoringStructure scoring = plugin.GetDefaultScoring();
-                    var criteria = new Criteria
-                    {
-                        Name = plugin.CriteriaName(),
-                        Description = plugin.Description(),
-                        CriteriaId = plugin.id(),
-                        FilterId = plugin.id(),
-                        ScoringSource = ScoringSource.BelrovelLibrary,
-                        ScoreType = plugin.CriteriaScoreType(),
-                        Grading = scoring.GradeType,
-                        LeftValue = scoring.Left,
-                        MiddleValue = scoring.Middle,
-                        EndValue = scoring.Right,
-                        ScaleLeft = scoring.ScaleLeft,
-                        ScaleRight = scoring.ScaleRight,
-                        ScoreColorCount = scoring.ColorCount
-                    };
-                    if (plugin.HasInputs())
-                    {
-                        criteria.CriteriaInputs = plugin.GetInputs();
-                    }
+                    // The library's own criterion of each plug-in is known by the plug-in's id.
+                    Criteria criteria = CriteriaPluginManager.Instance.CreateCriteria(plugin);
+                    criteria.FilterId = plugin.id();
                     criteriaList.Add(criteria);
                 }
                 Directory.CreateDirectory(Path.GetDirectoryName(CriteriaLibraryFile));
@@ -87,6 +69,21 @@ namespace GALDEVIO
                 ProjectIdentifier = fileName,
                 TaskProviderId = taskProviderId
             }.ToProjectSetItem();
+        }
+
+        /// <summary>
+        /// A project set of the picked projects, read by the first one's task provider; its name
+        /// lists theirs. The engine scores each of its projects.
+        /// </summary>
+        public static ProjectSetItem CreateProjectSet(List<ProjectHistoryItem> projects)
+        {
+            ProjectSetItem projectSet = projects[0].ToProjectSetItem();
+            foreach (ProjectHistoryItem project in projects.Skip(1))
+            {
+                projectSet.ProjectFiles.AddRange(project.ToProjectSetItem().ProjectFiles);
+            }
+            projectSet.Name = string.Join(", ", projects.Select(p => p.FriendlyName));
+            return projectSet;
         }
 
         /// <summary>A report set with one report of the given type listing the criteria in order.</summary>
@@ -209,18 +206,39 @@ namespace GALDEVIO
         }
 
         /// <summary>
-        /// Keeps the project set and the report set in the sets file, a tree node each, replacing
-        /// an earlier set of the same name.
+        /// Keeps the project set and the report set in the sets file, a tree node each, before the
+        /// earlier ones, replacing an earlier set of the same name.
         /// </summary>
         public static void SaveSets(ProjectSetItem projectSet, ReportSetItem reportSet)
         {
             var manager = new TreeSetItemManager();
             List<TreeSetItem> items = LoadSets();
             items.RemoveAll(p => p.SetItem != null && (p.SetItem.Name == projectSet.Name || p.SetItem.Name == reportSet.Name));
-            items.Add(new TreeSetItem(projectSet, null));
-            items.Add(new TreeSetItem(reportSet, null));
+            // Newest first, as the project history lists them.
+            items.Insert(0, new TreeSetItem(reportSet, null));
+            items.Insert(0, new TreeSetItem(projectSet, null));
             Directory.CreateDirectory(Path.GetDirectoryName(SetsFile));
             manager.SaveTreeItems(items, SetsFile);
+        }
+
+        /// <summary>
+        /// The project files of the kept project sets, newest first and each once, for the
+        /// project picker.
+        /// </summary>
+        public static List<ProjectHistoryItem> LoadProjectHistory()
+        {
+            var history = new List<ProjectHistoryItem>();
+            foreach (ProjectSetItem projectSet in LoadSets().Select(p => p.SetItem).OfType<ProjectSetItem>())
+            {
+                foreach (ProjectFileSet file in projectSet.ProjectFiles)
+                {
+                    if (!history.Any(p => p.FriendlyName == file.FileName && p.ProjectIdentifier == file.Identifier))
+                    {
+                        history.Add(new ProjectHistoryItem { FriendlyName = file.FileName, ProjectIdentifier = file.Identifier, TaskProviderId = projectSet.TaskProviderId });
+                    }
+                }
+            }
+            return history;
         }
 
         /// <summary>The kept sets; none when the file is not there yet.</summary>

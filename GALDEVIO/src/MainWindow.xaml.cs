@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows;
 using GALDEVIO.Tools;
 using GALDEVIO.Tools.criticalpath;
@@ -10,12 +11,14 @@ using GALDEVIOCommon;
 using GALDEVIOCommon.Objects;
 using GALDEVIOInternal;
 using GALDEVIOInternal.Objects;
+using GALDEVIOInternal.Windows;
 
 namespace GALDEVIO
 {
     /// <summary>
-    /// The analyzer's main window: pick a project and criteria, Analyze, and see the chosen
-    /// renderer's output; the Tools menu opens the tools. The same class serves the automation
+    /// The analyzer's main window: pick projects, criteria and a report, Analyze (or analyze the
+    /// project open in Microsoft Project), and see the chosen renderer's output; the Tools menu
+    /// opens the Criteria Manager and the tools. The same class serves the automation
     /// interface through the same code.
     /// </summary>
     public partial class MainWindow : Window, ISPAAutomation
@@ -32,29 +35,71 @@ namespace GALDEVIO
 
             comboRenderers.ItemsSource = OutputRendererPluginManager.Instance.GetOutputRendererList();
             comboRenderers.SelectedIndex = 0;
+            // The report types by their descriptions.
+            comboReportTypes.ItemsSource = Enum.GetValues(typeof(InternalReportType)).Cast<InternalReportType>()
+                .ToDictionary(p => p.ToString(), p => typeof(InternalReportType).GetField(p.ToString()).GetCustomAttribute<EnumDescription>().Text);
+            comboReportTypes.SelectedIndex = 0;
 
-            projectHistory.LoadMRU(Analysis.LoadSets()
-                .Select(p => p.SetItem).OfType<ProjectSetItem>()
-                .Where(p => p.ProjectFiles.Count > 0)
-                .Select(p => new ProjectHistoryItem { FriendlyName = p.Name, ProjectIdentifier = p.ProjectFiles[0].Identifier, TaskProviderId = p.TaskProviderId })
-                .ToList());
+            projectHistory.LoadMRU(Analysis.LoadProjectHistory());
         }
 
         #region Analyze
 
-        private void Analyze_Click(object sender, RoutedEventArgs e)
+        private void AddProject_Click(object sender, RoutedEventArgs e)
         {
             ProjectHistoryItem project = projectHistory.SelectedProject;
+            if (project != null && !listProjects.Items.Contains(project))
+            {
+                listProjects.Items.Add(project);
+            }
+        }
+
+        private void RemoveProject_Click(object sender, RoutedEventArgs e)
+        {
+            if (listProjects.SelectedItem != null)
+            {
+                listProjects.Items.Remove(listProjects.SelectedItem);
+            }
+        }
+
+        /// <summary>
+        /// Scores the projects added to the set, or else the picked project.
+        /// </summary>
+        private void Analyze_Click(object sender, RoutedEventArgs e)
+        {
+            List<ProjectHistoryItem> projects = listProjects.Items.Cast<ProjectHistoryItem>().ToList();
+            if (projects.Count == 0 && projectHistory.SelectedProject != null)
+            {
+                projects.Add(projectHistory.SelectedProject);
+            }
+            Analyze(projects.Count == 0 ? null : Analysis.CreateProjectSet(projects));
+        }
+
+        /// <summary>
+        /// Scores the project open in Microsoft Project, as Analyze does.
+        /// </summary>
+        private void ActiveProject_Click(object sender, RoutedEventArgs e)
+        {
+            ProjectSetItem projectSet = ProjectUtils.CreateProjectSetItemFromActiveProject();
+            if (projectSet == null)
+            {
+                MessageBox.Show("Microsoft Project is not running or has no project open.", Globals.ApplicationTitle);
+                return;
+            }
+            Analyze(projectSet);
+        }
+
+        private void Analyze(ProjectSetItem projectSet)
+        {
             List<Criteria> criteria = criteriaControl.CheckedCriteria;
             var renderer = comboRenderers.SelectedItem as IOutputRenderer;
-            if (project == null || criteria.Count == 0 || renderer == null)
+            if (projectSet == null || criteria.Count == 0 || renderer == null)
             {
                 MessageBox.Show("Pick a project, at least one criterion and a report.", Globals.ApplicationTitle);
                 return;
             }
 
-            ProjectSetItem projectSet = project.ToProjectSetItem();
-            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, InternalReportType.SimpleList.ToString(), criteria);
+            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, (string)comboReportTypes.SelectedValue, criteria);
             Analysis.SaveSets(projectSet, reportSet);
 
             buttonAnalyze.IsEnabled = false;
@@ -70,7 +115,13 @@ namespace GALDEVIO
             worker.RunWorkerCompleted += (s, args) =>
             {
                 buttonAnalyze.IsEnabled = true;
-                var output = args.Result as ReportOutput;
+                // Result may only be read when the run neither failed nor was stopped.
+                if (args.Cancelled)
+                {
+                    textStatus.Text = "Analysis stopped";
+                    return;
+                }
+                var output = args.Error == null ? args.Result as ReportOutput : null;
                 if (output == null)
                 {
                     textStatus.Text = args.Error != null ? args.Error.Message : analysis.LastError;
@@ -155,6 +206,21 @@ namespace GALDEVIO
             RunScheduleCompare();
         }
 
+        /// <summary>
+        /// After a save, the library and the criteria control are read again, so the next
+        /// analysis uses the edited criteria.
+        /// </summary>
+        private void CriteriaManager_Click(object sender, RoutedEventArgs e)
+        {
+            var window = new CriteriaManagerWindow();
+            window.ShowDialog();
+            if (window.Saved)
+            {
+                criteriaLibrary = analysis.LoadCriteriaLibrary();
+                criteriaControl.RebindCategoryTree();
+            }
+        }
+
         private void Exit_Click(object sender, RoutedEventArgs e)
         {
             Close();
@@ -180,7 +246,7 @@ namespace GALDEVIO
 
         /// <summary>
         /// Scores the file with the checked criteria (all of the library when none is checked)
-        /// and shows the report of the chosen renderer, as Analyze does.
+        /// and shows the chosen renderer's report of the chosen type, as Analyze does.
         /// </summary>
         public bool DoScore(string fileName)
         {
@@ -195,7 +261,7 @@ namespace GALDEVIO
                 return false;
             }
             ProjectSetItem projectSet = Analysis.CreateProjectSet(fileName, Globals.ProjectTaskProviderId);
-            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, InternalReportType.SimpleList.ToString(), criteria);
+            ReportSetItem reportSet = Analysis.CreateReportSet(renderer.RendererName, (string)comboReportTypes.SelectedValue, criteria);
             ReportOutput output = analysis.Score(projectSet, reportSet, criteriaLibrary, null);
             textStatus.Text = analysis.LastError;
             return output != null && ShowOutput(renderer, output);

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using PluginManager;
 using GALDEVIOCommon;
+using GALDEVIOCommon.Objects;
 
 namespace GALDEVIOInternal.Objects
 {
@@ -66,6 +68,35 @@ namespace GALDEVIOInternal.Objects
                 return criteriaLookup[id];
             }
             return null;
+        }
+
+        /// <summary>
+        /// A new library criterion for the plug-in, with its own FilterId, the plug-in's name,
+        /// description, score type and default scoring, and a copy of its inputs.
+        /// </summary>
+        public Criteria CreateCriteria(ISPACriteria plugin)
+        {
+            ScoringStructure scoring = plugin.GetDefaultScoring();
+            Criteria criteria = new Criteria
+            {
+                Name = plugin.CriteriaName(),
+                Description = plugin.Description(),
+                CriteriaId = plugin.id(),
+                ScoringSource = ScoringSource.BelrovelLibrary,
+                ScoreType = plugin.CriteriaScoreType(),
+                Grading = scoring.GradeType,
+                LeftValue = scoring.Left,
+                MiddleValue = scoring.Middle,
+                EndValue = scoring.Right,
+                ScaleLeft = scoring.ScaleLeft,
+                ScaleRight = scoring.ScaleRight,
+                ScoreColorCount = scoring.ColorCount
+            };
+            if (plugin.HasInputs())
+            {
+                criteria.CriteriaInputs = plugin.GetInputs().Select(p => p.Clone()).ToList();
+            }
+            return criteria;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace GALDEVIO.Tests.Analyzer
     using Criteria = GALDEVIOCommon.Objects.Criteria;
     using HTMLReportBuilder = global::Renderers.HTMLReportBuilder;
 
-    public class AnalysisTests
+    public class AnalysisTests : IDisposable
     {
         static Criteria PlugIn(string id)
         {
@@ -78,7 +78,7 @@ namespace GALDEVIO.Tests.Analyzer
         /// </summary>
         public AnalysisTests()
         {
-            Globals.AppDataFolder = Path.Combine(Path.GetTempPath(), "analysis-tests-" + Guid.NewGuid().ToString("N"));
+            Globals.AppDataFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "analysis-tests-" + Guid.NewGuid().ToString("N"))).FullName;
             ITaskProvider provider = TaskProviderPluginManager.Instance.GetTaskProviderById(Globals.ProjectTaskProviderId);
             Criteria milestones = CriteriaPluginManager.Instance.CreateCriteria(CriteriaPluginManager.Instance.GetCriteriaById("{8B0874BA-4695-4815-867D-43648423BEE7}"));
             Criteria evMethod = CriteriaPluginManager.Instance.CreateCriteria(CriteriaPluginManager.Instance.GetCriteriaById("{835716EF-AE24-4918-B2B2-2E2D4C856708}"));
@@ -90,6 +90,12 @@ namespace GALDEVIO.Tests.Analyzer
             }
             Directory.CreateDirectory(Path.GetDirectoryName(Analysis.CriteriaLibraryFile));
             new CriteriaFileManager().Save(new List<Criteria> { milestones, evMethod }, Analysis.CriteriaLibraryFile);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Path.GetDirectoryName(Analysis.CriteriaLibraryFile), true);
+            Directory.Delete(Globals.AppDataFolder, true);
         }
 
         [Fact]

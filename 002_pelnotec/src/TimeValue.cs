@@ -30,12 +30,15 @@ namespace pelnotec {
 		// -- Relational ---
 
 		public static bool operator == (TimeValue aTimeValue1, TimeValue aTimeValue2) {
-			// A null operand on either side throws, because the comparison reads _Value directly.
+			// A null operand is equal only to another null operand.
+			if (Object.ReferenceEquals(aTimeValue1, null) || Object.ReferenceEquals(aTimeValue2, null)) {
+				return Object.ReferenceEquals(aTimeValue1, aTimeValue2);
+			}
 			return aTimeValue1._Value == aTimeValue2._Value;
 		}
 
 		public static bool operator != (TimeValue aTimeValue1, TimeValue aTimeValue2) {
-			return aTimeValue1._Value != aTimeValue2._Value;
+			return !(aTimeValue1 == aTimeValue2);
 		}
 
 		public static bool operator > (TimeValue aTimeValue1, TimeValue aTimeValue2) {
@@ -55,9 +58,11 @@ namespace pelnotec {
 		}
 
 		public override bool Equals(Object aObject) {
-			// The cast throws when the argument is of another type; for null, reading _Value
-			// throws.
-			TimeValue timeValue = (TimeValue) aObject;
+			// An argument of another type, or null, is never equal.
+			TimeValue timeValue = aObject as TimeValue;
+			if (Object.ReferenceEquals(timeValue, null)) {
+				return false;
+			}
 			return _Value == timeValue._Value;
 		}
 

@@ -140,12 +140,14 @@ namespace GALDEVIO.Tools {
 			if (!success) {
 				if (!e.Cancelled) {
 
-					// writeFile returns an empty string on failure, and new Uri("") then throws.
+					// writeFile returns an empty string on failure, and then no page is loaded.
 					String historyFile = this.buildReport();
-					this.WebBrowserResults.Source = new Uri(historyFile);
+					if (historyFile.Length > 0) {
+						this.WebBrowserResults.Source = new Uri(historyFile);
 
-					this.buttonPrint.IsEnabled = true;
-					this.buttonCopyToClipboard.IsEnabled = true;
+						this.buttonPrint.IsEnabled = true;
+						this.buttonCopyToClipboard.IsEnabled = true;
+					}
 
 					if (depUtils != null) {
 						LabelNodesText.Content = depUtils.TotalNodes.ToString();

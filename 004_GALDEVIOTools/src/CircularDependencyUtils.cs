@@ -84,7 +84,7 @@ namespace GALDEVIO.Tools
                 doMore = false;
                 foreach (string uid in successors.Keys)
                 {
-                    if (!(predecessors.ContainsKey(uid)))
+                    if (!(predecessors.ContainsKey(uid)) || predecessors[uid].Count == 0)
                     {
                         doMore = true;
                         toRemove.Add(uid);

@@ -363,9 +363,12 @@ namespace GALDEVIO.Tools
                     {
                         paths = cp.CriticalPaths;
                         string s1 = buildReport(settings.LongestPathShowOnePath);
-                        WebBrowserResults.Source = new Uri(s1);
-                        buttonPrint.IsEnabled = true;
-                        buttonCopyToClipboard.IsEnabled = true;
+                        if (s1.Length > 0)
+                        {
+                            WebBrowserResults.Source = new Uri(s1);
+                            buttonPrint.IsEnabled = true;
+                            buttonCopyToClipboard.IsEnabled = true;
+                        }
                         textBoxProgress.AppendText(DateTime.Now + "\r\n");
                         textBoxProgress.ScrollToEnd();
                     }
@@ -403,9 +406,11 @@ namespace GALDEVIO.Tools
                 animatedProgressBar1.Value = 0;
                 WebBrowserResults.Navigate((Uri)null);
 
-                // Rethrowing after resetting the progress UI hands the exception on; the Calculate
-                // button is not reset on this path.
-                throw ex;
+                ResetCalculateButton();
+
+                // Rethrowing after resetting the progress UI and the Calculate button hands the
+                // exception on.
+                throw;
             }
         }
 

@@ -117,6 +117,7 @@ namespace GALDEVIO.Tools.dcma
             // These counters are reset at the start of every run so link-type and constraint
             // counts start from zero.
             fslinks = 0; fflinks = 0; sslinks = 0; sflinks = 0; mfotasks = 0; msotasks = 0; snlttasks = 0; fnlttasks = 0;
+            totalLeads = 0; totalLags = 0;
             // This local is compared against every task's early finish. Any update is copied to
             // the field of the same name so that LatestFinish reports it after the run.
             DateTime latestFinish = DateTime.MinValue;

@@ -75,6 +75,8 @@ namespace Renderers
             // left edge.
             if (pos < 0)
                 pos = 0;
+            if (pos > 100)
+                pos = 100;
 
             // Counts and match totals have no place on the 0–100 scale, so the arrow is hidden.
             // Hidden, not Collapsed, keeps the arrow's row height so the bars do not move up.
@@ -211,6 +213,8 @@ namespace Renderers
 
             if (pos < 0)
                 pos = 0;
+            if (pos > 100)
+                pos = 100;
 
             bool showIndicator = true;
             if (renderedScore.Criteria.CountOnly || renderedScore.Criteria.ScoreType == GALDEVIOCommon.ScoreType.TaskCount)

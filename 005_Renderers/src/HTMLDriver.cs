@@ -241,23 +241,29 @@ namespace Renderers
                 HTMLUserControl outputData = new HTMLUserControl();
                 outputData.Show();
 
-                List<OutputDefinition> data = outputData.GenerateHTMLFiles(reportOutput, fileName, outputDirectory, additionalFiles, createTaskSheet);
-                FinalOutputs.AddRange(data);
-
-                if ( outputData.LastError.Length > 0 )
+                try
                 {
-                    lastError = outputData.LastError;
-                    return false;
+                    List<OutputDefinition> data = outputData.GenerateHTMLFiles(reportOutput, fileName, outputDirectory, additionalFiles, createTaskSheet);
+                    FinalOutputs.AddRange(data);
+
+                    if ( outputData.LastError.Length > 0 )
+                    {
+                        lastError = outputData.LastError;
+                        return false;
+                    }
+
+                    // An empty result with no error message still counts as a failure.
+                    if (data.Count == 0)
+                    {
+                        lastError = outputData.LastError;
+
+                        return false;
+                    }
                 }
-                outputData.Close();
-
-                // An empty result with no error message still counts as a failure.
-                if (data.Count == 0)
+                finally
                 {
-                    lastError = outputData.LastError;
-
-                    return false;
-                }   
+                    outputData.Close();
+                }
             }
             catch (Exception ex)
             {

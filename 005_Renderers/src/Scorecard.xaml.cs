@@ -430,7 +430,9 @@ namespace Renderers
 			MemoryStream m = new MemoryStream();
 			bitmapEncoder.Save(m);
 
-			Bitmap bitmap = new Bitmap(m);
+			Bitmap bitmap;
+			using (Bitmap streamed = new Bitmap(m))
+				bitmap = new Bitmap(streamed);
 
 			// close out the memory stream to prevent memory leak
 			m.Close();

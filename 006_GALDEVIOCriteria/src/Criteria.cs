@@ -576,9 +576,8 @@ namespace GALDEVIOCriteria
 
         public float GetScore()
         {
-            // This returns the match count as the score, not the percentage computed in
-            // PerformCalculation.
-            return (float)matchCount;
+            // This returns the percentage computed in PerformCalculation.
+            return score;
         }
 
         public int GetMatched()

@@ -60,9 +60,9 @@ namespace GALDEVIOCriteria
             statusDate = System.DateTime.Now;
             // The status date comes from the first task, not from projectInformation. An empty
             // list leaves it at Now.
-            if (tasks.Count > 0)
+            if (tasks.Count > 0 && tasks[0] != null)
             {
-                // Reading StatusDate on tasks[0] throws if the first entry is null.
+                // A null first entry leaves the status date at Now.
                 if (tasks[0].StatusDate != DateTime.MinValue)
                     statusDate = tasks[0].StatusDate;
             }

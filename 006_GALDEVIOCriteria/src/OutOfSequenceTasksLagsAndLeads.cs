@@ -175,8 +175,8 @@ namespace GALDEVIOCriteria
 
                         if (outOfSequence)
                         {
-                            // This string grows with every offending link and is cleared only when
-                            // a new instance is created, because Reset does not clear it.
+                            // This string grows with every offending link and is cleared by Reset
+                            // at the start of each run.
                             this.additionalInformation += ("[" + predecessorTask.Name + " (UID: " + predecessorTask.UniqueID + ")] and ["
                                 + task.Name + " (UID: " + task.UniqueID + ")] are out of sequence.\r\n");
                             if (!counted)
@@ -220,6 +220,7 @@ namespace GALDEVIOCriteria
         {
             this.ResetLastError();
             this.markedTasks.Clear();
+            this.additionalInformation = "";
             this.score = 0.0F;
             this.matchCount = 0;
             this.totalCount = 0;

@@ -58,7 +58,7 @@ namespace GALDEVIOCriteria
             // comparison; a first-task status date of MinValue is treated as unset.
             status_date = System.DateTime.Now;
 
-            if ((tasks.Count > 0) && (tasks[0].StatusDate != System.DateTime.MinValue))
+            if ((tasks.Count > 0) && (tasks[0] != null) && (tasks[0].StatusDate != System.DateTime.MinValue))
             {
                 status_date = tasks[0].StatusDate;
             }

@@ -140,7 +140,7 @@ namespace GALDEVIOCommon
                             else if (successor.Contains("\\"))
                                 // Matches cross project predecessor/successor whose id is not prefixed
                                 // with the entering projects id. Create a proper mapping
-                                ProjectID = ConvertSuccessor(successor);
+                                ProjectID = ConvertSuccessor(ProjectID);
 
                             // Successors that cannot be resolved are silently skipped; a repeated
                             // successor keeps only its first link type and lag.
@@ -208,7 +208,7 @@ namespace GALDEVIOCommon
             {
                 // Predecessors are the inverse of the successor table, so a task with no
                 // predecessors has no key here at all.
-                if (this.successors.ContainsKey(task.UniqueID))
+                if (task != null && this.successors.ContainsKey(task.UniqueID))
                 {
                     List<string> succ = this.successors[task.UniqueID];
                     foreach (string successorID in succ)

@@ -52,6 +52,10 @@ namespace GALDEVIOInternal
         {
             #region Compare properties
 
+            if (x == null || y == null)
+            {
+                return x == null && y == null;
+            }
             if (x.ActualDuration != y.ActualDuration)
             {
                 return false;

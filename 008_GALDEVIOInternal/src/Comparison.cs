@@ -24,6 +24,9 @@ namespace GALDEVIOInternal
             if (string.IsNullOrEmpty(a))
                 return string.IsNullOrEmpty(b);
 
+            if (b == null)
+                return false;
+
             if (a.Equals(b))
                 return true;
 

@@ -278,6 +278,10 @@ namespace GALDEVIOInternal.Controls
             foreach (var item in treeViewCategoryTree.Items)
             {
                 tvi = treeViewCategoryTree.ItemContainerGenerator.ContainerFromItem(item) as TreeViewItem;
+                if (tvi == null)
+                {
+                    continue;
+                }
                 catItem = tvi.DataContext as CategoryWithCriteria;
                 // Categories that only appear after the search have no saved state and keep their
                 // default expansion.
@@ -647,7 +651,10 @@ namespace GALDEVIOInternal.Controls
             else
             {
                 cb.IsChecked = true;
-                vm.CheckedCriteria.Add(criteria);             
+                if (!vm.CheckedCriteria.Contains(criteria))
+                {
+                    vm.CheckedCriteria.Add(criteria);
+                }
             }         
         }
 

@@ -210,7 +210,9 @@ namespace GALDEVIOInternal
             pe.Save(ms);
             // The Bitmap is created while the stream is still open; the caller owns and disposes
             // the result.
-            var bmp = new System.Drawing.Bitmap(ms);
+            System.Drawing.Bitmap bmp;
+            using (var src = new System.Drawing.Bitmap(ms))
+                bmp = new System.Drawing.Bitmap(src);
             ms.Close();
             ms.Dispose();
 
@@ -226,7 +228,9 @@ namespace GALDEVIOInternal
             //This is the Memory stream for ur Bitmap image  
             var ms = new System.IO.MemoryStream();
             pe.Save(ms);
-            var bmp = new System.Drawing.Bitmap(ms);
+            System.Drawing.Bitmap bmp;
+            using (var src = new System.Drawing.Bitmap(ms))
+                bmp = new System.Drawing.Bitmap(src);
             ms.Close();
             ms.Dispose();
 
@@ -343,7 +347,7 @@ namespace GALDEVIOInternal
 
             foreach (var item in items)
             {
-                string line = string.Join(delimiter, properties.Select(p => p.GetValue(item, null).ToCsvValue()).ToArray());
+                string line = string.Join(delimiter, properties.Select(p => (p.GetValue(item, null) ?? string.Empty).ToCsvValue()).ToArray());
                 csvBuilder.AppendLine(line);
             }
 

@@ -16,7 +16,7 @@ namespace GALDEVIOInternal.Objects
     public class CriteriaFileManager
     {
         /// <summary>
-        /// Open sets these flags on every call, even when parsing failed.
+        /// Open sets these flags when the file was read successfully.
         /// </summary>
         private bool isFileOpen;
         private bool isReadOnly;
@@ -124,8 +124,8 @@ namespace GALDEVIOInternal.Objects
                                                 // In the legacy format only the presence of
                                                 // ScoreType is checked; the value comes from
                                                 // CountOnly. A missing or unparsable CountOnly
-                                                // throws, which the outer catch swallows and so ends
-                                                // the parse.
+                                                // throws, which the outer catch turns into a false
+                                                // return.
                                                 bool localCountOnly = Convert.ToBoolean(reader.GetAttribute("CountOnly"));
 
                                                 if (localCountOnly)
@@ -164,9 +164,9 @@ namespace GALDEVIOInternal.Objects
                                         case "Grading":
                                             // Type - may be empty ....  if so, then we assume TYPE and translate it to CENTERED.
                                             string gradingType = reader.GetAttribute("type");
-                                            // A missing or unknown grading type makes Enum.Parse
-                                            // throw, and the rest of the file is silently dropped.
-                                            crit.Grading = (GradingType)Enum.Parse(typeof(GradingType), gradingType);
+                                            // An unknown grading type makes Enum.Parse
+                                            // throw, and Open returns false.
+                                            crit.Grading = string.IsNullOrEmpty(gradingType) ? GradingType.Ideal : (GradingType)Enum.Parse(typeof(GradingType), gradingType);
 
                                             // Left
                                             string scoreOrBaseline = reader.GetAttribute("left");
@@ -212,6 +212,7 @@ namespace GALDEVIOInternal.Objects
             }
             catch (Exception)
             {
+                return false;
             }
             isFileOpen = true;
             isDirty = false;

@@ -146,8 +146,7 @@ namespace GALDEVIOInternal.Objects
         #region IEqualityComparer<ProjectSetItem> Members
 
         /// <summary>
-        /// Equality uses Id only, while the hash also mixes Name, Singleton and SetType, so two
-        /// items with the same Id but different names can still hash apart.
+        /// Equality and the hash both use Id only, so items with the same Id hash alike.
         /// </summary>
         public bool Equals(ProjectSetItem x, ProjectSetItem y)
         {
@@ -156,10 +155,7 @@ namespace GALDEVIOInternal.Objects
 
         public int GetHashCode(ProjectSetItem item)
         {
-            return item.Id.GetHashCode() ^
-                   item.Name.GetHashCode() ^
-                   item.Singleton.GetHashCode() ^
-                   item.SetType.GetHashCode();
+            return item.Id.GetHashCode();
         }
 
         #endregion

@@ -184,7 +184,7 @@ namespace GALDEVIOInternal
             if (!(string.IsNullOrEmpty(@date) || date.ToString() == "NA"))
             {
                 // JIRA SP-721 remove the day component before we create the date time object
-                date = date.Substring(3, date.Length - 4);
+                date = date.Substring(3);
                 returnVal = Convert.ToDateTime(date);
             }
 
@@ -278,7 +278,7 @@ namespace GALDEVIOInternal
                 var tempVal = "";
                 for (int i = 0; i < val.Length; i++)
                 {
-                    if (char.IsDigit(val[i]) || val[i] == '.')
+                    if (char.IsDigit(val[i]) || val[i] == '.' || (val[i] == '-' && tempVal.Length == 0))
                     {
                         tempVal += val[i];
                     }

@@ -48,11 +48,15 @@ namespace GALDEVIOInternal
             // false.
             try
             { // get the response
-                WebResponse webResponse = webRequest.GetResponse();
-                if (webResponse != null)
+                using (WebResponse webResponse = webRequest.GetResponse())
                 {
-                    StreamReader sr = new StreamReader(webResponse.GetResponseStream());
-                    result = sr.ReadToEnd().Trim();
+                    if (webResponse != null)
+                    {
+                        using (StreamReader sr = new StreamReader(webResponse.GetResponseStream()))
+                        {
+                            result = sr.ReadToEnd().Trim();
+                        }
+                    }
                 }
             }
             catch (WebException ex)
@@ -82,9 +86,18 @@ namespace GALDEVIOInternal
             {
                 return "+";
             }
-            // Space becomes "+", and other characters become %XX of their UTF-16 code, e.g. '&'
-            // becomes "%26"; codes above 0xFF give more than two hex digits.
-            return String.Format("%{0:X2}", Convert.ToInt32(match.Value[0]));
+            // Space becomes "+", and other characters become %XX of their code, e.g. '&' becomes
+            // "%26"; a code above 0xFF becomes %XX for each byte of its UTF-8 form.
+            if (match.Value[0] <= 0xFF)
+            {
+                return String.Format("%{0:X2}", Convert.ToInt32(match.Value[0]));
+            }
+            var sb = new StringBuilder();
+            foreach (byte b in Encoding.UTF8.GetBytes(match.Value))
+            {
+                sb.AppendFormat("%{0:X2}", b);
+            }
+            return sb.ToString();
         }
         public static string Decode(string str)
         {

@@ -30,12 +30,15 @@ namespace mpxj
          pelnotec.Project aProject,
          FinderBag aFinderBag)
     {
-      // The factory is called even when the source type is null.
+      // The factory is called only when the source type is set.
+      if (aMPXJTask.getType() == null)
+        return;
+
       pelnotec.tasktype.Enumeration
       aMCTaskType =
       _Factory.Make(aMPXJTask.getType());
 
-      // Unlike the other task readers, a type is always assigned and never null.
+      // A type is assigned only when the source task has one.
       aTask.Type = new pelnotec.TaskType(aMCTaskType);
     }
   }

@@ -59,9 +59,9 @@ namespace GALDEVIOCriteria
             try
             {
                 // The status date comes from the first task only, and today is used when the list
-                // is empty.
+                // is empty or its first entry is null.
                 var status_date = System.DateTime.Today;
-                if (tasks.Count > 0)
+                if (tasks.Count > 0 && tasks[0] != null)
                 {
                     status_date = tasks[0].StatusDate;
                 }

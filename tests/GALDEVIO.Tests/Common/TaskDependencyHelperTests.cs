@@ -14,6 +14,7 @@ namespace GALDEVIO.Tests.Common
             {
                 Make("1", t => { t.Duration = 960; t.Successors = "2,3SS+2 days,4FF-4 hrs,5SF+50%"; }),
                 Make("2"), Make("3"), Make("4"), Make("5", t => t.Successors = "3"),
+                Make("6", t => t.Successors = @"C:\plans\Q.mpp\7SS+1 day"), Make("Q7", t => { t.ID = "7"; t.Project = "Q"; }),
             };
 
             var helper = new TaskDependencyHelper(tasks, 8);
@@ -32,6 +33,9 @@ namespace GALDEVIO.Tests.Common
             Assert.Equal(960, helper.LinkLagTable["1/3"]);
             Assert.Equal(-240, helper.LinkLagTable["1/4"]);
             Assert.Equal(480, helper.LinkLagTable["1/5"]);
+            // A link to a task of another file keeps its type and lag.
+            Assert.Equal(TaskRelationship.StartToStart, helper.getTaskRelationship("6", "Q7"));
+            Assert.Equal(480, helper.LinkLagTable["6/Q7"]);
         }
     }
 }

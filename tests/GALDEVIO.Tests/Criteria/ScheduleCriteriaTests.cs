@@ -50,5 +50,35 @@ namespace GALDEVIO.Tests.Criteria
             Assert.Equal(score, criterion.GetScore(), 3);
             Assert.Equal(marked.Split(','), criterion.GetMarkedTasks());
         }
+
+        [Fact]
+        public void FinishBeforeStartScoresAPercentageOfEffortTasks()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                Make("1", t => { t.Duration = 2 * Day; t.ActualStart = new DateTime(2026, 1, 5); t.ActualFinish = new DateTime(2026, 1, 2); }),
+                Make("2", t => t.Duration = 2 * Day), Make("3", t => t.Duration = 2 * Day), Make("4", t => t.Duration = 2 * Day),
+            };
+            var criterion = new FinishBeforeStartTasks();
+
+            Assert.True(criterion.PerformCalculation(tasks, new ProjectInformation { DayDuration = 8 }));
+
+            Assert.Equal((1, 4), (criterion.GetMatched(), criterion.GetTotal()));
+            Assert.Equal(25f, criterion.GetScore(), 3);
+        }
+
+        [Fact]
+        public void ASecondRunReportsOnlyItsOwnOutOfSequenceLinks()
+        {
+            // The engine keeps one instance of each criterion plug-in for every analysis.
+            var criterion = new OutOfSequenceTasksLagsAndLeads();
+            criterion.PerformCalculation(Schedule(), new ProjectInformation { DayDuration = 8 });
+            string first = criterion.AdditionalInformation();
+
+            criterion.PerformCalculation(Schedule(), new ProjectInformation { DayDuration = 8 });
+
+            Assert.NotEmpty(first);
+            Assert.Equal(first, criterion.AdditionalInformation());
+        }
     }
 }

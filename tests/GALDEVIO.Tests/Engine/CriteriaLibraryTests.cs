@@ -48,12 +48,15 @@ namespace GALDEVIO.Tests.Engine
                 "<Grading type=\"LowerIsBetter\" left=\"5\" middle=\"10\" end=\"3\" />" +
                 "</Criteria>" +
                 "<Criteria name=\"Percent\" CountOnly=\"false\" ScoreType=\"\"><Grading type=\"HigherIsBetter\" left=\"25\" middle=\"75\" /></Criteria>" +
+                "<Criteria name=\"Centered\"><Grading left=\"50\" middle=\"10\" /></Criteria>" +
                 "</CriteriaLibrary>");
 
             var read = new List<Criteria>();
-            new CriteriaFileManager().Open(ref read, file);
+            Assert.True(new CriteriaFileManager().Open(ref read, file));
 
-            Assert.Equal(2, read.Count);
+            Assert.Equal(3, read.Count);
+            // A grading without a type is centred on its left value.
+            Assert.Equal(GradingType.Ideal, read[2].Grading);
             Criteria c = read[0];
             Assert.Equal(("Missing logic", "Tasks without links", "c-1", "f-1"), (c.Name, c.Description, c.CriteriaId, c.FilterId));
             Assert.Equal(("GALDEVIO: No Logic", "All Tasks"), (c.FilterName, c.AllFilterName));

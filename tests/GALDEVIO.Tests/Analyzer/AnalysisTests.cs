@@ -62,7 +62,7 @@ namespace GALDEVIO.Tests.Analyzer
         static string Html(ReportOutput output, string template)
         {
             string folder = Path.Combine(Path.GetTempPath(), "analysis-" + Guid.NewGuid().ToString("N"));
-            template = Path.Combine(TestFiles.Root, "005_Renderers", "Templates", template, "Web", template + "-Report-Template-Style-1.htm");
+            template = Path.Combine(TestFiles.Root, "Renderers", "Templates", template, "Web", template + "-Report-Template-Style-1.htm");
             var builder = new HTMLReportBuilder();
             List<OutputDefinition> pages = builder.GenerateHTMLFiles(output, template, folder, null, false);
             Assert.True(builder.LastError == "", builder.LastError);

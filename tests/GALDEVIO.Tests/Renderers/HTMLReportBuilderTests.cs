@@ -23,7 +23,7 @@ namespace GALDEVIO.Tests.Renderers
 
         private static string Template(string report, string file)
         {
-            return Path.Combine(TestFiles.Root, "005_Renderers", "Templates", report, "Web", file);
+            return Path.Combine(TestFiles.Root, "Renderers", "Templates", report, "Web", file);
         }
 
         private static ExtractedTaskInformation Project(string path)

@@ -6,7 +6,7 @@ namespace GALDEVIOInternal.Objects
 {
     /// <summary>
     /// Represents a grouping of criteria - which are identified via their IDs.
-    /// CategoryId, CategoryName and CriteriaItems are declared in CriteriaCategory.2.cs.
+    /// CategoryId, CategoryName and CriteriaItems are declared in CriteriaCategory.Properties.cs.
     /// </summary>
     public partial class CriteriaCategory
     {

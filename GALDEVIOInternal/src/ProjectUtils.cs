@@ -159,7 +159,6 @@ namespace GALDEVIOInternal
 
         /// <summary>
         /// Utility method for converting a project style duration object.
-        /// JIRA 1088
         /// </summary>
         /// <param name="durationString">Duration string object</param>
         /// <returns>double</returns>
@@ -183,7 +182,7 @@ namespace GALDEVIOInternal
             var returnVal = DateTime.MinValue;
             if (!(string.IsNullOrEmpty(@date) || date.ToString() == "NA"))
             {
-                // JIRA SP-721 remove the day component before we create the date time object
+                // remove the day component before we create the date time object
                 date = date.Substring(3);
                 returnVal = Convert.ToDateTime(date);
             }
@@ -266,7 +265,6 @@ namespace GALDEVIOInternal
 
         /// <summary>
         /// Utility method that strips a UOM from a string and returns a double value from the original string.
-        /// JIRA SP-583
         /// </summary>
         /// <param name="val"></param>
         /// <returns></returns>
@@ -1220,7 +1218,6 @@ namespace GALDEVIOInternal
                 Globals.Log.WriteLogLine(LogType.Info, vInfo.ToString());
 
                 //// Any major version of Project newer than 11 is fine, as well as any instance of 11 with minor version 3 or FileBuild >= 8173.
-                //// JIRA SP-37
                 if (version.FileMajorPart > 11)
                 {
                     returnVal = true;
@@ -1909,12 +1906,12 @@ namespace GALDEVIOInternal
             return returnVal;
         }
 
-        //JIRA SP-496 Method to automatically apply the highlight filter definition.
+        // Method to automatically apply the highlight filter definition.
         public static void RunMarkedTaskFilter(MSP._MSProject app)
         {
             var hilightFilterName = "GALDEVIO: Marked Tasks";
             
-            //  JIRA SP-613 - modal dialog issue
+            // modal dialog issue
             try
             {
                 // try and apply the custom marked filter, if it doesn't exist we need to pop an exception for project to launch
@@ -1936,7 +1933,6 @@ namespace GALDEVIOInternal
                 }
             }
 
-            //***  JIRA SP-946
             if (!FilterExists(app, hilightFilterName))
             {
                 // The filter selects tasks whose Marked field equals "1" and hides summary tasks.
@@ -2001,7 +1997,7 @@ namespace GALDEVIOInternal
 
 
         /// <summary>
-        /// JIRA issue SP-34 this method will check the MPP file and determine if all tasks will be created as manual tasks.
+        /// This method will check the MPP file and determine if all tasks will be created as manual tasks.
         /// </summary>
         /// <returns>bool</returns>
         public static bool ActiveProjectHasNewTasksCreatedAsManual(MSP._MSProject app)
@@ -2066,7 +2062,7 @@ namespace GALDEVIOInternal
                         Thread.Sleep(durationBetweenRetries);
                         bTryAgain = true;
                     }
-                    else if (cex.ErrorCode == 1100) // SP-1243
+                    else if (cex.ErrorCode == 1100)
                     {
                         break;
                     }

@@ -256,7 +256,7 @@ namespace Renderers
                 }
             }
 
-            //< bug 9820 - If 2 color, don't let the yellow zone exist.
+            // If 2 color, don't let the yellow zone exist.
             if (criteria.ScoreColorCount == 2 && renderedScore.IsYellow && criteria.Grading != GradingType.Ideal)
             {
                 renderedScore.IsYellow = false;

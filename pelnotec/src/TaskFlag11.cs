@@ -11,9 +11,9 @@ namespace pelnotec
 
         private Boolean _Value;
 
-        public TaskFlag11(Boolean aIsSummary)
+        public TaskFlag11(Boolean aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         #region Public Properties

@@ -5,19 +5,15 @@ namespace pelnotec
     /// </summary>
     public class TaskFlag12 : CustomField
     {
-        /// <summary>
-        /// The parameter name does not match the field. The bool is stored as given, whatever it
-        /// means.
-        /// </summary>
         private bool _Value;
 
         /// <summary>
         /// Constructs a new value for <see cref="Value"/>.
         /// </summary>
-        /// <param name="aIsSummary">an initialization value</param>
-        public TaskFlag12(bool aIsSummary)
+        /// <param name="aValue">an initialization value</param>
+        public TaskFlag12(bool aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         /// <summary>

@@ -11,9 +11,9 @@ namespace pelnotec
 
         private Boolean _Value;
 
-        public TaskFlag14(Boolean aIsSummary)
+        public TaskFlag14(Boolean aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         #region Public Properties

@@ -11,9 +11,9 @@ namespace pelnotec
 
         private Boolean _Value;
 
-        public TaskFlag15(Boolean aIsSummary)
+        public TaskFlag15(Boolean aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         #region Public Properties

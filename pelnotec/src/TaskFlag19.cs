@@ -11,9 +11,9 @@ namespace pelnotec
 
         private Boolean _Value;
 
-        public TaskFlag19(Boolean aIsSummary)
+        public TaskFlag19(Boolean aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         #region Public Properties

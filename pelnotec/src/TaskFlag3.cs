@@ -11,9 +11,9 @@ namespace pelnotec
 
         private Boolean _Value;
 
-        public TaskFlag3(Boolean aIsSummary)
+        public TaskFlag3(Boolean aValue)
         {
-            _Value = aIsSummary;
+            _Value = aValue;
         }
 
         #region Public Properties

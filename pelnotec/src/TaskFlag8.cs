@@ -8,13 +8,10 @@ namespace pelnotec {
 	/// </summary>
 	public class TaskFlag8 : CustomField {
 
-		/// <summary>
-		/// Stored as given; the parameter name does not match the column named above.
-		/// </summary>
 		private bool _Value;
 
-		public TaskFlag8(bool aIsSummary) {
-			_Value = aIsSummary;
+		public TaskFlag8(bool aValue) {
+			_Value = aValue;
 		}
 
 		public bool Value {

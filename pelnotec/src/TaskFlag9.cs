@@ -8,13 +8,10 @@ namespace pelnotec {
 	/// </summary>
 	public class TaskFlag9 : CustomField {
 
-		/// <summary>
-		/// Stored as given; the parameter name does not match the column named above.
-		/// </summary>
 		private bool _Value;
 
-		public TaskFlag9(bool aIsSummary) {
-			_Value = aIsSummary;
+		public TaskFlag9(bool aValue) {
+			_Value = aValue;
 		}
 
 		public bool Value {

@@ -12,19 +12,15 @@ namespace pelnotec {
 		/// non-TimeValue type fails the cast.
 		/// </summary>
 		public static TimeValue CreateInstance(Type aTimeValueType, double aValue) {
-			TimeValue timeValue = null;
 			Object[] timeValueParams = new Object[] {aValue};
-			timeValue = (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
-			return timeValue;
+			return (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
 		}
 
 		public static TimeValue CreateZeroInstance(Type aTimeValueType) {
-			TimeValue timeValue = null;
 			// The zero is boxed as an int, so the double constructor is not matched and Activator
 			// throws.
 			Object[] timeValueParams = new Object[] {0};
-			timeValue = (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
-			return timeValue;
+			return (TimeValue) Activator.CreateInstance(aTimeValueType, timeValueParams);
 		}
 		
 		// -- Relational ---

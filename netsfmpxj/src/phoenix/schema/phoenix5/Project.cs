@@ -14,7 +14,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 					{
 						public virtual void setFont(string value)
 						{
-							this.font = ((string)value);
+							this.font = value;
 						}
 						
 						public virtual string getFontColor()
@@ -24,7 +24,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setFontColor(string value)
 						{
-							this.fontColor = ((string)value);
+							this.fontColor = value;
 						}
 						
 						/// <summary>
@@ -38,7 +38,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setLevel(global::java.lang.Integer value)
 						{
-							this.level = ((global::java.lang.Integer)value);
+							this.level = value;
 						}
 						
 						public virtual string getShow()
@@ -48,7 +48,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setShow(string value)
 						{
-							this.show = ((string)value);
+							this.show = value;
 						}
 						
 						public virtual string getUnit()
@@ -58,7 +58,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setUnit(string value)
 						{
-							this.unit = ((string)value);
+							this.unit = value;
 						}
 					}
 					
@@ -168,10 +168,9 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setDateFormat(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.DateFormat value)
 				{
-					// The cast to the declared type repeats the parameter type and has no effect.
 					// The setter stores the reference, so later changes made through it are seen
 					// by this layout.
-					this.dateFormat = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.DateFormat)value);
+					this.dateFormat = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.PageLayout getPageLayout()
@@ -181,7 +180,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setPageLayout(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.PageLayout value)
 				{
-					this.pageLayout = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.PageLayout)value);
+					this.pageLayout = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Currency getCurrency()
@@ -191,7 +190,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCurrency(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Currency value)
 				{
-					this.currency = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Currency)value);
+					this.currency = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Timescale getTimescale()
@@ -201,7 +200,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setTimescale(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Timescale value)
 				{
-					this.timescale = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Timescale)value);
+					this.timescale = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Bars getBars()
@@ -211,7 +210,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setBars(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Bars value)
 				{
-					this.bars = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.Bars)value);
+					this.bars = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.CodeOptions getCodeOptions()
@@ -221,7 +220,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCodeOptions(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.CodeOptions value)
 				{
-					this.codeOptions = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.CodeOptions)value);
+					this.codeOptions = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkLines getNetworkLines()
@@ -231,7 +230,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setNetworkLines(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkLines value)
 				{
-					this.networkLines = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkLines)value);
+					this.networkLines = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkStartNodeDates getNetworkStartNodeDates()
@@ -241,7 +240,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setNetworkStartNodeDates(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkStartNodeDates value)
 				{
-					this.networkStartNodeDates = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkStartNodeDates)value);
+					this.networkStartNodeDates = value;
 				}
 				
 				public virtual global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkFinishNodeDates getNetworkFinishNodeDates()
@@ -251,7 +250,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setNetworkFinishNodeDates(global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkFinishNodeDates value)
 				{
-					this.networkFinishNodeDates = ((global::net.sf.mpxj.phoenix.schema.phoenix5.Project.Layouts.NetworkLayout.NetworkFinishNodeDates)value);
+					this.networkFinishNodeDates = value;
 				}
 				
 				public virtual string getName()
@@ -261,7 +260,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setName(string value)
 				{
-					this.name = ((string)value);
+					this.name = value;
 				}
 				
 				public virtual string getActiveStorepoint()
@@ -271,7 +270,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setActiveStorepoint(string value)
 				{
-					this.activeStorepoint = ((string)value);
+					this.activeStorepoint = value;
 				}
 				
 				public virtual string getBaseline()
@@ -281,7 +280,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setBaseline(string value)
 				{
-					this.baseline = ((string)value);
+					this.baseline = value;
 				}
 				
 				public virtual string getCriticalBarOutlines()
@@ -291,7 +290,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalBarOutlines(string value)
 				{
-					this.criticalBarOutlines = ((string)value);
+					this.criticalBarOutlines = value;
 				}
 				
 				public virtual string getCriticalBars()
@@ -301,7 +300,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalBars(string value)
 				{
-					this.criticalBars = ((string)value);
+					this.criticalBars = value;
 				}
 				
 				public virtual string getCriticalColor()
@@ -311,7 +310,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalColor(string value)
 				{
-					this.criticalColor = ((string)value);
+					this.criticalColor = value;
 				}
 				
 				public virtual string getCriticalMilestones()
@@ -321,7 +320,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalMilestones(string value)
 				{
-					this.criticalMilestones = ((string)value);
+					this.criticalMilestones = value;
 				}
 				
 				public virtual string getCriticalRelationships()
@@ -331,7 +330,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalRelationships(string value)
 				{
-					this.criticalRelationships = ((string)value);
+					this.criticalRelationships = value;
 				}
 				
 				public virtual string getCriticalTasks()
@@ -341,7 +340,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalTasks(string value)
 				{
-					this.criticalTasks = ((string)value);
+					this.criticalTasks = value;
 				}
 				
 				public virtual global::java.lang.Integer getCriticalThreshold()
@@ -351,7 +350,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalThreshold(global::java.lang.Integer value)
 				{
-					this.criticalThreshold = ((global::java.lang.Integer)value);
+					this.criticalThreshold = value;
 				}
 				
 				public virtual string getCriticalityMethod()
@@ -361,7 +360,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setCriticalityMethod(string value)
 				{
-					this.criticalityMethod = ((string)value);
+					this.criticalityMethod = value;
 				}
 				
 				public virtual string getShowNondrivingRelationships()
@@ -371,7 +370,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setShowNondrivingRelationships(string value)
 				{
-					this.showNondrivingRelationships = ((string)value);
+					this.showNondrivingRelationships = value;
 				}
 				
 				public virtual string getShowOnlyCritical()
@@ -381,7 +380,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setShowOnlyCritical(string value)
 				{
-					this.showOnlyCritical = ((string)value);
+					this.showOnlyCritical = value;
 				}
 				
 				public virtual string getShowRelationships()
@@ -391,7 +390,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setShowRelationships(string value)
 				{
-					this.showRelationships = ((string)value);
+					this.showRelationships = value;
 				}
 				
 				public virtual string getShowRetainedLogicRelationships()
@@ -401,7 +400,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setShowRetainedLogicRelationships(string value)
 				{
-					this.showRetainedLogicRelationships = ((string)value);
+					this.showRetainedLogicRelationships = value;
 				}
 				
 				public virtual string getTrackNewest()
@@ -411,7 +410,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setTrackNewest(string value)
 				{
-					this.trackNewest = ((string)value);
+					this.trackNewest = value;
 				}
 				
 				public virtual global::java.util.UUID getUuid()
@@ -421,7 +420,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setUuid(global::java.util.UUID value)
 				{
-					this.uuid = ((global::java.util.UUID)value);
+					this.uuid = value;
 				}
 				
 				public virtual string getWorkRemaining()
@@ -431,7 +430,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 				
 				public virtual void setWorkRemaining(string value)
 				{
-					this.workRemaining = ((string)value);
+					this.workRemaining = value;
 				}
 				
 				[global::jakarta.xml.bind.annotation.XmlAccessorType(global::jakarta.xml.bind.annotation.XmlAccessType.FIELD)]
@@ -543,7 +542,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setBrushBackgroundColor(string value)
 						{
-							this.brushBackgroundColor = ((string)value);
+							this.brushBackgroundColor = value;
 						}
 						
 						public virtual string getBrushForegroundColor()
@@ -553,7 +552,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setBrushForegroundColor(string value)
 						{
-							this.brushForegroundColor = ((string)value);
+							this.brushForegroundColor = value;
 						}
 						
 						public virtual string getBrushHatch()
@@ -563,7 +562,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setBrushHatch(string value)
 						{
-							this.brushHatch = ((string)value);
+							this.brushHatch = value;
 						}
 						
 						public virtual string getBrushStyle()
@@ -573,7 +572,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setBrushStyle(string value)
 						{
-							this.brushStyle = ((string)value);
+							this.brushStyle = value;
 						}
 						
 						public virtual string getColorOverrides()
@@ -583,7 +582,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setColorOverrides(string value)
 						{
-							this.colorOverrides = ((string)value);
+							this.colorOverrides = value;
 						}
 						
 						public virtual string getComparisonTemplate()
@@ -593,7 +592,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setComparisonTemplate(string value)
 						{
-							this.comparisonTemplate = ((string)value);
+							this.comparisonTemplate = value;
 						}
 						
 						public virtual string getFilterUuid()
@@ -603,7 +602,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setFilterUuid(string value)
 						{
-							this.filterUuid = ((string)value);
+							this.filterUuid = value;
 						}
 						
 						public virtual global::java.lang.Integer getHeight()
@@ -613,7 +612,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setHeight(global::java.lang.Integer value)
 						{
-							this.height = ((global::java.lang.Integer)value);
+							this.height = value;
 						}
 						
 						public virtual string getName()
@@ -623,7 +622,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setName(string value)
 						{
-							this.name = ((string)value);
+							this.name = value;
 						}
 						
 						public virtual global::java.lang.Integer getRow()
@@ -633,7 +632,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setRow(global::java.lang.Integer value)
 						{
-							this.row = ((global::java.lang.Integer)value);
+							this.row = value;
 						}
 						
 						public virtual string getStorepointFilter()
@@ -643,7 +642,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setStorepointFilter(string value)
 						{
-							this.storepointFilter = ((string)value);
+							this.storepointFilter = value;
 						}
 						
 						public virtual string getStyle()
@@ -653,7 +652,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setStyle(string value)
 						{
-							this.style = ((string)value);
+							this.style = value;
 						}
 						
 						public virtual string getVisible()
@@ -663,7 +662,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 						
 						public virtual void setVisible(string value)
 						{
-							this.visible = ((string)value);
+							this.visible = value;
 						}
 						
 						[global::jakarta.xml.bind.annotation.XmlAccessorType(global::jakarta.xml.bind.annotation.XmlAccessType.FIELD)]
@@ -704,7 +703,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 							
 							public virtual void setBrushColor(string value)
 							{
-								this.brushColor = ((string)value);
+								this.brushColor = value;
 							}
 							
 							public virtual string getBrushStyle()
@@ -714,7 +713,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 							
 							public virtual void setBrushStyle(string value)
 							{
-								this.brushStyle = ((string)value);
+								this.brushStyle = value;
 							}
 							
 							public virtual string getColorOverrides()
@@ -724,7 +723,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 							
 							public virtual void setColorOverrides(string value)
 							{
-								this.colorOverrides = ((string)value);
+								this.colorOverrides = value;
 							}
 							
 							public virtual string getEndpointStyle()
@@ -734,7 +733,7 @@ namespace net.sf.mpxj.phoenix.schema.phoenix5
 							
 							public virtual void setEndpointStyle(string value)
 							{
-								this.endpointStyle = ((string)value);
+								this.endpointStyle = value;
 							}
 						}
 						

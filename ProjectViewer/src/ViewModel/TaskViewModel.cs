@@ -242,7 +242,7 @@ namespace ProjectViewer.ViewModel
         {
             // Null dates format as empty text, so a task that hasn't started shows "Actual Start
             // Date = ".
-            StringBuilder task = new StringBuilder()
+            StringBuilder text = new StringBuilder()
                                     .AppendFormat("Name = {0}", this.Name).AppendLine()
                                     .AppendFormat("ID = {0}", this.Id).AppendLine()
                                     .AppendFormat("Parent Task Id = {0}", this.ParentTaskId).AppendLine()
@@ -256,7 +256,7 @@ namespace ProjectViewer.ViewModel
                                     .AppendFormat("Notes = {0}", this.Notes).AppendLine()
                                     .AppendFormat("Priority = {0}", this.Priority).AppendLine()
                                     .AppendFormat("Unique Id = {0}", this.UniqueId);
-            return task.ToString();
+            return text.ToString();
         }
     }
 }

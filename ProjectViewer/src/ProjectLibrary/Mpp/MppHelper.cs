@@ -53,7 +53,7 @@ namespace ProjectLibrary.Mpp
             if (task.FinishDate != null) mppTask.FinishDate = task.FinishDate.Value;
             if (task.ActualStartDate != null) mppTask.ActualStartDate = task.ActualStartDate.Value;
             if (task.ActualFinishDate != null) mppTask.ActualFinishDate = task.ActualFinishDate.Value;
-            if (task.Duration != null && (object)task.Duration.Value != null) mppTask.Duration = ToWorkingTime(task.Duration.Value, hoursPerDay);
+            if (task.Duration != null && task.Duration.Value != null) mppTask.Duration = ToWorkingTime(task.Duration.Value, hoursPerDay);
             // The reader leaves a value of 0 unset, so a missing value reads as 0.
             if (task.PercentComplete != null) mppTask.PercentageComplete = task.PercentComplete.Value;
             if (task.Priority != null) mppTask.Priority = (MppPriority)task.Priority.Value;
@@ -128,7 +128,7 @@ namespace ProjectLibrary.Mpp
         {
             if (rate == null) return null;
             string text = rate.Value.ToString(System.Globalization.CultureInfo.CurrentCulture);
-            if ((object)rate.TimeValue != null)
+            if (rate.TimeValue != null)
                 text += "/" + pelnotec.TimeValue.CreateInstance(rate.TimeValue.GetType(), 1.0).Abbreviation;
             return text;
         }

@@ -43,7 +43,7 @@ namespace ProjectLibrary.Mpp
         /// </summary>
         public override string ToString()
         {
-            StringBuilder resource = new StringBuilder()
+            StringBuilder text = new StringBuilder()
                                     .AppendFormat("Name = {0}", this.Name).AppendLine()
                                     .AppendFormat("ID = {0}", this.Id).AppendLine()
                                     .AppendFormat("Initials = {0}", this.Initials).AppendLine()
@@ -55,7 +55,7 @@ namespace ProjectLibrary.Mpp
                                     .AppendFormat("Overtime Rate = {0}", this.OvertimeRate).AppendLine()
                                     .AppendFormat("Notes = {0}", this.Notes).AppendLine()
                                     .AppendFormat("Unique Id = {0}", this.UniqueId);
-            return resource.ToString();
+            return text.ToString();
         }
     }
 }

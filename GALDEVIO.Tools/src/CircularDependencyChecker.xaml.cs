@@ -98,7 +98,7 @@ namespace GALDEVIO.Tools {
 
 	  private void backgroundWorker_DoWork(object sender,DoWorkEventArgs e) {
 		   ProjectSetItem projectItem = e.Argument as ProjectSetItem;
-		   doit(projectItem);
+		   findCircularDependencies(projectItem);
 	   }
 		private void backgroundWorker_ProgressChanged(object sender,ProgressChangedEventArgs e) {
 			// Once a cancel is pending, late reports are dropped so nothing more is written after
@@ -127,23 +127,22 @@ namespace GALDEVIO.Tools {
 			}
 		}
 		private void backgroundWorker_RunWorkerCompleted(object sender,RunWorkerCompletedEventArgs e) {
-			bool success = false;
+			bool errorShown = false;
 
 			//	Display error
 			if (this.lastError.Length > 0) {
-				// Here success means an error was shown; it skips the report and the cancel
-				// message.
-				success = true;
+				// A shown error skips the report and the cancel message.
+				errorShown = true;
 				this.textBoxProgress.AppendText(lastError);
 			}
 
-			if (!success) {
+			if (!errorShown) {
 				if (!e.Cancelled) {
 
 					// writeFile returns an empty string on failure, and then no page is loaded.
-					String historyFile = this.buildReport();
-					if (historyFile.Length > 0) {
-						this.WebBrowserResults.Source = new Uri(historyFile);
+					String reportFile = this.buildReport();
+					if (reportFile.Length > 0) {
+						this.WebBrowserResults.Source = new Uri(reportFile);
 
 						this.buttonPrint.IsEnabled = true;
 						this.buttonCopyToClipboard.IsEnabled = true;
@@ -166,12 +165,12 @@ namespace GALDEVIO.Tools {
 			this.buttonBeginCheck.Click += new RoutedEventHandler(this.buttonBeginCheck_Click);
 			this.buttonBeginCheck.Click -= new RoutedEventHandler(this.buttonCancelCheck_Click);
 			this.buttonBeginCheck.Content = "Begin Check";
-			// lastError is also reset at the start of doit, but it has to be empty here before the
-			// next run begins.
+			// lastError is also reset at the start of findCircularDependencies, but it has to be
+			// empty here before the next run begins.
 			this.lastError = "";	  //Clear error for next run.
 		}
 
-		private void doit(ProjectSetItem projectItem) {
+		private void findCircularDependencies(ProjectSetItem projectItem) {
 			try {
 				UpdateProgress(1,"Extracting tasks, please wait.  (Note if this is a Project file, you may need to close any prompts displayed by Microsoft Project now).");
 
@@ -321,10 +320,10 @@ namespace GALDEVIO.Tools {
 						// it was skipped as a subproject task.
 						IBelrovelTask task = taskHash[s];
 						document.AppendLine("<tr>");
-						document.AppendLine("<td>" + HttpUtility.HtmlEncode(Convert.ToString(task.Project)) + "</td>");
-						document.AppendLine("<td>" + HttpUtility.HtmlEncode(Convert.ToString(task.ID)) + "</td>");
-						document.AppendLine("<td>" + HttpUtility.HtmlEncode(Convert.ToString(task.UniqueID)) + "</td>");
-						document.AppendLine("<td>" + HttpUtility.HtmlEncode(Convert.ToString(task.Name)) + "</td>");
+						document.AppendLine("<td>" + HttpUtility.HtmlEncode(task.Project) + "</td>");
+						document.AppendLine("<td>" + HttpUtility.HtmlEncode(task.ID) + "</td>");
+						document.AppendLine("<td>" + HttpUtility.HtmlEncode(task.UniqueID) + "</td>");
+						document.AppendLine("<td>" + HttpUtility.HtmlEncode(task.Name) + "</td>");
 						document.AppendLine("</tr>");
 					}
 					document.AppendLine("</table>");
@@ -365,9 +364,8 @@ namespace GALDEVIO.Tools {
 		/// Utilities
 		///////////////////////////////////////////////////
 		static private String writeFile(String html,String appDataFolder,String appTitle) {
-			String tempDir = appDataFolder;
 			// The same file is written over on every run.
-			String tempName = tempDir + "\\dependencies.html";
+			String tempName = appDataFolder + "\\dependencies.html";
 
 			StreamWriter strm;
 			try {
@@ -436,10 +434,9 @@ namespace GALDEVIO.Tools {
 				e.Cancel = false;
 				return;
 			}
-			Uri uri = e.Uri;
 			// OriginalString keeps the chain text as the report wrote it, before the decode below
 			// restores the slashes.
-			String path = uri.OriginalString;
+			String path = e.Uri.OriginalString;
 			// Only the report file itself (ending ".html") and chain links (starting "data") may
 			// load; any other link is cancelled.
 			if (!path.StartsWith("data") && !path.EndsWith(".html")) {

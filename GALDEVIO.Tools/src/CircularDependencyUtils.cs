@@ -151,10 +151,10 @@ namespace GALDEVIO.Tools
         {
             foreach (string uid in successors.Keys)
             {
-                List<string> pred = successors[uid];
-                if (pred.Contains(succuid))
+                List<string> succ = successors[uid];
+                if (succ.Contains(succuid))
                 {
-                    pred.Remove(succuid);
+                    succ.Remove(succuid);
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace GALDEVIO.Tools
             // first appears.
             if (cp_in.Contains('/' + uid + '/'))
             {
-                cp_in = cp_in + uid.ToString() + '/';
+                cp_in = cp_in + uid + '/';
 
                 string circularPath = trim(cp_in,uid);
 
@@ -247,7 +247,7 @@ namespace GALDEVIO.Tools
                 return;
             }
 
-            cp_in = cp_in + uid.ToString() + '/';
+            cp_in = cp_in + uid + '/';
 
             List<string> thisSuccessors = successors[uid];
             
@@ -308,8 +308,7 @@ namespace GALDEVIO.Tools
             {
                 return list;
             }
-            string tlist = list.Substring(istart);
-            return tlist;
+            return list.Substring(istart);
         }
 
         private void UpdateProgress(int progress, string progressText)

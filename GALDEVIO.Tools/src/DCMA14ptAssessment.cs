@@ -93,16 +93,16 @@ namespace GALDEVIO.Tools
 
             // Without a selected project, the LOE options are disabled because there is no
             // provider to list fields from.
-            bool singleProject = (this.projectHistoryControl.SelectedProject != null);
+            bool hasSelectedProject = (this.projectHistoryControl.SelectedProject != null);
 
-            radioButtonLOECustomFlag.IsEnabled = singleProject;
-            radioButtonLOENotIdentified.IsEnabled = singleProject;
-            radioButtonLOECustomTextField.IsEnabled = singleProject;
+            radioButtonLOECustomFlag.IsEnabled = hasSelectedProject;
+            radioButtonLOENotIdentified.IsEnabled = hasSelectedProject;
+            radioButtonLOECustomTextField.IsEnabled = hasSelectedProject;
 
             // The provider's field and filter lists are rebuilt only when the selected project
             // uses a different provider than last time. Switching between projects of the same
             // provider keeps the current combo contents and selections.
-            if (singleProject && lastProviderId != this.projectHistoryControl.SelectedProject.TaskProviderId)
+            if (hasSelectedProject && lastProviderId != this.projectHistoryControl.SelectedProject.TaskProviderId)
             {
                 ITaskProvider taskProvider = TaskProviderPluginManager.Instance.GetTaskProviderById(this.projectHistoryControl.SelectedProject.TaskProviderId);
 
@@ -426,8 +426,6 @@ namespace GALDEVIO.Tools
 
             Globals.Log.WriteLogLine(LogType.Info, "Total tasks: " + dcmaTool.numTotalTasks());
 
-            string appDataFolder = this.appDataFolder;
-
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">");
             sb.AppendLine("<html xmlns=\"http://www.w3.org/1999/xhtml\">");
@@ -615,18 +613,18 @@ namespace GALDEVIO.Tools
                 sb.AppendLine("Having lags in a schedule makes it harder to analyze the critical path and can be used to manipulate float or constrain the schedule.  The goal is 5% or less.<p>");
                 sb.AppendLine("Score: ");
                 int numHaveLags = dcmaTool.HaveLagTasks.Count;
-                int numTotalLegs = dcmaTool.numTotalLags();
-                float haveSCL = dcmaTool.HaveLagScore;
-                noncompliant = (haveSCL > 5);
+                int numTotalLags = dcmaTool.numTotalLags();
+                float lagScore = dcmaTool.HaveLagScore;
+                noncompliant = (lagScore > 5);
                 compliance = noncompliant ? "noncompliant" : "compliant";
                 sb.Append("<span class=\"" + compliance + "\">");
-                sb.Append(numTotalLegs + " (");
+                sb.Append(numTotalLags + " (");
 
-                sb.Append(FormatScore(haveSCL));
+                sb.Append(FormatScore(lagScore));
                 sb.AppendLine(")</span>");
 
                 sb.AppendLine("<p>");
-                if (numTotalLegs == 0)
+                if (numTotalLags == 0)
                 {
                     sb.AppendLine("Have Lags: 0 Links");
                 }
@@ -948,10 +946,10 @@ namespace GALDEVIO.Tools
                     sb.AppendLine("Task With Latest Finish Date: " + n + "<br>");
                 }
 
-                float tca = dcmaTool.CpliLengthInDays;
-                sb.AppendLine("Critical Path Length: " + tca.ToString("f2") + " days<br>");
-                float ta = dcmaTool.CpliFloatInDays;
-                sb.AppendLine("Total Float: " + ta.ToString("f3") + " days<p>");
+                float cpliLengthDays = dcmaTool.CpliLengthInDays;
+                sb.AppendLine("Critical Path Length: " + cpliLengthDays.ToString("f2") + " days<br>");
+                float cpliFloatDays = dcmaTool.CpliFloatInDays;
+                sb.AppendLine("Total Float: " + cpliFloatDays.ToString("f3") + " days<p>");
                 sb.AppendLine("CPLI: ");
 
                 // A positive path length means CPLI was computed. Otherwise a score of -1 means
@@ -1181,8 +1179,7 @@ namespace GALDEVIO.Tools
                 sb.AppendLine("<td>" + System.Net.WebUtility.HtmlEncode(task.Name) + "</td>");
                 sb.AppendLine("<td align=\"center\">" + task.ID + "</td>");
                 sb.AppendLine("<td align=\"center\">" + task.UniqueID + "</td>");
-                DateTime dt = task.Finish;
-                sb.AppendLine("<td>" + dt.ToString("MM/dd/yyyy") + "</td>");
+                sb.AppendLine("<td>" + task.Finish.ToString("MM/dd/yyyy") + "</td>");
                 sb.AppendLine("</tr>");
             }
 
@@ -1298,9 +1295,7 @@ namespace GALDEVIO.Tools
                 return;
             }
 
-            Uri uri = e.Uri;
-
-            string url = uri.OriginalString;
+            string url = e.Uri.OriginalString;
 
             log.WriteLogLine(LogType.Info,"uri.OriginalString: " + url);
 

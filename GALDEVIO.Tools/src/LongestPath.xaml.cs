@@ -303,15 +303,15 @@ namespace GALDEVIO.Tools
             if (backgroundWorkerCriticalPathCalculation.CancellationPending == false && cancelling == false)
             {
                 double progressStandard = 80;
-                int pathCount = cp.TotalProcessCount;
+                int totalSteps = cp.TotalProcessCount;
                 // The calculation's share of the bar is 80 points, split evenly over
                 // cp.TotalProcessCount steps. With 40 steps each is worth 2.0; ProgressPercentage
                 // is read as steps remaining, so 10 remaining gives 15 + 30 * 2.0 = 75.
-                double progressAdd = Math.Round(progressStandard / pathCount, 2);
-                int i = e.ProgressPercentage;
-                int x = pathCount - i;
-                double j = x * progressAdd;
-                animatedProgressBar1.Value = 15 + j;
+                double progressAdd = Math.Round(progressStandard / totalSteps, 2);
+                int stepsRemaining = e.ProgressPercentage;
+                int stepsDone = totalSteps - stepsRemaining;
+                double progressGained = stepsDone * progressAdd;
+                animatedProgressBar1.Value = 15 + progressGained;
 
                 textBoxProgress.AppendText(e.UserState.ToString() + "\r\n");
                 textBoxProgress.ScrollToEnd();
@@ -334,13 +334,13 @@ namespace GALDEVIO.Tools
                 // worker setting e.Cancelled.
                 if (e.Cancelled == false && backgroundWorkerCriticalPathCalculation.CancellationPending == false)
                 {
-                    int errorNum = Convert.ToInt32(e.Result);
+                    int traceResult = Convert.ToInt32(e.Result);
                     animatedProgressBar1.Value = 100;
                     long totalPaths = cp.TotalPaths;
 
                     // A result of -1 marks a failed calculation; cp.CalcError holds the text shown
                     // to the user.
-                    if (errorNum == -1)
+                    if (traceResult == -1)
                     {
                         textBoxProgress.AppendText("0 paths calculated.\r\n");
                         textBoxProgress.AppendText(cp.CalcError);
@@ -359,13 +359,13 @@ namespace GALDEVIO.Tools
                     // Reports are only built for fewer than 1000 tied paths; larger sets show a
                     // message asking for a one-path rerun instead of writing a very large HTML
                     // file.
-                    if (totalPaths < 1000)
+                    if (totalPaths < CriticalPath.MaxListedPaths)
                     {
                         paths = cp.CriticalPaths;
-                        string s1 = buildReport(settings.LongestPathShowOnePath);
-                        if (s1.Length > 0)
+                        string reportFile = buildReport(settings.LongestPathShowOnePath);
+                        if (reportFile.Length > 0)
                         {
-                            WebBrowserResults.Source = new Uri(s1);
+                            WebBrowserResults.Source = new Uri(reportFile);
                             buttonPrint.IsEnabled = true;
                             buttonCopyToClipboard.IsEnabled = true;
                         }
@@ -475,14 +475,13 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
             // containing markup cannot break the report.
             sw.AppendLine("<p>Date: <strong>" + formattedDate + "</strong><br />Project: <strong>" + htmlText(projectInfo.ProjectName) + "</strong></p>");
             sw.AppendLine("<p>Paths Found: <strong>" + paths.Count + "</strong>");
-            float length = cp.LongestPathLengthInDays;
-            sw.AppendLine("<br />Duration of Longest Path: <strong>" + length.ToString("f2") + "</strong>");
+            sw.AppendLine("<br />Duration of Longest Path: <strong>" + cp.LongestPathLengthInDays.ToString("f2") + "</strong>");
 
             if (showOnePath)
                 sw.AppendLine("<p>(Only showing first path)");
             sw.AppendLine("</p>");
 
-            int v = 1;
+            int pathNumber = 1;
 
             foreach (List<string> path in paths)
             {
@@ -495,10 +494,10 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
                 // Only paths with tasks get a clickable link; an empty path has nothing to filter
                 // on.
                 if (taskList.Count > 0)
-                    sw.AppendLine("<p><strong>Path #" + v + ":</strong>  " +
-                        "<a href=\"data:text/html;charset=utf-8," + v + "\">" + taskList.Count + " task" + plural + "</a></p>");
+                    sw.AppendLine("<p><strong>Path #" + pathNumber + ":</strong>  " +
+                        "<a href=\"data:text/html;charset=utf-8," + pathNumber + "\">" + taskList.Count + " task" + plural + "</a></p>");
                 else
-                    sw.AppendLine("<p><strong>Path #" + v + ":</strong>  " +
+                    sw.AppendLine("<p><strong>Path #" + pathNumber + ":</strong>  " +
                         "" + taskList.Count + " task" + plural + "</p>");
 
                 sw.AppendLine("<table width=\"95%\" border=\"1\" cellspacing=\"0\" cellpadding=\"4\">");
@@ -539,7 +538,7 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
                 if (showOnePath)
                     break;
                 else
-                    v++;
+                    pathNumber++;
             }//foreach
 
             sw.AppendLine("<br/>");
@@ -562,11 +561,9 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
         {
             TextWriter tw;
 
-            string path = dataFolder;
-
             // The report always overwrites the same file in the application folder; an empty
             // return means it could not be written, which the caller then passes to new Uri.
-            string filename = path + "\\longestpath.html";
+            string filename = dataFolder + "\\longestpath.html";
 
             try
             {
@@ -609,8 +606,8 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
         {
             try
             {
-                string helpur = Win32Helper.GetLocalPath("help\\tools\\longestpath\\default.htm");
-                System.Windows.Forms.Help.ShowHelp(null, helpur);
+                string helpFile = Win32Helper.GetLocalPath("help\\tools\\longestpath\\default.htm");
+                System.Windows.Forms.Help.ShowHelp(null, helpFile);
             }
             catch (System.Exception ex)
             {
@@ -630,8 +627,7 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
                 return;
             }
 
-            Uri uri = e.Uri;
-            string s = uri.OriginalString;
+            string s = e.Uri.OriginalString;
 
             // Anything that is neither a path link nor the generated .html report is blocked, so
             // the browser pane only ever shows the report file.
@@ -646,8 +642,8 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
             // The path link is written as "data:text/html;charset=utf-8," followed by the path
             // number; that prefix is exactly 29 characters, so the rest is the number. Changing
             // the href format in buildReport means changing this offset too.
-            string x = s.Substring(29);
-            int pathNum = Int32.Parse(x);
+            string pathNumberText = s.Substring(29);
+            int pathNum = Int32.Parse(pathNumberText);
 
             this.filter(pathNum);
             // Navigation to a path link is always cancelled after filtering, so the report stays
@@ -665,8 +661,8 @@ body  {font: 80% Verdana, Arial, Helvetica, sans-serif; background: white; margi
 
             // Path links are numbered from 1, while the list is zero-based: link 3 maps to
             // paths[2].
-            List<string> path = paths[(int)pathNum - 1];
-            List<string> allIDsInPath = cp.taskListFromPath(path).ToList().Select(p => p.UniqueID).ToList();
+            List<string> path = paths[pathNum - 1];
+            List<string> allIDsInPath = cp.taskListFromPath(path).Select(p => p.UniqueID).ToList();
 
             ITaskProvider tp = TaskProviderPluginManager.Instance.GetTaskProviderById(projectHistoryControl.SelectedProject.TaskProviderId);
 

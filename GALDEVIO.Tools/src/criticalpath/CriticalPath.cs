@@ -19,7 +19,7 @@ namespace GALDEVIO.Tools.criticalpath
     public class CriticalPath
     {
         // Paths beyond this many ties are counted but not listed; the window reports only fewer.
-        private const int MaxListedPaths = 1000;
+        internal const int MaxListedPaths = 1000;
 
         private ProjectSetItem projectItem;
         private ProjectInformation projectInformation;

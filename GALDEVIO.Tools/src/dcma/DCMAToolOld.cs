@@ -342,14 +342,14 @@ namespace GALDEVIO.Tools.dcma
 
             // Extraction progress is sent to the worker at 0%, before the analysis band starts.
             ta.TaskExtractionEvent += new EventHandler<TaskExtractionArgs>(TaskExtractionUpdate);
-            var tasksToReturn = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-            var projectErrorList = new Dictionary<String, ProjectInformation>();
+            var tasksFromEachProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            var extractedProjectInfo = new Dictionary<String, ProjectInformation>();
 
 
-            if (ta.ExtractTasks(tasksToReturn, projectErrorList, new List<ProjectSetItem> { settings.ProjectItem }))
+            if (ta.ExtractTasks(tasksFromEachProject, extractedProjectInfo, new List<ProjectSetItem> { settings.ProjectItem }))
             {
                 // DCMA only works with one project here, and our task pull is aggregate, so just take the first item in the resulting list
-                tasks = tasksToReturn.Values.FirstOrDefault();
+                tasks = tasksFromEachProject.Values.FirstOrDefault();
             }
             else
             {
@@ -469,9 +469,7 @@ namespace GALDEVIO.Tools.dcma
                     }
 
 
-                    // Despite its name, this flag ends up true only when both baseline dates are
-                    // present. Every later check that reads it depends on that meaning.
-                    var foundMissingBaseline = false;
+                    var hasBaselineDates = false;
 
                     // Catch tasks that do not have a baseline.  If they have a baseline duration, that doesn't count, since
                     // it indicates that the baseline is blank anyway.
@@ -482,7 +480,7 @@ namespace GALDEVIO.Tools.dcma
                     }
                     else
                     {
-                        foundMissingBaseline = true;
+                        hasBaselineDates = true;
                     }
 
                     // This  list is not the one you're looking for.  It is used for the BEI calculation that was incorrect previously.  This version
@@ -513,7 +511,7 @@ namespace GALDEVIO.Tools.dcma
                         // baseline finish is on or before the status date. Only analyzed tasks can
                         // get this flag, so the traditional BEI list and the missed-task list
                         // below inherit that restriction.
-                        if (foundMissingBaseline && baselineFinish <= projectInformation.StatusDate)
+                        if (hasBaselineDates && baselineFinish <= projectInformation.StatusDate)
                         {
                             baselinedAsCompleteTasks.Add(task.UniqueID, task);
                             baselinedAsComplete = true;
@@ -777,10 +775,10 @@ namespace GALDEVIO.Tools.dcma
                     // check if the task was baselined as complete or not
                     // if it is baselined as complete - then check if the finish variance
                     // is greater than or equal to a tenth of a day
-                    var moreThanOrEqualTo10PercentVariance = varInDays >= .1;
+                    var finishVarianceAtLeastTenthOfDay = varInDays >= .1;
                     if (isAnalyzedTask == true)
                     {
-                        if (baselinedAsComplete && moreThanOrEqualTo10PercentVariance)
+                        if (baselinedAsComplete && finishVarianceAtLeastTenthOfDay)
                         {
                             missedTasks.Add(task.UniqueID, task);
                         }
@@ -839,7 +837,7 @@ namespace GALDEVIO.Tools.dcma
                     //      baselined as complete and not finished by the status date
                     // or
                     //      an analyzed task with a missing baseline
-                    if(baselinedAsComplete && !actualFinishLessThanStatusDate || (isAnalyzedTask && !foundMissingBaseline))
+                    if(baselinedAsComplete && !actualFinishLessThanStatusDate || (isAnalyzedTask && !hasBaselineDates))
                     {
                         revisedBEITasks.Add(task.UniqueID, task);
                     }
@@ -916,7 +914,7 @@ namespace GALDEVIO.Tools.dcma
             {
                 // The temporary-task CPLI is only attempted for these two task provider IDs. Any
                 // other provider falls through to the CPLI error text.
-                if (projectInformation.TaskProvider.Id == "{0C55248B-1F8C-4422-8E7B-9D6D56BEEE7B}" ||  projectInformation.TaskProvider.Id == "E42E8CE9-86BB-4e9a-9241-A5DA8D04CCD7")
+                if (projectInformation.TaskProvider.Id == Globals.ProjectTaskProviderId ||  projectInformation.TaskProvider.Id == "E42E8CE9-86BB-4e9a-9241-A5DA8D04CCD7")
                 {
                     Globals.Log.WriteLogLine(LogType.Verbose, "Calculating CPLI");
                     // Without Microsoft Project (or when it fails) no CPLI task is made, and the
@@ -1023,10 +1021,10 @@ namespace GALDEVIO.Tools.dcma
         /// </summary>
         private bool GreaterThanOrEqualTo1Day(double val)
         {
-            var minuteToDayConversionRate = 60d; // 60 minutes in an hour
-            var dayConversionRate = projectInformation.DayDuration * minuteToDayConversionRate;
+            var minutesPerHour = 60d; // 60 minutes in an hour
+            var minutesPerDay = projectInformation.DayDuration * minutesPerHour;
 
-            return val >= dayConversionRate;
+            return val >= minutesPerDay;
         }
 
         private void TaskExtractionUpdate(Object sender, TaskExtractionArgs e)

@@ -436,16 +436,16 @@ namespace GALDEVIO.Tools.filecompare
             // Extraction events only refresh the status text; the percentage stays at the value
             // set between steps.
             ta.TaskExtractionEvent += new EventHandler<TaskExtractionArgs>(this.TaskExtractionUpdate);
-            Dictionary<ExtractedTaskInformation, List<IBelrovelTask>> Project1AllTasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-            Dictionary<string, ProjectInformation> Project1ProjectInformation = new Dictionary<string, ProjectInformation>();
+            Dictionary<ExtractedTaskInformation, List<IBelrovelTask>> extractedTasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            Dictionary<string, ProjectInformation> extractedProjectInformation = new Dictionary<string, ProjectInformation>();
 
             AmountCompleted = 10;
             PostProgress((int)AmountCompleted, "");
 
             // Inactive and null tasks are skipped, so they never show up as added or removed.
-            if (ta.ExtractTasks(Project1AllTasks, Project1ProjectInformation, new List<ProjectSetItem>() { project1 }))
+            if (ta.ExtractTasks(extractedTasks, extractedProjectInformation, new List<ProjectSetItem>() { project1 }))
             {
-                foreach (IBelrovelTask task in Project1AllTasks.Values.FirstOrDefault())
+                foreach (IBelrovelTask task in extractedTasks.Values.FirstOrDefault())
                 {
                     if (!task.IsNullOrInactive())
                     {
@@ -477,10 +477,10 @@ namespace GALDEVIO.Tools.filecompare
             
             // The same extraction dictionary is reused for the second project, so it has to be
             // cleared before the second extraction.
-            Project1AllTasks.Clear();
-            if (ta.ExtractTasks(Project1AllTasks, Project1ProjectInformation, new List<ProjectSetItem>(){project2}))
+            extractedTasks.Clear();
+            if (ta.ExtractTasks(extractedTasks, extractedProjectInformation, new List<ProjectSetItem>(){project2}))
             {
-                foreach (IBelrovelTask task in Project1AllTasks.Values.FirstOrDefault())
+                foreach (IBelrovelTask task in extractedTasks.Values.FirstOrDefault())
                 {
                     if (!task.IsNullOrInactive())
                     {
@@ -544,7 +544,7 @@ namespace GALDEVIO.Tools.filecompare
 				DateTime af = t.Value.ActualFinish;
 				DateTime p2saf = P2Tasks[t.Key].ActualFinish;
 				Double d = t.Value.Duration;
-				Double p2sd2 = P2Tasks[t.Key].Duration;
+				Double p2Duration = P2Tasks[t.Key].Duration;
 
 
 				string r = (t.Value.ResourceNames);
@@ -613,7 +613,7 @@ namespace GALDEVIO.Tools.filecompare
 					FinishChangedKeys.Add(t.Key);
 				}
 
-				if (d != p2sd2)
+				if (d != p2Duration)
 				{
 					DurationChangedKeys.Add(t.Key);
 				}

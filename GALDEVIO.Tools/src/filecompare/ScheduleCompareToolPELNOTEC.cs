@@ -308,7 +308,7 @@ namespace GALDEVIO.Tools.filecompare
             // tasks, then the remaining 50 points are spread across the task loop.
             PostProgress((int)AmountCompleted, "");
 
-            PELNOTECFactory salf = new PELNOTECFactory();
+            PELNOTECFactory factory = new PELNOTECFactory();
             pelnotec.Project p1 = null;
             pelnotec.Project p2 = null;
 
@@ -317,8 +317,8 @@ namespace GALDEVIO.Tools.filecompare
             {
                 // Any exception from loading either file ends the run with the exception message
                 // in LastError.
-                p1 = salf.GetProject(project1);
-                p2 = salf.GetProject(project2);
+                p1 = factory.GetProject(project1);
+                p2 = factory.GetProject(project2);
             }
             catch (Exception ex)
             {

@@ -12,9 +12,9 @@ namespace GALDEVIOInternal
         /// <summary>
         /// Treats null and empty collections alike, so callers can skip a separate null check.
         /// </summary>
-        public static bool IsNullOrEmpty<T>(this ICollection<T> item)
+        public static bool IsNullOrEmpty<T>(this ICollection<T> collection)
         {
-            if (item == null || item.Count == 0)
+            if (collection == null || collection.Count == 0)
                 return true;
             return false;
         }
@@ -70,11 +70,11 @@ namespace GALDEVIOInternal
         /// <summary>
         /// Adds the items one by one, so a CollectionChanged event is raised for each item.
         /// </summary>
-        public static void AddRange<T>(this ObservableCollection<T> o, IList<T> items)
+        public static void AddRange<T>(this ObservableCollection<T> collection, IList<T> items)
         {
             foreach (var i in items)
             {
-                o.Add(i);
+                collection.Add(i);
             }
         }
 
@@ -83,14 +83,14 @@ namespace GALDEVIOInternal
         /// Adds the entry, or replaces the value if the key already exists, so duplicates never
         /// throw.
         /// </summary>
-        public static void Upsert<TKey, TValue>(this Dictionary<TKey,TValue> item, TKey key, TValue val)
+        public static void Upsert<TKey, TValue>(this Dictionary<TKey,TValue> dictionary, TKey key, TValue val)
         {
-            if (item.ContainsKey(key))
+            if (dictionary.ContainsKey(key))
             {
-                item[key] = val;
+                dictionary[key] = val;
                 return;
             }
-            item.Add(key, val);
+            dictionary.Add(key, val);
         }
     }
 }

@@ -20,15 +20,15 @@ namespace GALDEVIOInternal
             string fn = criteria.HelpFile.Scrub('#').Scrub('?');
 
             // Check the location based on external
-            string h = Path.Combine(externalPath, fn);
+            string candidatePath = Path.Combine(externalPath, fn);
             // The returned path keeps the unscrubbed HelpFile, so any anchor or query is preserved
             // for the caller.
-            if (File.Exists(h))
+            if (File.Exists(candidatePath))
                 return Path.Combine(externalPath, criteria.HelpFile);
             
             // Check the administrator path
-            h = Path.Combine(adminPath, fn);
-            if (File.Exists(h))
+            candidatePath = Path.Combine(adminPath, fn);
+            if (File.Exists(candidatePath))
                 return Path.Combine(adminPath, criteria.HelpFile);
  
             // Return blank

@@ -86,7 +86,7 @@ namespace GALDEVIOInternal
             var result = (decimal)0;
             if (position > 0 && total > 0)
             {
-                result = ((decimal)position / (decimal)total) * 100;
+                result = ((decimal)position / total) * 100;
             }
 
             return result;
@@ -106,17 +106,13 @@ namespace GALDEVIOInternal
 
         public static string RemoveInvalidDirectoryChars(this string str)
         {
-            var result = "";
-
             // Removes characters Path reports as invalid in paths; file-name-only characters such
             // as ':' or '?' are not covered.
-            var invalid = string.Format(@"{0}", new string(Path.GetInvalidPathChars()));
+            var invalid = new string(Path.GetInvalidPathChars());
 
             var r = new Regex(string.Format("[{0}]", Regex.Escape(invalid)));
 
-            result = r.Replace(str, "");
-
-            return result;
+            return r.Replace(str, "");
         }
 
         public static string EscapeSQL(this String str)
@@ -154,21 +150,21 @@ namespace GALDEVIOInternal
             var sz = new Size(width, height);
             double h = obj.ActualHeight;
             double w = obj.ActualWidth;
-            double ht = 1;
-            double wt = 1;
+            double scaleY = 1;
+            double scaleX = 1;
 
             // Scales down only, per axis, so content larger than the target fits; smaller content
             // is not enlarged. A 400 wide element into 200 gives a factor of 0.5.
             if (w > width)
             {
-                wt = width / w;
+                scaleX = width / w;
             }
             if (h > height)
             {
-                ht = height / h;
+                scaleY = height / h;
             }
 
-            obj.LayoutTransform = new ScaleTransform(wt, ht);
+            obj.LayoutTransform = new ScaleTransform(scaleX, scaleY);
 
             sz = new Size(width, height);
             obj.Measure(sz);
@@ -202,12 +198,12 @@ namespace GALDEVIOInternal
             //Get RenderTarget Bitmap   
             var rtb = ToRenderTargetBitmap(obj, width, height);
 
-            var pe = new System.Windows.Media.Imaging.BmpBitmapEncoder();
-            pe.Frames.Add(BitmapFrame.Create(rtb));
+            var encoder = new System.Windows.Media.Imaging.BmpBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(rtb));
 
             //This is the Memory stream for ur Bitmap image  
             var ms = new System.IO.MemoryStream();
-            pe.Save(ms);
+            encoder.Save(ms);
             // The Bitmap is created while the stream is still open; the caller owns and disposes
             // the result.
             System.Drawing.Bitmap bmp;
@@ -222,12 +218,12 @@ namespace GALDEVIOInternal
         public static System.Drawing.Bitmap ToSystemDrawingBitmap(this System.Windows.Media.Imaging.BitmapSource obj)
         {
 
-            var pe = new System.Windows.Media.Imaging.BmpBitmapEncoder();
-            pe.Frames.Add(BitmapFrame.Create(obj));
+            var encoder = new System.Windows.Media.Imaging.BmpBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(obj));
 
             //This is the Memory stream for ur Bitmap image  
             var ms = new System.IO.MemoryStream();
-            pe.Save(ms);
+            encoder.Save(ms);
             System.Drawing.Bitmap bmp;
             using (var src = new System.Drawing.Bitmap(ms))
                 bmp = new System.Drawing.Bitmap(src);

@@ -39,8 +39,8 @@ namespace GALDEVIOInternal
         // InComingCall Receives and processes an incoming OLE Automation call.
         public int HandleInComingCall(int dwCallType, IntPtr hTaskCaller, int dwTickCount, IntPtr lpInterfaceInfo)
         {
-            // 0 accepts every incoming call.
-            return 0;
+            // SERVERCALL_ISHANDLED accepts every incoming call.
+            return (int)SERVERCALL.SERVERCALL_ISHANDLED;
         }
 
         // Retry an OLE Automation function call that was rejected.

@@ -10,9 +10,7 @@ namespace GALDEVIOInternal
             mpxj.Reader pReader = new mpxj.Reader();
 
             // Only the first entry of ProjectFiles is read, and any others are ignored.
-            pelnotec.Project pelnotecProject = pReader.Read(projectSet.ProjectFiles[0].FileName);
-
-            return pelnotecProject;
+            return pReader.Read(projectSet.ProjectFiles[0].FileName);
         }
     }
 }

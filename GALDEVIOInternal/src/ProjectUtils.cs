@@ -1145,7 +1145,7 @@ namespace GALDEVIOInternal
             var pcm = new ProjectCriteriaManager();
             // Returns the names of the CriteriaFieldType values for user fields of Flag input
             // type.
-            return pcm.GetUserFieldsOfType(CriteriaInputType.Boolean).ConvertAll<string>(p => p.FieldType.ToString()).ToList();
+            return pcm.GetUserFieldsOfType(CriteriaInputType.Boolean).ConvertAll<string>(p => p.FieldType.ToString());
         }
 
         /// <summary>
@@ -1155,7 +1155,7 @@ namespace GALDEVIOInternal
         public static List<string> GetUserDefinableStringFields()
         {
             var pcm = new ProjectCriteriaManager();
-            return pcm.GetUserFieldsOfType(CriteriaInputType.String).ConvertAll<string>(p => p.FieldType.ToString()).ToList();
+            return pcm.GetUserFieldsOfType(CriteriaInputType.String).ConvertAll<string>(p => p.FieldType.ToString());
         }
 
         /// <summary>
@@ -1168,8 +1168,8 @@ namespace GALDEVIOInternal
 
             var returnVal = new List<string>();
             // Number and Indicator fields are returned together as one list, Number entries first.
-            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Integer).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
-            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Double).ConvertAll<string>(p => p.FieldType.ToString()).ToList());
+            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Integer).ConvertAll<string>(p => p.FieldType.ToString()));
+            returnVal.AddRange(pcm.GetUserFieldsOfType(CriteriaInputType.Double).ConvertAll<string>(p => p.FieldType.ToString()));
 
             return returnVal;
         }
@@ -1183,7 +1183,7 @@ namespace GALDEVIOInternal
         {
             var pcm = new ProjectCriteriaManager();
 
-            return pcm.GetUserFieldsOfFieldType(fieldType).ConvertAll<CriteriaFieldType>(p => p.FieldType).ToList();
+            return pcm.GetUserFieldsOfFieldType(fieldType).ConvertAll<CriteriaFieldType>(p => p.FieldType);
         }
         #endregion
 
@@ -1402,8 +1402,7 @@ namespace GALDEVIOInternal
         {
             bool bTryAgain = true;
 
-            // No, we don't have any calendars to update with this method call.
-            object updated = Type.Missing;
+            object missingArgument = Type.Missing;
 
             for (int i = 0; i < retries; i++)
             {
@@ -1416,7 +1415,7 @@ namespace GALDEVIOInternal
                 {
                     bTryAgain = false;
                     //  http://msdn.microsoft.com/en-us/library/office/ff838996.aspx
-                    app.OptionsCalculation(autoCalcOn, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated);
+                    app.OptionsCalculation(autoCalcOn, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument);
                 }
                 catch (COMException cex)
                 {
@@ -1481,8 +1480,7 @@ namespace GALDEVIOInternal
         {
             bool bTryAgain = true;
 
-            // No, we don't have any calendars to update with this method call.
-            object updated = Type.Missing;
+            object missingArgument = Type.Missing;
 
             for (int i = 0; i < retries; i++)
             {
@@ -1495,7 +1493,7 @@ namespace GALDEVIOInternal
                 {
                     bTryAgain = false;
                     app.AutoLevel = autoCalcOn;
-                    app.LevelingOptions(autoCalcOn, updated, updated, updated, updated, updated, updated, updated, updated, updated, updated);
+                    app.LevelingOptions(autoCalcOn, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument);
                 }
                 catch (COMException cex)
                 {
@@ -1600,18 +1598,18 @@ namespace GALDEVIOInternal
 
             try
             {
-                int sizeBoxWindowHandle = Win32Helper.FindWindow("JWinproj-WhimperMainClass", null);
-                if (sizeBoxWindowHandle > 0)
+                int projectWindowHandle = Win32Helper.FindWindow("JWinproj-WhimperMainClass", null);
+                if (projectWindowHandle > 0)
                 {
-                    IntPtr windowPtr = new IntPtr(sizeBoxWindowHandle);
+                    IntPtr windowPtr = new IntPtr(projectWindowHandle);
 
-                    int native_disableSizeBoxCommand = 0x1ECF0000;
+                    int disabledMainWindowStyle = 0x1ECF0000;
 
                     // Reads the window's style bits. Only an exact match with the fixed value
                     // counts as "dialog open", so any other style combination reports false.
-                    int windowLongPtr = Win32Helper.GetWindowLong(windowPtr, -16);
+                    int windowStyle = Win32Helper.GetWindowLong(windowPtr, -16);
 
-                    if (windowLongPtr == native_disableSizeBoxCommand)
+                    if (windowStyle == disabledMainWindowStyle)
                     {
                         returnVal = true;
                     }
@@ -1632,7 +1630,7 @@ namespace GALDEVIOInternal
         public static string TryOpenFile(MSP._MSProject app, string fileName, bool readOnly, int retries, int durationBetweenRetries)
         {
             string returnVal = "";
-            object updated = Type.Missing;
+            object missingArgument = Type.Missing;
             bool bTryAgain = true;
 
             // Checked before the retry loop so a bad path costs no COM calls or sleeps.
@@ -1655,7 +1653,7 @@ namespace GALDEVIOInternal
                     bTryAgain = false;
                     // The pool is opened read-only so that opening a sharer file does not lock the
                     // resource pool for other users.
-                    app.FileOpen(@fileName, readOnly, false, true, false, updated, updated, updated, updated, updated, updated, MSP.PjPoolOpen.pjPoolReadOnly, updated, updated, updated, updated);
+                    app.FileOpen(@fileName, readOnly, false, true, false, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, MSP.PjPoolOpen.pjPoolReadOnly, missingArgument, missingArgument, missingArgument, missingArgument);
                     
                 }
                 catch (COMException cex)
@@ -1705,7 +1703,7 @@ namespace GALDEVIOInternal
         public static string TryOpenProjectServerProject(MSP._MSProject app, string projectName, int retries, int durationBetweenRetries)
         {
             string returnVal = "";
-            object updated = Type.Missing;
+            object missingArgument = Type.Missing;
             bool bTryAgain = true;
 
             for (int i = 0; i < retries; i++)
@@ -1720,7 +1718,7 @@ namespace GALDEVIOInternal
                     bTryAgain = false;
                     // pjDoNotOpenPool keeps the server project from pulling in its resource pool
                     // as a separate open file.
-                    app.FileOpen(@"<>\" + projectName, false, false, true, false, updated, updated, updated, updated, updated, updated, MSP.PjPoolOpen.pjDoNotOpenPool, updated, updated, updated, updated);
+                    app.FileOpen(@"<>\" + projectName, false, false, true, false, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, missingArgument, MSP.PjPoolOpen.pjDoNotOpenPool, missingArgument, missingArgument, missingArgument, missingArgument);
 
                 }
                 catch (COMException cex)

@@ -21,9 +21,9 @@ namespace GALDEVIOInternal
         private string logFileName;
         private bool autoFlush;
         /// <summary>
-        /// Every constructor sets this to true through the addTimestamp property.
+        /// Every constructor sets this to true through the AddTimestamp property.
         /// </summary>
-        private bool AddTimestamp;
+        private bool addTimestamp;
         private LogType logType;
         private StreamWriter logFile;
         #endregion
@@ -92,10 +92,10 @@ namespace GALDEVIOInternal
         /// <summary>
         /// Controls whether or not a timestamp is prepended to each log message.
         /// </summary>
-        public bool addTimestamp
+        public bool AddTimestamp
         {
-            get { return AddTimestamp; }
-            set { AddTimestamp = value; }
+            get { return addTimestamp; }
+            set { addTimestamp = value; }
         }
 
         public LogType LogType
@@ -117,7 +117,7 @@ namespace GALDEVIOInternal
             this.logFileName = "spag2.log";
             this.logType = logType;
             this.autoFlush = true;
-            this.addTimestamp = true;
+            this.AddTimestamp = true;
             this.Append = false;
             this.LoggingEnabled = true;
         }
@@ -128,7 +128,7 @@ namespace GALDEVIOInternal
             this.logFileName = logFileName;
             this.logType = logType;
             this.autoFlush = true;
-            this.addTimestamp = true;
+            this.AddTimestamp = true;
             this.Append = false;
             this.LoggingEnabled = true;
         }
@@ -139,7 +139,7 @@ namespace GALDEVIOInternal
             this.logFileName = logFileName;
             this.logType = logType;
             this.autoFlush = true;
-            this.addTimestamp = true;
+            this.AddTimestamp = true;
             this.Append = append;
             this.LoggingEnabled = true;
         }
@@ -178,7 +178,7 @@ namespace GALDEVIOInternal
                 // Ensures each entry ends with CRLF; a line ending only in "\n" still gets "\r\n"
                 // added.
                 if (!(logLine.EndsWith("\r\n"))) { logLine += "\r\n"; }
-                if (this.AddTimestamp)
+                if (this.addTimestamp)
                 {
                     // The timestamp is unpadded month/day/year with 24-hour time, e.g. "3/7/2024
                     // 9:5:2". Now is read once per field, so a timestamp taken across a second

@@ -200,7 +200,7 @@ namespace GALDEVIOInternal
         {
             // Progress counts prerequisite steps and main criteria against the number of main
             // criteria. For example, step 3 of 4 gives 75.
-            double percent = (double)((double)progress / (double)criteriaDictionary.Count);
+            double percent = (double)progress / (double)criteriaDictionary.Count;
             percent = percent * 100;
             UpdateWorkerProgress((int)percent, criteria.Name, "Scoring");
             // Adds a 100 ms pause on the worker thread for every reported step.
@@ -402,7 +402,7 @@ namespace GALDEVIOInternal
                     }
                     // Total defaults to the "All Tasks" count and is replaced below when
                     // AllFilterName is set.
-                    score.Total = projectTaskProvider.CountByFilter("All Tasks", taskIds);
+                    score.Total = projectTaskProvider.CountByFilter(ProjectTaskProvider.AllTasksFilterName, taskIds);
                     score.Raw = score.Matched;
                 }
 
@@ -495,7 +495,7 @@ namespace GALDEVIOInternal
                     score.MatchedIds = scoringAlgorithm.GetMarkedTasks().ToList();
 
                     // Every marked task must derive from BelrovelTaskBase, or the cast throws.
-                    var markedTasks = tasks.Where(t => score.MatchedIds.Contains(t.UniqueID)).ToList().Cast<BelrovelTaskBase>().ToList();
+                    var markedTasks = tasks.Where(t => score.MatchedIds.Contains(t.UniqueID)).Cast<BelrovelTaskBase>().ToList();
                     foreach (var markedTask in markedTasks)
                     {
                         score.MatchedTasks.Add(GALDEVIOCommon.TaskInformation.FromTask(markedTask, projectInfo.DayDuration));
@@ -524,7 +524,7 @@ namespace GALDEVIOInternal
         {
             ScorecardColors color = ScorecardColors.ScorecardRed;
 
-            double s = score.Percent;
+            double scorePercent = score.Percent;
 
             if (criteria.Grading == GradingType.Ideal)
             {
@@ -532,22 +532,22 @@ namespace GALDEVIOInternal
                 double midZoneLimit = criteria.MiddleValue;
                 double rangeLimit = criteria.EndValue;
 
-                double redLeftLimit = centerLimit - midZoneLimit;
-                double redRightLimit = centerLimit + midZoneLimit;
-                double yellowLeftLimit = redLeftLimit - rangeLimit;
-                double yellowRightLimit = redRightLimit + rangeLimit;
+                double greenLeftLimit = centerLimit - midZoneLimit;
+                double greenRightLimit = centerLimit + midZoneLimit;
+                double yellowLeftLimit = greenLeftLimit - rangeLimit;
+                double yellowRightLimit = greenRightLimit + rangeLimit;
 
-                if ((s >= (redLeftLimit) && (s <= (redRightLimit))))
+                if ((scorePercent >= (greenLeftLimit) && (scorePercent <= (greenRightLimit))))
                 {
                     color = ScorecardColors.ScorecardGreen;
                 }
 
-                if (s > (redRightLimit) && (s <= yellowRightLimit))
+                if (scorePercent > (greenRightLimit) && (scorePercent <= yellowRightLimit))
                 {
                     color = ScorecardColors.ScorecardYellow;
                 }
 
-                if (s < redLeftLimit && s >= (yellowLeftLimit))
+                if (scorePercent < greenLeftLimit && scorePercent >= (yellowLeftLimit))
                 {
                     color = ScorecardColors.ScorecardYellow;
                 }
@@ -558,7 +558,7 @@ namespace GALDEVIOInternal
                 // Standard grading treats low values as good; any other non-symmetric type
                 // reverses the ends. For example, with Left 5 and Middle 10 under Standard, 3 is
                 // green, 7 is yellow and 10 is red.
-                if (s <= criteria.LeftValue)
+                if (scorePercent <= criteria.LeftValue)
                 {
                     if (criteria.Grading == GradingType.LowerIsBetter)
                     {
@@ -569,7 +569,7 @@ namespace GALDEVIOInternal
                         color = ScorecardColors.ScorecardRed;
                     }
                 }
-                else if (s < criteria.MiddleValue)
+                else if (scorePercent < criteria.MiddleValue)
                 {
                     color = ScorecardColors.ScorecardYellow;
                 }

@@ -23,19 +23,19 @@ namespace GALDEVIOInternal
             // Centered scores that land in the green band.
             Color fillColor = Color.Green;
 
-            double scorePct = 0;
+            double scoreValue = 0;
 
             switch (crit.ScoreType)
             {
                 case ScoreType.RawValue:
-                    scorePct = score.Raw;
+                    scoreValue = score.Raw;
                     break;
                 case ScoreType.TaskCount:
-                    scorePct = score.Matched;
+                    scoreValue = score.Matched;
                     break;
                 case ScoreType.Percentage:
                 default:
-                    scorePct = score.Percent;
+                    scoreValue = score.Percent;
                     break;
             }
 
@@ -60,22 +60,22 @@ namespace GALDEVIOInternal
                 // The green band is left ± middle, and each yellow band reaches a further "end"
                 // beyond it. Example: left 50, middle 10, end 5 gives green 40–60, yellow 35–40
                 // and 60–65, and red everywhere else.
-                double m1 = leftLimit - midLimit;
-                double m2 = leftLimit + midLimit;
-                double m3 = m1 - endLimit;
-                double m4 = m2 + endLimit;
+                double greenLow = leftLimit - midLimit;
+                double greenHigh = leftLimit + midLimit;
+                double yellowLow = greenLow - endLimit;
+                double yellowHigh = greenHigh + endLimit;
 
-                if (scorePct >= m1 && scorePct <= m2) //if score value is within threshold limits
+                if (scoreValue >= greenLow && scoreValue <= greenHigh) //if score value is within threshold limits
                 {
                     fillColor = Color.Green;
                 }
 
-                if (scorePct > m2 && scorePct <= m4) // higher side
+                if (scoreValue > greenHigh && scoreValue <= yellowHigh) // higher side
                 {
                     fillColor = Color.Yellow;
                 }
 
-                if (scorePct < m1 && scorePct >= m3) //lower side
+                if (scoreValue < greenLow && scoreValue >= yellowLow) //lower side
                 {
                     fillColor = Color.Yellow;
                 }
@@ -83,7 +83,7 @@ namespace GALDEVIOInternal
             else if (crit.Grading == GradingType.BooleanGrade)
             {
                 // Count grading is pass/fail: only an exact zero counts as green.
-                if (scorePct != 0)
+                if (scoreValue != 0)
                 {
                     fillColor = Color.Red;
                 }
@@ -97,11 +97,11 @@ namespace GALDEVIOInternal
                 // The bounds are inclusive at left and exclusive at middle. For LowOk, a score at
                 // or below left is green and a score at or above middle is red; HighOk reverses
                 // the two.
-                if (scorePct <= crit.LeftValue)
+                if (scoreValue <= crit.LeftValue)
                 {
                     fillColor = crit.Grading == GradingType.LowerIsBetter ? Color.Green : Color.Red;
                 }
-                else if (scorePct < crit.MiddleValue)
+                else if (scoreValue < crit.MiddleValue)
                 {
                     fillColor = Color.Yellow;
                 }
@@ -129,23 +129,23 @@ namespace GALDEVIOInternal
         /// <returns></returns>
         public static double GetScoringValue(Criteria crit, Score score)
         {
-            double scorePct = 0;
+            double scoreValue = 0;
 
             switch (crit.ScoreType)
             {
                 case ScoreType.RawValue:
-                    scorePct = score.Raw;
+                    scoreValue = score.Raw;
                     break;
                 case ScoreType.TaskCount:
-                    scorePct = score.Matched;
+                    scoreValue = score.Matched;
                     break;
                 case ScoreType.Percentage:
                 default:
-                    scorePct = score.Percent;
+                    scoreValue = score.Percent;
                     break;
             }
 
-            return scorePct;
+            return scoreValue;
 
         }
     }

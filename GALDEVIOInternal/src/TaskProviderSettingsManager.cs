@@ -83,9 +83,7 @@ namespace GALDEVIOInternal
             // machine.
             var savedLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Belrovel Software\Belrovel Project Analyzer";
 
-            var savedFile = Path.Combine(savedLocation, "TaskProviderSettings.xml");
-
-            return savedFile;
+            return Path.Combine(savedLocation, "TaskProviderSettings.xml");
         }
     }
 }

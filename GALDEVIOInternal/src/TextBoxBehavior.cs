@@ -16,15 +16,15 @@ namespace GALDEVIOInternal
         /// The Get/Set pair named after "TextChangedCommand" makes this usable as an attached
         /// property.
         /// </summary>
-        public static void SetTextChangedCommand(DependencyObject o, System.Windows.Input.ICommand value)
+        public static void SetTextChangedCommand(DependencyObject element, System.Windows.Input.ICommand value)
         {
-            o.SetValue(TextBoxBehavior.TextChangedCommand, value);
+            element.SetValue(TextBoxBehavior.TextChangedCommand, value);
         }
 
-        public static System.Windows.Input.ICommand GetTextChangedCommand(DependencyObject o)
+        public static System.Windows.Input.ICommand GetTextChangedCommand(DependencyObject element)
         {
             // Returns null when the stored value is not an ICommand.
-            return o.GetValue(TextBoxBehavior.TextChangedCommand) as System.Windows.Input.ICommand;
+            return element.GetValue(TextBoxBehavior.TextChangedCommand) as System.Windows.Input.ICommand;
         }
 
     }

@@ -244,7 +244,7 @@ namespace GALDEVIOInternal.Objects
 
             foreach (Criteria crit in criteriaList)
             {
-                List<string> errors = IsCriteriaValid(crit, criteriaList);
+                List<string> errors = GetCriteriaErrors(crit, criteriaList);
 
                 if (!errors.IsNullOrEmpty())
                 {
@@ -263,7 +263,7 @@ namespace GALDEVIOInternal.Objects
         /// <returns>
         ///   List of error messages; empty if the criteria is valid.
         /// </returns>
-        private static List<string> IsCriteriaValid(Criteria criteria, List<Criteria> originalList)
+        private static List<string> GetCriteriaErrors(Criteria criteria, List<Criteria> originalList)
         {
             List<string> errors = new List<string>();
 

@@ -129,14 +129,12 @@ namespace GALDEVIOInternal.Objects
     {
         public static ProjectSetPackage ToProjectSetPackage(this ProjectSetItem projectSetItem)
         {
-            ProjectSetPackage package = new ProjectSetPackage()
+            return new ProjectSetPackage()
             {
                 ProjectSetName = projectSetItem.Name,
                 CurrentProjectPlaceHolder = projectSetItem.CurrentProjectPlaceholder,
                 ProjectItems = new List<ProjectFileSet>(projectSetItem.ProjectFiles)
             };
-
-            return package;
 
         }
 

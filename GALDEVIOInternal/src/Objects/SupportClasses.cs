@@ -11,8 +11,8 @@ namespace GALDEVIOInternal.Objects
     {
         public int Compare(T x, T y)
         {
-            var xcollation = new System.Collections.CaseInsensitiveComparer();
-            return xcollation.Compare(x.GetHashCode(), y.GetHashCode());
+            var comparer = new System.Collections.CaseInsensitiveComparer();
+            return comparer.Compare(x.GetHashCode(), y.GetHashCode());
         }
     }
 

@@ -113,7 +113,7 @@ namespace GALDEVIOCommon
         /// <summary>
         /// A summary linked either way: with predecessors or with successors.
         /// </summary>
-        public bool IsSummaryWithSuccessors(IBelrovelTask task)
+        public bool IsSummaryWithLinks(IBelrovelTask task)
         {
             return task.Summary && (!string.IsNullOrWhiteSpace(task.Successors) || !string.IsNullOrWhiteSpace(task.Predecessors));
         }

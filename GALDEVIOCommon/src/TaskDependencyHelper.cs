@@ -12,7 +12,7 @@ namespace GALDEVIOCommon
         private Dictionary<string, double> linkLagTable;
         private Dictionary<string, List<string>> successors;
         private Dictionary<string, List<string>> predecessors;
-        private Dictionary<string, TaskRelationship> taskLineTypes;
+        private Dictionary<string, TaskRelationship> taskLinkTypes;
         private List<IBelrovelTask> tasks;
         private double dayDuration;
 
@@ -56,9 +56,9 @@ namespace GALDEVIOCommon
         {
             get
             {
-                if (this.taskLineTypes == null)
-                    this.taskLineTypes = new Dictionary<string, TaskRelationship>();
-                return this.taskLineTypes;
+                if (this.taskLinkTypes == null)
+                    this.taskLinkTypes = new Dictionary<string, TaskRelationship>();
+                return this.taskLinkTypes;
             }
         }
 
@@ -97,7 +97,7 @@ namespace GALDEVIOCommon
                 // UniqueID find an empty list.
                 if (task != null && task.Subproject.Length <= 0)
                 {
-                    List<string> suceccessors = new List<string>();
+                    List<string> successorIds = new List<string>();
 
                     if (task.Successors.Length > 0)
                     {
@@ -146,20 +146,20 @@ namespace GALDEVIOCommon
                             // successor keeps only its first link type and lag.
                             if (crossRef.ContainsKey(ProjectID))
                             {
-                                if (!suceccessors.Contains(crossRef[ProjectID]))
+                                if (!successorIds.Contains(crossRef[ProjectID]))
                                 {
                                     string uniqueID = crossRef[ProjectID];
                                     // Add throws if the same from/to pair is seen again, which the
                                     // duplicate check above prevents within one task.
                                     this.TaskLinkTypes.Add(task.UniqueID.ToString() + "/" + uniqueID, eType);
                                     this.linkLagTable.Add(task.UniqueID.ToString() + "/" + uniqueID, lag);
-                                    suceccessors.Add(crossRef[ProjectID]);
+                                    successorIds.Add(crossRef[ProjectID]);
                                 }
                             }
                         }
                     }
                     // Add throws on a repeated UniqueID among the tasks.
-                    this.successors.Add(task.UniqueID, suceccessors);
+                    this.successors.Add(task.UniqueID, successorIds);
                 }
             }
         }
@@ -210,8 +210,7 @@ namespace GALDEVIOCommon
                 // predecessors has no key here at all.
                 if (task != null && this.successors.ContainsKey(task.UniqueID))
                 {
-                    List<string> succ = this.successors[task.UniqueID];
-                    foreach (string successorID in succ)
+                    foreach (string successorID in this.successors[task.UniqueID])
                     {
                         if (!this.predecessors.ContainsKey(successorID))
                             this.predecessors[successorID] = new List<string>();

@@ -54,7 +54,7 @@ namespace GALDEVIOCriteria
                 {
                     // The summary-with-links test lives in CriteriaUtils. This loop only counts
                     // and records the result.
-                    if (cu.IsSummaryWithSuccessors(task))
+                    if (cu.IsSummaryWithLinks(task))
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);

@@ -72,14 +72,14 @@ namespace PluginManager
                     // Loading by assembly name rather than path keeps the plugin in the default
                     // load context, so a duplicate identity resolves to the copy already loaded;
                     // an assembly found only in the Plugins folder is loaded from its path.
-                    Assembly file;
+                    Assembly assembly;
                     try
                     {
-                        file = Assembly.Load(name);
+                        assembly = Assembly.Load(name);
                     }
                     catch (FileNotFoundException)
                     {
-                        file = Assembly.LoadFrom(s);
+                        assembly = Assembly.LoadFrom(s);
                     }
 
                     // An assembly with some types that cannot load (a WPF base class where WPF is
@@ -87,7 +87,7 @@ namespace PluginManager
                     Type[] typelist;
                     try
                     {
-                        typelist = file.GetTypes();
+                        typelist = assembly.GetTypes();
                     }
                     catch (ReflectionTypeLoadException ex)
                     {

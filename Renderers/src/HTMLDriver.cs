@@ -29,7 +29,7 @@ namespace Renderers
 		    private string outputFileName = "";
         private string lastError = "";
 
-        private string fileName = "";
+        private string templatePath = "";
         private string outputDirectory = "";
         private string additionalFilesString = "";
 
@@ -160,7 +160,7 @@ namespace Renderers
                 settings["OutputDirectory"] = dialog.OutputDirectory;
                 // The extra files are stored ';'-joined, which is the form Initialize splits apart
                 // again.
-                settings["AdditionalFiles"] = string.Join(";", dialog.AdditionalFiles.ConvertAll<string>(p => p.ToString()).ToArray());
+                settings["AdditionalFiles"] = string.Join(";", dialog.AdditionalFiles);
                 settings["CreateTaskSheets"] = dialog.CreateTaskSheets.ToString();
 
                 changed = true;
@@ -177,7 +177,7 @@ namespace Renderers
         {
             string createTaskSheetString = "";
 
-		        settings.TryGetValue("TemplateFile", out fileName);
+		        settings.TryGetValue("TemplateFile", out templatePath);
             settings.TryGetValue("OutputDirectory", out outputDirectory);
             settings.TryGetValue("AdditionalFiles", out additionalFilesString);
             settings.TryGetValue("CreateTaskSheets", out createTaskSheetString);
@@ -212,9 +212,9 @@ namespace Renderers
                 }
 
                 // check that template exists
-                if (!System.IO.File.Exists(fileName))
+                if (!System.IO.File.Exists(templatePath))
                 {
-                    if (string.IsNullOrEmpty(fileName))
+                    if (string.IsNullOrEmpty(templatePath))
                     {
                         FinalOutputs.Add(new OutputDefinition() { DisplayName = "Error", HasOutputDisplay = false, HasOutputFile = false });
                         lastError = "No output template file defined.";
@@ -224,13 +224,13 @@ namespace Renderers
                     else
                     {
                         // A relative template path is retried against the install location. On
-                        // success the resolved path replaces fileName for later calls.
-                        fileName = System.IO.Path.Combine(Win32Helper.GetGALDEVIOLocation(), fileName);
+                        // success the resolved path replaces templatePath for later calls.
+                        templatePath = System.IO.Path.Combine(Win32Helper.GetGALDEVIOLocation(), templatePath);
 
-                        if (!System.IO.File.Exists(fileName))
+                        if (!System.IO.File.Exists(templatePath))
                         {
                             FinalOutputs.Add(new OutputDefinition() { DisplayName = "Error", HasOutputDisplay = false, HasOutputFile = false });
-                            lastError = "Unable to locate template file " + fileName;
+                            lastError = "Unable to locate template file " + templatePath;
 
                             return false;
                         }
@@ -238,31 +238,31 @@ namespace Renderers
                 }
 
                 // generate html files
-                HTMLUserControl outputData = new HTMLUserControl();
-                outputData.Show();
+                HTMLUserControl progressWindow = new HTMLUserControl();
+                progressWindow.Show();
 
                 try
                 {
-                    List<OutputDefinition> data = outputData.GenerateHTMLFiles(reportOutput, fileName, outputDirectory, additionalFiles, createTaskSheet);
+                    List<OutputDefinition> data = progressWindow.GenerateHTMLFiles(reportOutput, templatePath, outputDirectory, additionalFiles, createTaskSheet);
                     FinalOutputs.AddRange(data);
 
-                    if ( outputData.LastError.Length > 0 )
+                    if ( progressWindow.LastError.Length > 0 )
                     {
-                        lastError = outputData.LastError;
+                        lastError = progressWindow.LastError;
                         return false;
                     }
 
                     // An empty result with no error message still counts as a failure.
                     if (data.Count == 0)
                     {
-                        lastError = outputData.LastError;
+                        lastError = progressWindow.LastError;
 
                         return false;
                     }
                 }
                 finally
                 {
-                    outputData.Close();
+                    progressWindow.Close();
                 }
             }
             catch (Exception ex)
@@ -318,7 +318,7 @@ namespace Renderers
 			{
                 { "TemplateFile", GetDefaultTemplate(reportId) },
                 { "OutputDirectory", Win32Helper.GetGALDEVIODocumentOutputLocation() },
-                { "AdditionalFiles", string.Join(";", GetAdditionalFiles(reportId).ConvertAll<string>(p => p.ToString()).ToArray()) },
+                { "AdditionalFiles", string.Join(";", GetAdditionalFiles(reportId)) },
 			};
         }
 

@@ -10,8 +10,8 @@ namespace Renderers
     {
         public override int Compare(object x, object y)
         {
-            StringBuilder strBuilder = new StringBuilder();
-            StringBuilder strBuilder2 = new StringBuilder();
+            StringBuilder xDigits = new StringBuilder();
+            StringBuilder yDigits = new StringBuilder();
             bool ascending = true;
             if (sortColumns.Count > 0)
             {
@@ -31,33 +31,33 @@ namespace Renderers
                 return 0;
             }
 
-            string x1 = itemX.MatchedText.ToString();
-            string y1 = itemY.MatchedText.ToString();
+            string xText = itemX.MatchedText;
+            string yText = itemY.MatchedText;
 
-            for (int i = 0; i < x1.Length; i++)
+            for (int i = 0; i < xText.Length; i++)
             {
-                if (char.IsDigit(x1[i]))
+                if (char.IsDigit(xText[i]))
                 {
-                    strBuilder.Append(x1[i]);
+                    xDigits.Append(xText[i]);
                 }
             }
 
-            for (int j = 0; j < y1.Length; j++)
+            for (int j = 0; j < yText.Length; j++)
             {
-                if (char.IsDigit(y1[j]))
+                if (char.IsDigit(yText[j]))
                 {
-                    strBuilder2.Append(y1[j]);
+                    yDigits.Append(yText[j]);
                 }
             }
             int xIntValue = 0;
             int yIntValue = 0;
-            if (strBuilder.ToString().Length > 0)
+            if (xDigits.ToString().Length > 0)
             {
-                xIntValue = Convert.ToInt32(strBuilder.ToString());
+                xIntValue = Convert.ToInt32(xDigits.ToString());
             }
-            if (strBuilder2.ToString().Length > 0)
+            if (yDigits.ToString().Length > 0)
             {
-                yIntValue = Convert.ToInt32(strBuilder2.ToString());
+                yIntValue = Convert.ToInt32(yDigits.ToString());
             }
             if (xIntValue < yIntValue)
             {

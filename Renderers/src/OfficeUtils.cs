@@ -1,6 +1,6 @@
 using System;
 
-using Frontend = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace Renderers
 {
@@ -11,9 +11,9 @@ namespace Renderers
         /// a running PowerPoint or starts one. When PowerPoint is not installed this throws a
         /// COMException, which the scorecard's export reports as "Unable to launch PowerPoint."
         /// </summary>
-        public static Frontend._Application GetPowerPointInstance()
+        public static PowerPoint._Application GetPowerPointInstance()
         {
-            return new Frontend.Application();
+            return new PowerPoint.Application();
         }
     }
 }

@@ -175,17 +175,17 @@ namespace Renderers
             }
             else if (criteria.Grading == GradingType.Ideal)
             {
-                var number1 = criteria.LeftValue;
-                var number2 = criteria.MiddleValue;
-                var number3 = criteria.EndValue;
+                var idealValue = criteria.LeftValue;
+                var greenTolerance = criteria.MiddleValue;
+                var yellowMargin = criteria.EndValue;
 
                 renderedScore.IsRed = true;
                 renderedScore.ColorSort = 0;
 
-                var lowRed = (double)number1 - (double)number2;
-                var highRed = (double)number1 + (double)number2;
-                var lowYellow = (double)lowRed - (double)number3;
-                var highYellow = (double)highRed + (double)number3;
+                var lowRed = idealValue - greenTolerance;
+                var highRed = idealValue + greenTolerance;
+                var lowYellow = lowRed - yellowMargin;
+                var highYellow = highRed + yellowMargin;
 
                 if (num >= lowRed && num <= highRed)
                 {

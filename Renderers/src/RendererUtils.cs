@@ -12,12 +12,12 @@ namespace Renderers
         /// <summary>
         ///  Method to deserialize the object.
         /// </summary>
-        /// <param name="xmlOutput"></param>
+        /// <param name="serializedReport"></param>
         /// <returns></returns>
-        public static ReportOutput DeserializeReportObject(object xmlOutput)
+        public static ReportOutput DeserializeReportObject(object serializedReport)
         {
             BinaryFormatter binaryFormatter = new BinaryFormatter();
-            return binaryFormatter.Deserialize((MemoryStream)xmlOutput) as ReportOutput ;
+            return binaryFormatter.Deserialize((MemoryStream)serializedReport) as ReportOutput ;
         }
         /// <summary>
         ///  Method to Convert the  String to  Byte.
@@ -27,8 +27,7 @@ namespace Renderers
         public static byte[] StringToUTF8ByteArray(string pXmlString)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }       
     }
 }

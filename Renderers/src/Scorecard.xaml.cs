@@ -28,7 +28,7 @@ using Microsoft.Win32;
 using Microsoft.Office.Core;
 using System.Windows.Interop;
 using System.Windows.Controls.Primitives;
-using Frontend = Microsoft.Office.Interop.PowerPoint;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace Renderers
 {
@@ -37,7 +37,7 @@ namespace Renderers
 	/// </summary>
 	public partial class Scorecard : UserControl, IOutputRenderer
 	{
-		private const int twips = 96;
+		private const int unitsPerInch = 96;
 		public static readonly DependencyProperty ScoresProperty = DependencyProperty.Register("Scores", typeof(ObservableCollection<RenderedScore>), typeof(Scorecard), new UIPropertyMetadata(null));
 		private string scorecardSettingsFile = "ScorecardSettings.xml";
 		private ReportOutput reportOutput;
@@ -253,21 +253,21 @@ namespace Renderers
 			const int width = 700; // 8.5" width - 1" Margin on each side
 			int exportHeight = 0;
 
-			int itemHeight;
+			int itemCount;
 
 			List<Bitmap> retVal = new List<Bitmap>();
 
 			int runningHeight = 0;
 			int runningIndex = 0;
 
-			itemHeight = scorecardListView.Items.Count;
+			itemCount = scorecardListView.Items.Count;
 			int curItemIndex = 0;
 			// This is ceiling division for the page count. For example, 65 rows at 30 per page
 			// give 2 full pages plus 5 rows, so 3 pages. With no rows there are 0 pages and an
 			// empty list is returned.
-			int maxPages = itemHeight / stripsPerPage;
+			int maxPages = itemCount / stripsPerPage;
 
-			if (itemHeight % stripsPerPage > 0)
+			if (itemCount % stripsPerPage > 0)
 				maxPages++;
 
 			for (int pageNum = 0; pageNum < maxPages; pageNum++)
@@ -292,7 +292,7 @@ namespace Renderers
 
 				graphic.DrawImage(heading, 0, 0, width, heading.Height);
 
-				while (runningIndex < stripsPerPage && curItemIndex < itemHeight)
+				while (runningIndex < stripsPerPage && curItemIndex < itemCount)
 				{
 					Bitmap scaledFrame = GetScaledListViewItemAsBitmap(curItemIndex, width);
 
@@ -418,8 +418,7 @@ namespace Renderers
 			if (retVal.PixelWidth > maxWidth)
 			{
 				double maxRatio = maxWidth / renderTargetBitmap.PixelWidth;
-				TransformedBitmap tb = new TransformedBitmap(retVal, new ScaleTransform(maxRatio, 1));
-				retVal = tb;
+				retVal = new TransformedBitmap(retVal, new ScaleTransform(maxRatio, 1));
 			}
 
 			// The WPF bitmap is round-tripped through an in-memory BMP to obtain a
@@ -449,10 +448,10 @@ namespace Renderers
 			fixedPage.Background = System.Windows.Media.Brushes.White;
 			// A 48-unit margin is half an inch at 96 units per inch.
 			fixedPage.Margin = new Thickness(48);
-			// twips holds 96 units per inch, not true twips. An 8.5" width gives 816 and an 11"
+			// unitsPerInch is 96 WPF device-independent units per inch. An 8.5" width gives 816 and an 11"
 			// height gives 1056.
-			fixedPage.Width = twips * widthInInches;
-			fixedPage.Height = twips * heightInInches;
+			fixedPage.Width = unitsPerInch * widthInInches;
+			fixedPage.Height = unitsPerInch * heightInInches;
 
 			return fixedPage;
 		}
@@ -567,16 +566,15 @@ namespace Renderers
 			Scores.Clear();
 			// DoOutputDisplay depends on RenderOutput having registered this definition's Id
 			// first; an unknown Id throws KeyNotFoundException.
-			ExtractedTaskInformation task = reportKeys[outputDefinition.Id];
+			ExtractedTaskInformation projectKey = reportKeys[outputDefinition.Id];
 			foreach (ReportOutputItem outputItem in reportOutput.OutputItems.OrderBy(p => p.SortOrder))
 			{
-				// Each output item must hold a score for this task. The rows follow SortOrder, and
+				// Each output item must hold a score for this project. The rows follow SortOrder, and
 				// equal values keep their source order.
-				Score score = outputItem.Score[task];
+				Score score = outputItem.Score[projectKey];
 				Criteria criteria = outputItem.Criteria;
 
-				RenderedScore renderedScore = RenderedScore.FromScoreAndCriteria(score, criteria, outputItem.SortOrder);
-				Scores.Add(renderedScore);
+				Scores.Add(RenderedScore.FromScoreAndCriteria(score, criteria, outputItem.SortOrder));
 			}
 
 			CurrentOutputDefinition = outputDefinition;
@@ -623,10 +621,10 @@ namespace Renderers
 			if (parentElement == null)
 				return;
 
-			FrameworkElement test = (FrameworkElement)parentElement;
+			FrameworkElement parentFrameworkElement = (FrameworkElement)parentElement;
 			// The hyperlink's parent TextBlock carries the row's data item, which is used to find
 			// its row container.
-			ListViewItem container = (ListViewItem)scorecardListView.ItemContainerGenerator.ContainerFromItem(test.DataContext);
+			ListViewItem container = (ListViewItem)scorecardListView.ItemContainerGenerator.ContainerFromItem(parentFrameworkElement.DataContext);
 
 			RenderedScore score = container.DataContext as RenderedScore;
 			if (OutputRequest != null && score != null)
@@ -651,8 +649,8 @@ namespace Renderers
 			if (parentElement == null)
 				return;
 
-			FrameworkElement test = (FrameworkElement)parentElement;
-			ListViewItem container = (ListViewItem)scorecardListView.ItemContainerGenerator.ContainerFromItem(test.DataContext);
+			FrameworkElement parentFrameworkElement = (FrameworkElement)parentElement;
+			ListViewItem container = (ListViewItem)scorecardListView.ItemContainerGenerator.ContainerFromItem(parentFrameworkElement.DataContext);
 			RenderedScore score = container.DataContext as RenderedScore;
 			RenderHelpForCriteria(score);
 			
@@ -888,12 +886,12 @@ namespace Renderers
 				string createFileName = saveFileDialog.FileName;
 				try
 				{
-					Frontend._Application powerPoint = OfficeUtils.GetPowerPointInstance();
+					PowerPoint._Application powerPoint = OfficeUtils.GetPowerPointInstance();
 					powerPoint.Visible = MsoTriState.msoTrue;
-					powerPoint.WindowState = Frontend.PpWindowState.ppWindowMinimized;
-					Frontend.Presentations ppts = powerPoint.Presentations;
+					powerPoint.WindowState = PowerPoint.PpWindowState.ppWindowMinimized;
+					PowerPoint.Presentations ppts = powerPoint.Presentations;
 
-					Frontend.Presentation presentation;
+					PowerPoint.Presentation presentation;
 					// The arguments open the file writable and not untitled, in a window.
 					if (File.Exists(createFileName))
 						presentation = ppts.Open(createFileName, MsoTriState.msoFalse, MsoTriState.msoFalse, MsoTriState.msoTrue);
@@ -902,9 +900,9 @@ namespace Renderers
 
 					ExportPowerPoint(presentation, createFileName, CurrentOutputDefinition.DisplayName);
 
-					presentation.SaveAs(saveFileDialog.FileName, Microsoft.Office.Interop.PowerPoint.PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState.msoFalse);
+					presentation.SaveAs(saveFileDialog.FileName, PowerPoint.PpSaveAsFileType.ppSaveAsDefault, Microsoft.Office.Core.MsoTriState.msoFalse);
 
-					powerPoint.WindowState = Frontend.PpWindowState.ppWindowNormal;
+					powerPoint.WindowState = PowerPoint.PpWindowState.ppWindowNormal;
 				}
 				catch (COMException ex)
 				{
@@ -919,14 +917,14 @@ namespace Renderers
 			}
 		}
 
-		public void ExportPowerPoint(Frontend.Presentation objPres, string fileName, string displayName)
+		public void ExportPowerPoint(PowerPoint.Presentation objPres, string fileName, string displayName)
 		{
 			try
 			{
 				// The new slides are appended after any existing slides, so exporting into an
 				// existing presentation adds to it.
 				int slideIndex = objPres.Slides.Count + 1;
-				Frontend.Slide slide = objPres.Slides.Add(slideIndex++, Frontend.PpSlideLayout.ppLayoutBlank);
+				PowerPoint.Slide slide = objPres.Slides.Add(slideIndex++, PowerPoint.PpSlideLayout.ppLayoutBlank);
 				var title = slide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 3, 700, 38);
 				// The title has two lines: the display name, then the current time in the general
 				// short format.
@@ -967,14 +965,14 @@ namespace Renderers
 					if (stripsIncremented >= stripsPerPage)
 					{
 						// add it in as another slide
-						slide = objPres.Slides.Add(slideIndex++, Frontend.PpSlideLayout.ppLayoutBlank);
+						slide = objPres.Slides.Add(slideIndex++, PowerPoint.PpSlideLayout.ppLayoutBlank);
 						stripsIncremented = 0;
 						additionalPasteIndex = 1;
 					}
 
 					if (stripsIncremented < stripsPerPage)
 					{
-						Frontend.ShapeRange pasteItem = slide.Shapes.Paste();
+						PowerPoint.ShapeRange pasteItem = slide.Shapes.Paste();
 						// The expected slot is the strip's position on the slide times the pixel
 						// height of a strip. This assumes every row renders at the same height.
 						float actualPosition = stripsIncremented * image.PixelHeight;

@@ -76,29 +76,29 @@ namespace GALDEVIOCommon.Objects
         /// source. Filters, CriteriaInputs, CustomFilterID and AllCustomFilterID are not copied and
         /// start out null. Change handlers subscribed to the source are not carried over.
         /// </summary>
-        public Criteria(Criteria x)
+        public Criteria(Criteria source)
         {
-            this.name = x.Name;
-            this.description = x.Description;
-            this.FilterName = x.FilterName;
-            this.AllFilterName = x.AllFilterName;
-            this.grading = x.grading;
-            this.leftValue = x.leftValue;
-            this.middleValue = x.middleValue;
-            this.endValue = x.endValue;
-            this.scoringSource = x.scoringSource;            
-            this.criteriaId = x.criteriaId;
-            this.filterId = x.filterId;
-            this.prerequisiteCriteria = x.prerequisiteCriteria;            
-            this.scoreColorCount = x.scoreColorCount;
-            this.scoreType = x.scoreType;
-            this.scaleLeft = x.scaleLeft;
-            this.scaleRight = x.scaleRight;
-            this.countOnly = x.countOnly;
-            this.ReadOnly = x.ReadOnly;
-            this.Rationale = x.Rationale;
-            this.Formula = x.Formula;
-            this.FixRecommendation = x.FixRecommendation;
+            this.name = source.Name;
+            this.description = source.Description;
+            this.FilterName = source.FilterName;
+            this.AllFilterName = source.AllFilterName;
+            this.grading = source.grading;
+            this.leftValue = source.leftValue;
+            this.middleValue = source.middleValue;
+            this.endValue = source.endValue;
+            this.scoringSource = source.scoringSource;            
+            this.criteriaId = source.criteriaId;
+            this.filterId = source.filterId;
+            this.prerequisiteCriteria = source.prerequisiteCriteria;            
+            this.scoreColorCount = source.scoreColorCount;
+            this.scoreType = source.scoreType;
+            this.scaleLeft = source.scaleLeft;
+            this.scaleRight = source.scaleRight;
+            this.countOnly = source.countOnly;
+            this.ReadOnly = source.ReadOnly;
+            this.Rationale = source.Rationale;
+            this.Formula = source.Formula;
+            this.FixRecommendation = source.FixRecommendation;
         }
 
         /// <summary>
@@ -354,19 +354,19 @@ namespace GALDEVIOCommon.Objects
             // A null argument or a value of another type gives false.
             if (obj is Criteria)
             {
-                Criteria x = obj as Criteria;
-                return (x.name.Equals(this.name) &&
-                    x.description.Equals(this.description) &&
-                    x.leftValue.Equals(this.leftValue) &&
-                    x.middleValue.Equals(this.middleValue) &&
-                    x.endValue.Equals(this.endValue) &&
-                    x.grading.Equals(this.grading) &&
-                    x.scoringSource.Equals(this.scoringSource) &&
-                    x.criteriaId.Equals(this.criteriaId) &&
-                    x.scoreType.Equals(this.scoreType) &&
-                    x.scoreColorCount.Equals(this.scoreColorCount) &&
-                    x.scaleLeft.Equals(this.scaleLeft) &&
-                    x.scaleRight.Equals(this.scaleRight));
+                Criteria other = obj as Criteria;
+                return (other.name.Equals(this.name) &&
+                    other.description.Equals(this.description) &&
+                    other.leftValue.Equals(this.leftValue) &&
+                    other.middleValue.Equals(this.middleValue) &&
+                    other.endValue.Equals(this.endValue) &&
+                    other.grading.Equals(this.grading) &&
+                    other.scoringSource.Equals(this.scoringSource) &&
+                    other.criteriaId.Equals(this.criteriaId) &&
+                    other.scoreType.Equals(this.scoreType) &&
+                    other.scoreColorCount.Equals(this.scoreColorCount) &&
+                    other.scaleLeft.Equals(this.scaleLeft) &&
+                    other.scaleRight.Equals(this.scaleRight));
             }
             return false;
         }

@@ -45,7 +45,7 @@ namespace GALDEVIOCommon.Objects
         /// </summary>
         public static ExtractedTaskInformation FromProject(ProjectFileSet set, string taskProviderId)
         {
-            var item = new ExtractedTaskInformation
+            return new ExtractedTaskInformation
                        {
                            ProjectItemData = new ProjectItemData {Name = set.FileName, ProjectData = set.Identifier},
                            PrefilterApplied = set.UsingPrefilter,
@@ -53,17 +53,13 @@ namespace GALDEVIOCommon.Objects
                            ProjectItem = set,
                            TaskProviderId = taskProviderId
                        };
-
-            return item;
         }
 
         public ExtractedTaskInformation Copy()
         {
             // Shallow copy: the clone shares the same ProjectFileSet and ProjectItemData
             // instances, so changes made through one object show in the other.
-            var copiedObject = MemberwiseClone() as ExtractedTaskInformation;
-
-            return copiedObject;
+            return MemberwiseClone() as ExtractedTaskInformation;
         }
 
         #endregion

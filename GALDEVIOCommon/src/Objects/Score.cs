@@ -129,7 +129,7 @@ namespace GALDEVIOCommon.Objects
 			if (this.total == 0)
 				return;
 
-			this.percent = ((float)this.matched / (float)this.total) * 100;
+			this.percent = (this.matched / (float)this.total) * 100;
 		}
 
 		/// <summary>

@@ -62,7 +62,6 @@ namespace GALDEVIOCriteria
                 statusDate = projectInformation.StatusDate;
             }
 
-            CriteriaUtils utils = new CriteriaUtils();
             bool retVal = true;
 
             this.Reset();
@@ -72,7 +71,6 @@ namespace GALDEVIOCriteria
                 if (!task.IsNullOrInactive())
                 {
                     bool summary = task.Summary;
-                    bool milestone = utils.IsMilestoneTask(task);
                     DateTime actualFinish = task.ActualFinish;
                     DateTime actualStart = task.ActualStart;
 

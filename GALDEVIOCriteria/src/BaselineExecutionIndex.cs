@@ -74,7 +74,6 @@ namespace GALDEVIOCriteria
                     {
                         continue;
                     }
-                    DateTime baselineStart = task.BaselineStart;
                     DateTime baselineFinish = task.BaselineFinish;
 
                     if (criteriaUtils.IsMilestoneTask(task) || task.Summary)

@@ -55,8 +55,6 @@ namespace GALDEVIOCriteria
 
             this.Reset();
 
-            CriteriaUtils utils = new CriteriaUtils();
-
             foreach (IBelrovelTask task in tasks)
             {
                 // totalCount counts every active task, not just summaries or their children.

@@ -95,8 +95,8 @@ namespace GALDEVIOCriteria
                         continue;
                     // These flags are set once per task and are never cleared inside the loops.
                     // One qualifying link on each side is enough to keep the task from dangling.
-                    bool predIsSS = false;
-                    bool succIsFF = false;
+                    bool hasStartSideLink = false;
+                    bool hasFinishSideLink = false;
 
 
                     bool dangle = false;
@@ -139,13 +139,13 @@ namespace GALDEVIOCriteria
 
                             TaskRelationship taskRelationship = tdh.getTaskRelationship(predTask.UniqueID, task.UniqueID);
                             // Only FS and SS links count as tying the task's start. FF and SF
-                            // predecessors leave predIsSS unchanged.
+                            // predecessors leave hasStartSideLink unchanged.
                             switch (taskRelationship)
                             {
                                 // FS or SS predecessor
                                 case TaskRelationship.FinishToStart:
                                 case TaskRelationship.StartToStart:
-                                    predIsSS = true;
+                                    hasStartSideLink = true;
                                     break;
                             }
                         }
@@ -163,20 +163,20 @@ namespace GALDEVIOCriteria
 
                             TaskRelationship taskRelationship = tdh.getTaskRelationship(task.UniqueID, succTask.UniqueID);
                             // Only FF and FS links count as tying the task's finish. SS and SF
-                            // successors leave succIsFF unchanged.
+                            // successors leave hasFinishSideLink unchanged.
                             switch (taskRelationship)
                             {
                                 // FF or FS successor
                                 case TaskRelationship.FinishToFinish:
                                 case TaskRelationship.FinishToStart:
-                                    succIsFF = true;
+                                    hasFinishSideLink = true;
                                     break;
                             }
                         }
                     }
                     // Both sides must be tied. For example, a task with an SS predecessor and only
                     // an SS successor dangles, because it still has no finish-side link.
-                    if (!(predIsSS && succIsFF))
+                    if (!(hasStartSideLink && hasFinishSideLink))
                         dangle = true;
 
                     if (dangle)
@@ -203,7 +203,7 @@ namespace GALDEVIOCriteria
             TaskRelationship tr = TaskRelationship.FinishToStart;
             foreach (string item in items)
             {
-                TaskRelationship defaultTR = TaskRelationship.FinishToStart;
+                TaskRelationship entryRelationship = TaskRelationship.FinishToStart;
                 string subItem = item;
                 int index = subItem.LastIndexOf('\\');
                 if (-1 != index)
@@ -213,33 +213,33 @@ namespace GALDEVIOCriteria
 
                 if (subItem.Length > 2)
                 {
-                    string subItem2 = subItem.Substring(subItem.Length - 2, 2);
-                    switch (subItem2.ToUpper())
+                    string linkSuffix = subItem.Substring(subItem.Length - 2, 2);
+                    switch (linkSuffix.ToUpper())
                     {
                         case "SS":
-                            defaultTR = TaskRelationship.StartToStart;
+                            entryRelationship = TaskRelationship.StartToStart;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "FF":
-                            defaultTR = TaskRelationship.FinishToFinish;
+                            entryRelationship = TaskRelationship.FinishToFinish;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "SF":
-                            defaultTR = TaskRelationship.StartToFinish;
+                            entryRelationship = TaskRelationship.StartToFinish;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
 
                         case "FS":
-                            defaultTR = TaskRelationship.FinishToStart;
+                            entryRelationship = TaskRelationship.FinishToStart;
                             subItem = subItem.Substring(0, subItem.Length - 2);
                             break;
                     }
                 }
                 if (subItem == task.UniqueID.ToString())
                 {
-                    tr = defaultTR;
+                    tr = entryRelationship;
                     break;
                 }
             }

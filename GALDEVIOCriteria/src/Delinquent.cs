@@ -57,7 +57,6 @@ namespace GALDEVIOCriteria
 
             // Now includes the time of day, so a task starting later today is not yet delinquent.
             statusDate = DateTime.Now;
-            statusDate = System.DateTime.Now;
             // The status date comes from the first task, not from projectInformation. An empty
             // list leaves it at Now.
             if (tasks.Count > 0 && tasks[0] != null)
@@ -66,7 +65,6 @@ namespace GALDEVIOCriteria
                 if (tasks[0].StatusDate != DateTime.MinValue)
                     statusDate = tasks[0].StatusDate;
             }
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool retVal = true;
 
@@ -78,15 +76,10 @@ namespace GALDEVIOCriteria
                 {
                     if (!task.Summary)
                     {
-                        DateTime startDate = new DateTime();
-                        DateTime endDate = new DateTime();
-                        DateTime actualStart = new DateTime();
-                        DateTime endActualDate = new DateTime();
-
-                        startDate = task.Start;
-                        endDate = task.Finish;
-                        actualStart = task.ActualStart;
-                        endActualDate = task.ActualFinish;
+                        DateTime startDate = task.Start;
+                        DateTime endDate = task.Finish;
+                        DateTime actualStart = task.ActualStart;
+                        DateTime endActualDate = task.ActualFinish;
 
                         // DateTime.MinValue marks an actual date as unset. Either condition alone
                         // is enough to flag the task, and each task is counted once.

@@ -60,14 +60,12 @@ namespace GALDEVIOCriteria
             {
                 if (!task.IsNullOrInactive())
                 {
-                    // Despite its name, this flag is true when the task is complete, so
-                    // "!incompleteTask" below means the task is unfinished.
-                    bool incompleteTask = utils.IsCompleteTask(task);
+                    bool complete = utils.IsCompleteTask(task);
                     // Duration is compared in days using the project's DayDuration. For example,
                     // with 480 minutes per day, 1920 minutes is 4 days, which is under 5.
                     if (utils.DurationEvaluation(task, DurationUnits.Days, DurationEvaluator.LessThan, 5, projectInformation.DayDuration))
                     {
-                        if (!utils.IsMilestoneTask(task) && !task.Summary && !incompleteTask)
+                        if (!utils.IsMilestoneTask(task) && !task.Summary && !complete)
                         {
                             this.matchCount++;
                             this.markedTasks.Add(task.UniqueID);
@@ -76,7 +74,7 @@ namespace GALDEVIOCriteria
 
                     // The denominator takes unfinished effort tasks only. A short task that is not
                     // an effort task can still raise the match count.
-                    if (utils.IsEffortTask(task, projectInformation.DayDuration) && !incompleteTask)
+                    if (utils.IsEffortTask(task, projectInformation.DayDuration) && !complete)
                     {
                         this.totalCount++;
                     }

@@ -68,7 +68,7 @@ namespace GALDEVIOCriteria
             // The division is float, so 45 of 60 gives 75 instead of an integer truncated to 0.
             if (totalCount > 0)
             {
-                score = (float)(float)matchCount / totalCount * 100.0f;
+                score = (float)matchCount / totalCount * 100.0f;
             }
 
             return success;

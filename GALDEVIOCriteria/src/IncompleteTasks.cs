@@ -75,7 +75,7 @@ namespace GALDEVIOCriteria
             // gives 25.
             if (totalCount > 0)
             {
-                score = (float)(float)matchCount / totalCount * 100.0f;
+                score = (float)matchCount / totalCount * 100.0f;
             }
 
             return success;

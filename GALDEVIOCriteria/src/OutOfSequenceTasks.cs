@@ -64,8 +64,6 @@ namespace GALDEVIOCriteria
 
 		    Reset();		
 
-		    CriteriaUtils criteriaHelper = new CriteriaUtils();
-		
 		    // Create a Dictionary of tasks we use to lookup task objects quickly
 		    Dictionary<string, IBelrovelTask> taskHash = new Dictionary<string,IBelrovelTask>();
 		    // This lookup is keyed by UniqueID string. Dictionary.Add throws if two tasks share a

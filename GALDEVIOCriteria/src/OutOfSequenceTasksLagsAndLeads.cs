@@ -58,7 +58,6 @@ namespace GALDEVIOCriteria
 
             this.Reset();
 
-            CriteriaUtils utils = new CriteriaUtils();
             Dictionary<string, IBelrovelTask> stringTaskLookup = new Dictionary<string, IBelrovelTask>();
 
             foreach (IBelrovelTask task in tasks)
@@ -88,34 +87,26 @@ namespace GALDEVIOCriteria
                         if (predecessorTask.UniqueID == task.UniqueID && !externalTask)
                             continue;
 
-                        bool startHasActualFinish = false;
-                        bool startHasActualStart = false;
-                        bool finishHasActualFinish = false;
-                        bool finishHasActualStart = false;
-                        DateTime finishActualFinish = task.ActualFinish;
-                        DateTime finishActualStart = task.ActualStart;
-                        DateTime startActualFinish = predecessorTask.ActualFinish;
-                        DateTime startActualStart = predecessorTask.ActualStart;
-                        DateTime startFinishDate = predecessorTask.Start;
-                        DateTime finishFinishDate = predecessorTask.Finish;
-                        DateTime finishStartDate = task.Start;
-                        DateTime finishEndDate = task.Finish;
+                        bool taskHasActualFinish = false;
+                        bool taskHasActualStart = false;
+                        bool predHasActualFinish = false;
+                        bool predHasActualStart = false;
+                        DateTime taskActualFinish = task.ActualFinish;
+                        DateTime taskActualStart = task.ActualStart;
+                        DateTime predActualFinish = predecessorTask.ActualFinish;
+                        DateTime predActualStart = predecessorTask.ActualStart;
 
-                        // The names in these flags are crossed: "start*" flags describe this task
-                        // (the successor), and "finish*" flags describe the predecessor. The
-                        // conditions below are written against these names and follow
-                        // OutOfSequenceTasks for each link type.
-                        if (finishActualFinish != DateTime.MinValue)
-                            startHasActualFinish = true;
+                        if (taskActualFinish != DateTime.MinValue)
+                            taskHasActualFinish = true;
 
-                        if (startActualFinish != DateTime.MinValue)
-                            finishHasActualFinish = true;
+                        if (predActualFinish != DateTime.MinValue)
+                            predHasActualFinish = true;
 
-                        if (finishActualStart != DateTime.MinValue)
-                            startHasActualStart = true;
+                        if (taskActualStart != DateTime.MinValue)
+                            taskHasActualStart = true;
 
-                        if (startActualStart != DateTime.MinValue)
-                            finishHasActualStart = true;
+                        if (predActualStart != DateTime.MinValue)
+                            predHasActualStart = true;
 
                         bool outOfSequence = false;
                         TaskRelationship taskRelationship = dependencyHelper.getTaskRelationship(predecessorTask.UniqueID, task.UniqueID);
@@ -133,20 +124,20 @@ namespace GALDEVIOCriteria
                         switch (taskRelationship)
                         {
                             case TaskRelationship.FinishToFinish:
-                                if (startHasActualFinish && !finishHasActualFinish)
+                                if (taskHasActualFinish && !predHasActualFinish)
                                     outOfSequence = true;
                                 break;
                             case TaskRelationship.FinishToStart:
-                                if (!finishHasActualFinish)
-                                    if (startHasActualStart)
+                                if (!predHasActualFinish)
+                                    if (taskHasActualStart)
                                         outOfSequence = true;
                                 break;
                             case TaskRelationship.StartToFinish:
-                                if (startHasActualFinish && !finishHasActualStart)
+                                if (taskHasActualFinish && !predHasActualStart)
                                     outOfSequence = true;
                                 break;
                             case TaskRelationship.StartToStart:
-                                if (startHasActualStart && !finishHasActualStart)
+                                if (taskHasActualStart && !predHasActualStart)
                                     outOfSequence = true;
                                 break;
 
@@ -161,9 +152,9 @@ namespace GALDEVIOCriteria
                             switch (taskRelationship)
                             {
                                 case TaskRelationship.FinishToStart:
-                                    if (finishHasActualFinish)
+                                    if (predHasActualFinish)
                                     {
-                                        if (startHasActualStart)
+                                        if (taskHasActualStart)
                                         {
                                             if (task.ActualStart < task.EarlyStart)
                                                 outOfSequence = true;

@@ -51,12 +51,9 @@ namespace GALDEVIOCriteria
             bool success = true;
             Reset();
 
-            DateTime status_date = System.DateTime.MinValue;
-
-            CriteriaUtils criteriaUtils = new CriteriaUtils();
             // Now, not Today, is the fallback, so the time of day takes part in the start
             // comparison; a first-task status date of MinValue is treated as unset.
-            status_date = System.DateTime.Now;
+            DateTime status_date = System.DateTime.Now;
 
             if ((tasks.Count > 0) && (tasks[0] != null) && (tasks[0].StatusDate != System.DateTime.MinValue))
             {
@@ -104,8 +101,7 @@ namespace GALDEVIOCriteria
                         IBelrovelTask pred = dict[pred_uid];
                         if (pred != null)
                         {
-                            DateTime pred_af = pred.ActualFinish;
-                            if( pred_af == System.DateTime.MinValue)
+                            if( pred.ActualFinish == System.DateTime.MinValue)
                             {
                                 have_predccessors_finished = false;
                                 break;

@@ -72,13 +72,13 @@ namespace GALDEVIOCriteria
                     // Enum.Parse throws if the stored value is not a CriteriaOperatorType name.
                     // The inputs are read before Reset, so an exception leaves the previous
                     // results untouched.
-                    op = (CriteriaOperatorType)Enum.Parse(typeof(CriteriaOperatorType), ((object)input.InputValue).ToString());
+                    op = (CriteriaOperatorType)Enum.Parse(typeof(CriteriaOperatorType), input.InputValue.ToString());
                 }
 
                 if (input.InputName == "Days")
                 {
                     // The day count must be an integer string, otherwise int.Parse throws.
-                    slackVal = int.Parse(((object)input.InputValue).ToString());
+                    slackVal = int.Parse(input.InputValue.ToString());
                 }
             }
 
@@ -92,12 +92,12 @@ namespace GALDEVIOCriteria
             {
                 if (!task.IsNullOrInactive())
                 {
-                    bool isMssLabor = helper.IsMilestoneTask(task);
+                    bool isMilestone = helper.IsMilestoneTask(task);
                     bool isSummary = task.Summary;
                     DateTime actualFinish = task.ActualFinish;
                     // DayDuration is passed so that the slack threshold given in days can be
                     // compared against the task's slack.
-                    if (!isSummary && !isMssLabor && actualFinish == DateTime.MinValue && CriteriaUtils.SlackConditionMet(task, slackVal, op, projectInformation.DayDuration))
+                    if (!isSummary && !isMilestone && actualFinish == DateTime.MinValue && CriteriaUtils.SlackConditionMet(task, slackVal, op, projectInformation.DayDuration))
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);

@@ -62,10 +62,8 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition mField = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            CriteriaFieldDefinition milestoneFlagField = CriteriaUtils.GetFieldDefinition(inputs[0]);
             CriteriaFieldDefinition evField = CriteriaUtils.GetFieldDefinition(inputs[1]);
-
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool success = true;
             // Clears the results of any earlier run before counting starts.
@@ -80,7 +78,7 @@ namespace MIVEVAN
                         bool milestoneFlag = false;
                         bool evFlag = false;
 
-                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(mField, task);
+                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(milestoneFlagField, task);
                         // A null value aborts the whole run and returns false. Counts reached so
                         // far are kept.
                         if (fieldValue == null)

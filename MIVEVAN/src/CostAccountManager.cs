@@ -61,8 +61,6 @@ namespace MIVEVAN
         {
             CriteriaFieldDefinition camField = CriteriaUtils.GetFieldDefinition(inputs[0]);
 
-            CriteriaUtils criteriaUtils = new CriteriaUtils();
-
             //success if the criteria was able to be performed
             bool retVal = true;
 

@@ -41,7 +41,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(this.inputs[0]);
             CriteriaFieldDefinition flag1Field = CriteriaUtils.GetFieldDefinition(this.inputs[1]);
             CriteriaFieldDefinition flag2Field = CriteriaUtils.GetFieldDefinition(this.inputs[2]);
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool retVal = true;
             // The counters are cleared before the scan, so results never build up across runs.

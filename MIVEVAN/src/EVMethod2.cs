@@ -45,7 +45,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(this.inputs[0]);
             CriteriaFieldDefinition flag1Field = CriteriaUtils.GetFieldDefinition(this.inputs[1]);
             CriteriaFieldDefinition flag2Field = CriteriaUtils.GetFieldDefinition(this.inputs[2]);
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool retVal = true;
             // Reset runs before the try block, so an early return still leaves the counters

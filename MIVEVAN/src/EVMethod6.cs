@@ -63,7 +63,7 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition mField = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(inputs[0]);
             CriteriaFieldDefinition flag1Field = CriteriaUtils.GetFieldDefinition(inputs[1]);
             CriteriaFieldDefinition flag2Field = CriteriaUtils.GetFieldDefinition(inputs[2]);
 
@@ -79,10 +79,9 @@ namespace MIVEVAN
                 {
                     if (!task.IsNullOrInactive())
                     {
-                        DateTime actualFinish = DateTime.MinValue;
                         String evMethod = "";
 
-                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(mField, task);
+                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(evMethodField, task);
                         if (fieldValue == null)
                         {
                             lastError = "Error obtaining value from Project for EV Method field.  Task name: "

@@ -68,8 +68,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition elementTypeField = CriteriaUtils.GetFieldDefinition(inputs[2]);
             CriteriaFieldDefinition mevField = CriteriaUtils.GetFieldDefinition(inputs[3]);
 
-            CriteriaUtils criteriaUtils = new CriteriaUtils();
-
             //success if the criteria was able to be performed
             bool retVal = true;
 

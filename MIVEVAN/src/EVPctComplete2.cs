@@ -85,8 +85,6 @@ namespace MIVEVAN
 
             var sMPMElementType = CriteriaUtils.GetFieldDefinition(inputs[2]);
             
-            var utils = new CriteriaUtils();
-
             bool result = true;
             // Clears the previous run's counts, marks and error before any task is read.
             this.Reset();

@@ -62,11 +62,9 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition epField = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            CriteriaFieldDefinition mField = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            CriteriaFieldDefinition evPctCompleteField = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(inputs[1]);
             CriteriaFieldDefinition typeField = CriteriaUtils.GetFieldDefinition(inputs[2]);
-
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool success = true;
             // Clears any earlier results so the counts come only from this run.
@@ -82,7 +80,7 @@ namespace MIVEVAN
 
                         // The EV method and element type are read only so that a missing value
                         // fails the run. They do not affect the match.
-                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(mField, task);
+                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(evMethodField, task);
                         if (fieldValue == null)
                         {
                             lastError = "Error obtaining value from Project for EV Method field.  Task name: "
@@ -92,7 +90,7 @@ namespace MIVEVAN
                         else
                             Convert.ToString(fieldValue);
 
-                        fieldValue = projectInformation.TaskProvider.GetFieldValue(epField, task);
+                        fieldValue = projectInformation.TaskProvider.GetFieldValue(evPctCompleteField, task);
                         // A null percent complete stops the whole run with false.
                         if (fieldValue == null)
                         {

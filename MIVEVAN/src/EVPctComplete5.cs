@@ -67,11 +67,9 @@ namespace MIVEVAN
         /// </summary>
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition epField = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            CriteriaFieldDefinition mField = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            CriteriaFieldDefinition evPctCompleteField = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(inputs[1]);
             CriteriaFieldDefinition typeField = CriteriaUtils.GetFieldDefinition(inputs[2]);
-
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool success = true;
             // Clears the counts and marked tasks from any earlier run, so running the rule twice
@@ -89,7 +87,7 @@ namespace MIVEVAN
                         String evMethod = "";
                         Double percentComplete = 0;
 
-                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(mField, task);
+                        object fieldValue = projectInformation.TaskProvider.GetFieldValue(evMethodField, task);
                         // One missing value stops the whole run, not just this task.
                         if (fieldValue == null)
                         {
@@ -100,7 +98,7 @@ namespace MIVEVAN
                         else
                             evMethod = Convert.ToString(fieldValue);
 
-                        fieldValue = projectInformation.TaskProvider.GetFieldValue(epField, task);
+                        fieldValue = projectInformation.TaskProvider.GetFieldValue(evPctCompleteField, task);
                         if (fieldValue == null)
                         {
                             lastError = "Error obtaining value from Project for EV Percent Complete field.  Task name: "

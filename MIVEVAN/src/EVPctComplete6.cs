@@ -65,18 +65,17 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaFieldDefinition fieldDefinition2;
-            CriteriaFieldDefinition fieldDefinition3;
+            CriteriaFieldDefinition evPctCompleteField;
+            CriteriaFieldDefinition evMethodField;
+            CriteriaFieldDefinition elementTypeField;
             bool retVal = true;
             string evString;
             string elementType;
             double evPctComp;
-            CriteriaUtils utils = new CriteriaUtils();
 
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            fieldDefinition2  = CriteriaUtils.GetFieldDefinition(inputs[1]);
-            fieldDefinition3  = CriteriaUtils.GetFieldDefinition(inputs[2]);
+            evPctCompleteField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            evMethodField  = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            elementTypeField  = CriteriaUtils.GetFieldDefinition(inputs[2]);
 
 
             Reset();
@@ -91,20 +90,20 @@ namespace MIVEVAN
                     elementType = "";
                     evPctComp = 0;
 
-                    object valueObj =projectInformation.TaskProvider.GetFieldValue(fieldDefinition2, task);
+                    object valueObj =projectInformation.TaskProvider.GetFieldValue(evMethodField, task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for EV Method field.  Task name: " + task.Name; return false;}
                     else 
                       evString = Convert.ToString(valueObj);
 
-                    valueObj =projectInformation.TaskProvider.GetFieldValue(fieldDefinition1,task);
+                    valueObj =projectInformation.TaskProvider.GetFieldValue(evPctCompleteField,task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for EV Percent Complete field.  Task name: " + task.Name; return false;}
                     else 
                      evPctComp = Convert.ToDouble(valueObj);
 
 
-                    valueObj =projectInformation.TaskProvider.GetFieldValue(fieldDefinition3,task);
+                    valueObj =projectInformation.TaskProvider.GetFieldValue(elementTypeField,task);
                     // The element type must be present, or the run aborts, even though the test
                     // below does not use it.
                     if(valueObj == null)
@@ -205,9 +204,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()

@@ -43,7 +43,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition evMethodField = CriteriaUtils.GetFieldDefinition(this.inputs[1]);
             CriteriaFieldDefinition flag1Field = CriteriaUtils.GetFieldDefinition(this.inputs[2]);
             CriteriaFieldDefinition flag2Field = CriteriaUtils.GetFieldDefinition(this.inputs[3]);
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool retVal = true;
             // Reset comes first, so every run starts from zero counts and an empty marked list.

@@ -98,8 +98,6 @@ namespace MIVEVAN
                 cur_month = DateTime.Parse(inputs[4].InputValue.ToString());
             }
             
-            var utils = new CriteriaUtils();
-
             var result = true;
             // Counts, marks and lastError are cleared before the task loop.
             this.Reset();
@@ -155,17 +153,15 @@ namespace MIVEVAN
                         // A missing date stays DateTime.MinValue, year 1, so it cannot share a
                         // month and year with any realistic current date and never causes a match.
                         DateTime baselineStart = DateTime.MinValue;
-                        var start = task.BaselineStart;
                         if (task.BaselineStart != DateTime.MinValue)
                         {
-                            baselineStart = Convert.ToDateTime(task.BaselineStart);
+                            baselineStart = task.BaselineStart;
                         }
 
                         DateTime forecastStart = DateTime.MinValue;
-                        start = task.Start;
                         if (task.Start != DateTime.MinValue)
                         {
-                            forecastStart = Convert.ToDateTime(task.Start);
+                            forecastStart = task.Start;
                         }
 
                         bool summary = task.Summary;

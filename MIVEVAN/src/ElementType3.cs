@@ -92,8 +92,6 @@ namespace MIVEVAN
             var sMPMPerfFlag1 = CriteriaUtils.GetFieldDefinition(inputs[2]);
             var sMPMPerfFlag2 = CriteriaUtils.GetFieldDefinition(inputs[3]);
             
-            var utils = new CriteriaUtils();
-
             var result = true;
             // Each run starts from zero counts and an empty error.
             this.Reset();

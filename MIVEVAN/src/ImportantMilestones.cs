@@ -72,16 +72,16 @@ namespace MIVEVAN
         /// </summary>
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaFieldDefinition fieldDefinition2;
-            bool flag1;
-            double doubleValue;
+            CriteriaFieldDefinition milestoneFlagField;
+            CriteriaFieldDefinition milestoneWeightField;
+            bool milestoneFlag;
+            double milestoneWeight;
             bool retVal = true;
 
             // Field definitions are resolved before Reset, so an exception here escapes the try
             // block and leaves the previous run's results in place.
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            fieldDefinition2  = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            milestoneFlagField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            milestoneWeightField  = CriteriaUtils.GetFieldDefinition(inputs[1]);
 
 
             Reset();
@@ -91,29 +91,29 @@ namespace MIVEVAN
                 {
                     // Null or inactive tasks are not counted in totalCount either.
                     if (task.IsNullOrInactive()) continue;
-                    flag1 = false;
-                    doubleValue = 0;
+                    milestoneFlag = false;
+                    milestoneWeight = 0;
 
-                    object valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition1, task);
+                    object valueObj = projectInformation.TaskProvider.GetFieldValue(milestoneFlagField, task);
                     // A null value stops the whole run, not just this task. No later task is
                     // examined.
                     if (valueObj == null)
                     { lastError = "Error obtaining value from Milestone Flag field.  Task name: " + task.Name; return false; }
                     else
-                        flag1 = Convert.ToBoolean(valueObj);
+                        milestoneFlag = Convert.ToBoolean(valueObj);
 
-                    valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition2, task);
+                    valueObj = projectInformation.TaskProvider.GetFieldValue(milestoneWeightField, task);
                     if (valueObj == null)
                     { lastError = "Error obtaining value from Milestone weight field.  Task name: " + task.Name; return false; }
                     else
-                        doubleValue = Convert.ToDouble(valueObj);
+                        milestoneWeight = Convert.ToDouble(valueObj);
 
 
                     bool isSumm = task.Summary;
 
                     // Summary tasks are skipped for matching but are still counted in totalCount
                     // below. A weight of 0 never matches, whatever the flag.
-                    if (!isSumm && doubleValue != 0 && !flag1)
+                    if (!isSumm && milestoneWeight != 0 && !milestoneFlag)
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
@@ -209,9 +209,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()
@@ -300,18 +298,17 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaFieldDefinition fieldDefinition2;
-            CriteriaFieldDefinition fieldDefinition3;
+            CriteriaFieldDefinition milestoneIdField;
+            CriteriaFieldDefinition importFlag1Field;
+            CriteriaFieldDefinition importFlag2Field;
             bool retVal = true;
             string milID;
             bool flag1;
             bool flag2;
-            CriteriaUtils utils = new CriteriaUtils();
 
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            fieldDefinition2  = CriteriaUtils.GetFieldDefinition(inputs[1]);
-            fieldDefinition3  = CriteriaUtils.GetFieldDefinition(inputs[2]);
+            milestoneIdField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            importFlag1Field  = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            importFlag2Field  = CriteriaUtils.GetFieldDefinition(inputs[2]);
 
             Reset();
             try
@@ -325,19 +322,19 @@ namespace MIVEVAN
                     milID = "";
                     flag1 = false;
                     flag2 = false;
-                    object valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition1,task);
+                    object valueObj = projectInformation.TaskProvider.GetFieldValue(milestoneIdField,task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for Milestone ID Value field.  Task name: " + task.Name; return false;}
                     else
                      milID = Convert.ToString(valueObj);
           
-                    valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition2, task);
+                    valueObj = projectInformation.TaskProvider.GetFieldValue(importFlag1Field, task);
                     if (valueObj == null)
                     { lastError = "Error obtaining value from Project for Flag 1 field.  Task name: " + task.Name; return false; }
                     else
                     flag1 = Convert.ToBoolean(valueObj);
 
-                    valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition3, task);
+                    valueObj = projectInformation.TaskProvider.GetFieldValue(importFlag2Field, task);
                     if (valueObj == null)
                     { lastError = "Error obtaining value from Project for Flag 2 field.  Task name: " + task.Name; return false; }
                     else
@@ -437,9 +434,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()

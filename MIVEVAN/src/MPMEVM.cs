@@ -64,8 +64,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition mpmField = CriteriaUtils.GetFieldDefinition(inputs[0]);
             CriteriaFieldDefinition elementField = CriteriaUtils.GetFieldDefinition(inputs[1]);
 
-            CriteriaUtils utils = new CriteriaUtils();
-
             bool success = true;
             // Resets the counts first so that results from an earlier run are not added in.
             Reset();

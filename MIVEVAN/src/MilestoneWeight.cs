@@ -64,8 +64,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition flagMilestone = CriteriaUtils.GetFieldDefinition(inputs[0]);
             CriteriaFieldDefinition milestoneWeight = CriteriaUtils.GetFieldDefinition(inputs[1]);
 
-            CriteriaUtils criteriaUtils = new CriteriaUtils();
-
             //success if the criteria was able to be performed
             bool retVal = true;
 

@@ -60,11 +60,10 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaUtils utils = new CriteriaUtils();
+            CriteriaFieldDefinition milestoneWeightField;
             bool retVal = true;
 
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            milestoneWeightField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
 
             Reset();
             try
@@ -72,23 +71,22 @@ namespace MIVEVAN
                 foreach (IBelrovelTask task in tasks)
                 {
                     if (task.IsNullOrInactive()) continue;
-                    DateTime endDate = DateTime.MinValue;
-                    double doubleValue = 0;
+                    double milestoneWeight = 0;
 
-                    object valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition1,task);
+                    object valueObj = projectInformation.TaskProvider.GetFieldValue(milestoneWeightField,task);
                     // A null weight ends the run with false. The message names the flag field
                     // although it is the weight field that was read.
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Milestone Flag field.  Task name: " + task.Name; return false; }
                     else
-                     doubleValue = Convert.ToDouble(valueObj);
+                     milestoneWeight = Convert.ToDouble(valueObj);
 
                     bool isSumm = task.Summary;
 
                     // BaselineWork is divided by 60 to turn minutes into hours. For example, 2400
                     // gives 40.0, so a weight of 40 passes and 40.5 is flagged. The comparison is
                     // exact, so any fractional difference counts as a mismatch.
-                    if (!isSumm && doubleValue != Convert.ToDouble(task.BaselineWork)/60.0)
+                    if (!isSumm && milestoneWeight != task.BaselineWork / 60.0)
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
@@ -174,9 +172,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()

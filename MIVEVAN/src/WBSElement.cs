@@ -36,7 +36,6 @@ namespace MIVEVAN
             // An empty list from SetInputs throws here, before the try block, so the error is not
             // caught.
             CriteriaFieldDefinition wbsElementField = CriteriaUtils.GetFieldDefinition(this.inputs[0]);
-            CriteriaUtils utils = new CriteriaUtils();
 
             bool retVal = true;
             this.Reset();

@@ -69,20 +69,19 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaFieldDefinition fieldDefinition2;
-            CriteriaFieldDefinition fieldDefinition3;
-            CriteriaFieldDefinition fieldDefinition4;
-            bool flag1;
+            CriteriaFieldDefinition evMethodField;
+            CriteriaFieldDefinition wbsElementField;
+            CriteriaFieldDefinition importFlag1Field;
+            CriteriaFieldDefinition importFlag2Field;
+            bool isMatch;
             bool retVal = true;
             string evString, wbsString;
-            bool flag2, flag3;
-            CriteriaUtils utils = new CriteriaUtils();
+            bool importFlag1, importFlag2;
 
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            fieldDefinition2  = CriteriaUtils.GetFieldDefinition(inputs[1]);
-            fieldDefinition3  = CriteriaUtils.GetFieldDefinition(inputs[2]);
-            fieldDefinition4  = CriteriaUtils.GetFieldDefinition(inputs[3]);
+            evMethodField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            wbsElementField  = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            importFlag1Field  = CriteriaUtils.GetFieldDefinition(inputs[2]);
+            importFlag2Field  = CriteriaUtils.GetFieldDefinition(inputs[3]);
 
 
 
@@ -90,58 +89,55 @@ namespace MIVEVAN
             // Reset runs after the field definitions are resolved, so a lookup failure leaves the
             // earlier results in place.
             Reset();
-            int i = 0;
             try
             {
                 foreach (IBelrovelTask task in tasks)
                 {
                     if (task.IsNullOrInactive()) continue;
-                    flag1 = false;
+                    isMatch = false;
 
-                    i += 1;
-                    DateTime endDate = DateTime.MinValue;
                     evString = "";
                     wbsString = "";
-                    flag2 = false;
-                    flag3 = false;
+                    importFlag1 = false;
+                    importFlag2 = false;
                     // The EV method is read and must not be null, even though the match test below
                     // does not use it. A null here still aborts the run.
-                    object valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition1,task);
+                    object valueObj = projectInformation.TaskProvider.GetFieldValue(evMethodField,task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for EV Method field.  Task name: " + task.Name; return false; }
                     else
                        evString = Convert.ToString(valueObj);
           
-                    valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition2, task);
+                    valueObj = projectInformation.TaskProvider.GetFieldValue(wbsElementField, task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for WBS Method field.  Task name: " + task.Name; return false;}
                     else
                        wbsString = Convert.ToString(valueObj);
 
 
-                     valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition3, task);
+                     valueObj = projectInformation.TaskProvider.GetFieldValue(importFlag1Field, task);
                      if(valueObj == null)
                      { lastError = "Error obtaining value from Project for Flag 1 field.  Task name: " + task.Name; return false;}
                      else
-                       flag2 = Convert.ToBoolean(valueObj);
+                       importFlag1 = Convert.ToBoolean(valueObj);
 
-                     valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition4, task);
+                     valueObj = projectInformation.TaskProvider.GetFieldValue(importFlag2Field, task);
                      if(valueObj == null)
                      { lastError = "Error obtaining value from Project for Flag 2 field.  Task name: " + task.Name; return false; }
                      else
-                      flag3 = Convert.ToBoolean(valueObj);
+                      importFlag2 = Convert.ToBoolean(valueObj);
 
                     // The WBS element comparison ignores case. Summary tasks are not excluded.
                     if (wbsString.ToLower() == "na" || wbsString.ToLower() == "n/a") 
                     { 
                         // Either flag alone marks the task.
-                        if(flag2 || flag3 )
+                        if(importFlag1 || importFlag2 )
                         {
-                            flag1 = true;
+                            isMatch = true;
                         }
                     }
 
-                    if (flag1)
+                    if (isMatch)
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
@@ -228,9 +224,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()

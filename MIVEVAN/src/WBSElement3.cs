@@ -64,15 +64,14 @@ namespace MIVEVAN
 
         public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
         {
-            CriteriaFieldDefinition fieldDefinition1;
-            CriteriaFieldDefinition fieldDefinition2;
-            bool flag1;
+            CriteriaFieldDefinition evMethodField;
+            CriteriaFieldDefinition wbsElementField;
+            bool isMatch;
             bool retVal = true;
             string evString, wbsString;
-            CriteriaUtils utils = new CriteriaUtils();
 
-            fieldDefinition1  = CriteriaUtils.GetFieldDefinition(inputs[0]);
-            fieldDefinition2  = CriteriaUtils.GetFieldDefinition(inputs[1]);
+            evMethodField  = CriteriaUtils.GetFieldDefinition(inputs[0]);
+            wbsElementField  = CriteriaUtils.GetFieldDefinition(inputs[1]);
 
             Reset();
             try
@@ -82,16 +81,16 @@ namespace MIVEVAN
                     // Summary tasks are not excluded here, unlike in the milestone rules.
                     if (task.IsNullOrInactive()) continue;
 
-                    flag1 = false;
+                    isMatch = false;
                     evString = "";
                     wbsString = "";
-                    object valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition1,task);
+                    object valueObj = projectInformation.TaskProvider.GetFieldValue(evMethodField,task);
                     if(valueObj == null)
                     { lastError = "Error obtaining value from Project for EV Method field.  Task name: " + task.Name; return false;}
                     else
                         evString = Convert.ToString(valueObj);
           
-                    valueObj = projectInformation.TaskProvider.GetFieldValue(fieldDefinition2,task);
+                    valueObj = projectInformation.TaskProvider.GetFieldValue(wbsElementField,task);
                     // Either null value ends the run with false, and the counts stay at the point
                     // where it stopped.
                     if(valueObj == null)
@@ -107,11 +106,11 @@ namespace MIVEVAN
                         // flagged.
                         if(evString != "NA" )
                         {
-                            flag1 = true;
+                            isMatch = true;
                         }
                     }
 
-                    if (flag1)
+                    if (isMatch)
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
@@ -197,9 +196,7 @@ namespace MIVEVAN
 
         public string AdditionalInformation()
         {
-            string info = "";
-
-            return info;
+            return "";
         }
 
         public ScoreType CriteriaScoreType()

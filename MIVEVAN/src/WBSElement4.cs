@@ -66,8 +66,6 @@ namespace MIVEVAN
             CriteriaFieldDefinition wbsElement = CriteriaUtils.GetFieldDefinition(inputs[1]);
             CriteriaFieldDefinition milestoneWeight = CriteriaUtils.GetFieldDefinition(inputs[2]);
 
-            CriteriaUtils criteriaUtils = new CriteriaUtils();
-
             //success if the criteria was able to be performed
             bool retVal = true;
 

@@ -17,11 +17,11 @@ namespace mpxj
 		
 		public override void Read(net.sf.mpxj.Resource aMPXJResource, pelnotec.Resource aResource, net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag) 
 		{
-			pelnotec.accrueat.Enumeration vValueValue1 = null;
+			pelnotec.accrueat.Enumeration vAccrueAt = null;
 			// The value is set on every read, even when the source has no accrual setting; the
 			// factory alone decides what that maps to.
-			vValueValue1 = _Factory.Make(aMPXJResource.getAccrueAt());
-			aResource.AccrueAt = new pelnotec.ResourceAccrueAt(vValueValue1);
+			vAccrueAt = _Factory.Make(aMPXJResource.getAccrueAt());
+			aResource.AccrueAt = new pelnotec.ResourceAccrueAt(vAccrueAt);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskActualCost t_T = null;
+    pelnotec.TaskActualCost t_result = null;
     java.lang.Number t_number = aMPXJTask.getActualCost();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A zero actual cost is skipped, so it can't be told apart from a missing one.
      if(t_d != 0)
      {
-      t_T = new pelnotec.TaskActualCost(t_d);
+      t_result = new pelnotec.TaskActualCost(t_d);
      }
     }
 
     // The field is always assigned, clearing an older value when there is no input.
-    aTask.ActualCost = t_T;
+    aTask.ActualCost = t_result;
    }
  }
 }

@@ -25,23 +25,23 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // Stays null for zero overtime, so zero and absent look the same afterwards.
-         pelnotec.TaskActualOvertimeWork X = null;
+         pelnotec.TaskActualOvertimeWork result = null;
 
          // Read value
-         Duration D = aMPXJTask.getActualOvertimeWork();
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJTask.getActualOvertimeWork();
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit is kept with the amount, so the overtime keeps its original scale.
-               X = new pelnotec.TaskActualOvertimeWork(_Factory.Make(V, U));
+               result = new pelnotec.TaskActualOvertimeWork(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aTask.ActualOvertimeWork = X;
+         aTask.ActualOvertimeWork = result;
       }
    }
 }

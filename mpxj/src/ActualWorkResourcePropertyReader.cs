@@ -20,12 +20,12 @@ namespace mpxj
 			if (vMPXJValue != null)
 			{
 				net.sf.mpxj.TimeUnit vMPXJValueUnit = vMPXJValue.getUnits();
-				double vPELNOTECValueValue1 = vMPXJValue.getDuration();
+				double vAmount = vMPXJValue.getDuration();
 				// Zero actual work in any unit counts as unset and gives null; nonzero values keep
 				// their source unit.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceActualWork(_Factory.Make(vPELNOTECValueValue1, vMPXJValueUnit)); 
+					vValue = new pelnotec.ResourceActualWork(_Factory.Make(vAmount, vMPXJValueUnit)); 
 				}
 			}
 			aResource.ActualWork = vValue;

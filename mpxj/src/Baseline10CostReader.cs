@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskBaseline10Cost X = null;
+         pelnotec.TaskBaseline10Cost result = null;
 
          // Read value
-         java.lang.Number N = aMPXJTask.getBaselineCost(10);
+         java.lang.Number number = aMPXJTask.getBaselineCost(10);
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double first, so a zero cost of any numeric type is dropped.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.TaskBaseline10Cost(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.TaskBaseline10Cost(value);
             }
          }
 
          // Write value
-         aTask.Baseline10Cost = X;
+         aTask.Baseline10Cost = result;
       }
    }
 }

@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceBaseline10Cost X = null;
+         pelnotec.ResourceBaseline10Cost result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getBaselineCost(10);
+         java.lang.Number number = aMPXJResource.getBaselineCost(10);
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double first, so a zero cost of any numeric type is dropped.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.ResourceBaseline10Cost(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.ResourceBaseline10Cost(value);
             }
          }
 
          // Write value
-         aResource.Baseline10Cost = X;
+         aResource.Baseline10Cost = result;
       }
    }
 }

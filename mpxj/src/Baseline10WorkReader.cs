@@ -17,13 +17,13 @@ namespace mpxj
 			if (xmlValue != null)
 			{
 				net.sf.mpxj.TimeUnit timeUnit = xmlValue.getUnits();
-				double moneyValue = xmlValue.getDuration();
+				double amount = xmlValue.getDuration();
 
 				// Zero work counts as missing, so Baseline10Work stays null for 0 hours as well as
 				// for none.
-				if (moneyValue != 0.0)
+				if (amount != 0.0)
 				{
-					value = new pelnotec.TaskBaseline10Work(_Factory.Make(moneyValue, timeUnit));
+					value = new pelnotec.TaskBaseline10Work(_Factory.Make(amount, timeUnit));
 				}
 			}
 			aTask.Baseline10Work = value;

@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.ResourceBaseline10Work t_T = null;
+   pelnotec.ResourceBaseline10Work t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJResource.getBaselineWork(10);
 
    if(t_duration != null)
@@ -35,12 +35,12 @@ namespace mpxj
     if(t_duration_d != 0)
     {
      // The factory receives both amount and unit. For example, 2 weeks is kept as 2 weeks.
-     t_T = new pelnotec.ResourceBaseline10Work(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.ResourceBaseline10Work(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero baseline clears an earlier value.
-   aResource.Baseline10Work = t_T;
+   aResource.Baseline10Work = t_result;
   }
  }
 }

@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJTask.getBaselineCost(3);
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// A zero baseline 3 cost counts as unset and gives null; negative amounts are kept
 				// as they are.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskBaseline3Cost(vPELNOTECValueValue1); 
+					vValue = new pelnotec.TaskBaseline3Cost(vAmount); 
 				}
 			}
 			aTask.Baseline3Cost = vValue;

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceBaseline3Cost t_T = null;
+    pelnotec.ResourceBaseline3Cost t_result = null;
     java.lang.Number t_number = aMPXJResource.getBaselineCost(3);
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A cost of zero counts as no value, and negative values are kept.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceBaseline3Cost(t_d);
+      t_result = new pelnotec.ResourceBaseline3Cost(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero baseline cost clears an earlier value.
-    aResource.Baseline3Cost = t_T;
+    aResource.Baseline3Cost = t_result;
    }
  }
 }

@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.TaskBaseline3Duration t_T = null;
+   pelnotec.TaskBaseline3Duration t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJTask.getBaselineDuration(3);
 
    if(t_duration != null)
@@ -36,12 +36,12 @@ namespace mpxj
     {
      // The amount is passed with its own unit. For example, 3 days stays 3 days here rather than
      // being converted.
-     t_T = new pelnotec.TaskBaseline3Duration(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.TaskBaseline3Duration(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero duration clears an older value.
-   aTask.Baseline3Duration = t_T;
+   aTask.Baseline3Duration = t_result;
   }
  }
 }

@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getBaselineCost(4);
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// A zero baseline 4 cost counts as unset and gives null; negative amounts are
 				// still stored as they are.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceBaseline4Cost(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceBaseline4Cost(vAmount); 
 				}
 			}
 			aResource.Baseline4Cost = vValue;

@@ -20,12 +20,12 @@ namespace mpxj
 			if (vMPXJValue != null)
 			{
 				net.sf.mpxj.TimeUnit vMPXJValueUnit = vMPXJValue.getUnits();
-				double vPELNOTECValueValue1 = vMPXJValue.getDuration();
+				double vAmount = vMPXJValue.getDuration();
 				// A zero duration counts as unset whatever its unit, so 0 days gives null; nonzero
 				// values keep their source unit.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskBaseline5Duration(_Factory.Make(vPELNOTECValueValue1, vMPXJValueUnit)); 
+					vValue = new pelnotec.TaskBaseline5Duration(_Factory.Make(vAmount, vMPXJValueUnit)); 
 				}
 			}
 			aTask.Baseline5Duration = vValue;

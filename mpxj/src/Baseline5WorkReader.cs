@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.TaskBaseline5Work t_T = null;
+   pelnotec.TaskBaseline5Work t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJTask.getBaselineWork(5);
 
    if(t_duration != null)
@@ -37,12 +37,12 @@ namespace mpxj
     {
      // The factory receives the amount and its unit together, so 8 with hours and 8 with days stay
      // distinct.
-     t_T = new pelnotec.TaskBaseline5Work(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.TaskBaseline5Work(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a null or zero baseline clears any earlier value.
-   aTask.Baseline5Work = t_T;
+   aTask.Baseline5Work = t_result;
   }
  }
 }

@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.ResourceBaseline5Work t_T = null;
+   pelnotec.ResourceBaseline5Work t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJResource.getBaselineWork(5);
 
    if(t_duration != null)
@@ -35,12 +35,12 @@ namespace mpxj
     if(t_duration_d != 0)
     {
      // The amount goes to the factory with its unit, so 16 with hours stays 16 hours.
-     t_T = new pelnotec.ResourceBaseline5Work(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.ResourceBaseline5Work(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero baseline clears any earlier value.
-   aResource.Baseline5Work = t_T;
+   aResource.Baseline5Work = t_result;
   }
  }
 }

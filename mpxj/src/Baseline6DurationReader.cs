@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.TaskBaseline6Duration t_T = null;
+   pelnotec.TaskBaseline6Duration t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJTask.getBaselineDuration(6);
 
    if(t_duration != null)
@@ -36,12 +36,12 @@ namespace mpxj
     {
      // The factory keeps the source unit. For example, 5 with days stays 5 days rather than being
      // converted to hours.
-     t_T = new pelnotec.TaskBaseline6Duration(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.TaskBaseline6Duration(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero duration clears an older value.
-   aTask.Baseline6Duration = t_T;
+   aTask.Baseline6Duration = t_result;
   }
  }
 }

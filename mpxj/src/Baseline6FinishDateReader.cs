@@ -10,14 +10,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskBaseline6FinishDate worker_Date = null;
+      pelnotec.TaskBaseline6FinishDate result = null;
       Date mpxjDate = aMPXJTask.getBaselineFinish(6);
       if (mpxjDate != null)
       {
         var value = new JavaDate(mpxjDate);
-        worker_Date = new pelnotec.TaskBaseline6FinishDate(value.Value);
+        result = new pelnotec.TaskBaseline6FinishDate(value.Value);
       }
-      aTask.Baseline6FinishDate = worker_Date;
+      aTask.Baseline6FinishDate = result;
     }
   }
 }

@@ -20,12 +20,12 @@ namespace mpxj
 			if (vMPXJValue != null)
 			{
 				net.sf.mpxj.TimeUnit vMPXJValueUnit = vMPXJValue.getUnits();
-				double vPELNOTECValueValue1 = vMPXJValue.getDuration();
+				double vAmount = vMPXJValue.getDuration();
 				// Zero work in any unit counts as unset, so 0 hours and 0 days both give null;
 				// negative values are kept.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskBaseline6Work(_Factory.Make(vPELNOTECValueValue1, vMPXJValueUnit)); 
+					vValue = new pelnotec.TaskBaseline6Work(_Factory.Make(vAmount, vMPXJValueUnit)); 
 				}
 			}
 			aTask.Baseline6Work = vValue;

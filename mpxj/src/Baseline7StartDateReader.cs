@@ -14,20 +14,20 @@ namespace mpxj
          ProjectFile aMPXJProjectFile,
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
-         pelnotec.TaskBaseline7StartDate X = null;
+         pelnotec.TaskBaseline7StartDate result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getBaselineStart(7);
+         java.util.Date date = aMPXJTask.getBaselineStart(7);
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskBaseline7StartDate(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskBaseline7StartDate(javaDate.Value);
          }
 
          // Write value
-         aTask.Baseline7StartDate = X;
+         aTask.Baseline7StartDate = result;
       }
    }
 }

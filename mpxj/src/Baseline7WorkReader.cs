@@ -25,23 +25,23 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // Stays null for zero work, so zero and absent look the same afterwards.
-         pelnotec.TaskBaseline7Work X = null;
+         pelnotec.TaskBaseline7Work result = null;
 
          // Read value
-         Duration D = aMPXJTask.getBaselineWork(7);
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJTask.getBaselineWork(7);
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit is kept with the amount, for example 8 hours stays in hours.
-               X = new pelnotec.TaskBaseline7Work(_Factory.Make(V, U));
+               result = new pelnotec.TaskBaseline7Work(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aTask.Baseline7Work = X;
+         aTask.Baseline7Work = result;
       }
    }
 }

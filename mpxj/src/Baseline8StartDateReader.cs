@@ -10,14 +10,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskBaseline8StartDate worker_Date = null;
+      pelnotec.TaskBaseline8StartDate result = null;
       Date mpxjDate = aMPXJTask.getBaselineStart(8);
       if (mpxjDate != null)
       {
         var value = new JavaDate(mpxjDate);
-        worker_Date = new pelnotec.TaskBaseline8StartDate(value.Value);
+        result = new pelnotec.TaskBaseline8StartDate(value.Value);
       }
-      aTask.Baseline8StartDate = worker_Date;
+      aTask.Baseline8StartDate = result;
     }
   }
 }

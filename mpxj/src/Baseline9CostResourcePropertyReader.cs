@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceBaseline9Cost t_T = null;
+    pelnotec.ResourceBaseline9Cost t_result = null;
     java.lang.Number t_number = aMPXJResource.getBaselineCost(9);
 
     if(t_number != null)
@@ -19,12 +19,12 @@ namespace mpxj
      // 12.5 is copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceBaseline9Cost(t_d);
+      t_result = new pelnotec.ResourceBaseline9Cost(t_d);
      }
     }
 
     // The field is always assigned, so a missing baseline clears any earlier value.
-    aResource.Baseline9Cost = t_T;
+    aResource.Baseline9Cost = t_result;
    }
  }
 }

@@ -10,14 +10,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskBaseline9FinishDate worker_Date = null;
+      pelnotec.TaskBaseline9FinishDate result = null;
       Date mpxjDate = aMPXJTask.getBaselineFinish(9);
       if (mpxjDate != null)
       {
         var value = new JavaDate(mpxjDate);
-        worker_Date = new pelnotec.TaskBaseline9FinishDate(value.Value);
+        result = new pelnotec.TaskBaseline9FinishDate(value.Value);
       }
-      aTask.Baseline9FinishDate = worker_Date;
+      aTask.Baseline9FinishDate = result;
     }
   }
 }

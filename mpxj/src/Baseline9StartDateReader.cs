@@ -14,20 +14,20 @@ namespace mpxj
          ProjectFile aMPXJProjectFile,
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
-         pelnotec.TaskBaseline9StartDate X = null;
+         pelnotec.TaskBaseline9StartDate result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getBaselineStart(9);
+         java.util.Date date = aMPXJTask.getBaselineStart(9);
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskBaseline9StartDate(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskBaseline9StartDate(javaDate.Value);
          }
 
          // Write value
-         aTask.Baseline9StartDate = X;
+         aTask.Baseline9StartDate = result;
       }
    }
 }

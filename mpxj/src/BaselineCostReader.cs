@@ -12,10 +12,10 @@ namespace mpxj
             pelnotec.TaskBaselineCost taskBaselineCost = null;
             // The library returns a boxed Java number, so the value is unwrapped through
             // doubleValue before comparing.
-            java.lang.Number number = (java.lang.Number)aMPXJTask.getBaselineCost();
+            java.lang.Number number = aMPXJTask.getBaselineCost();
             if (number != null)
             {
-                double taskBaselineCostValue = (double)number.doubleValue();
+                double taskBaselineCostValue = number.doubleValue();
                 if (taskBaselineCostValue != 0)
                 {
                     taskBaselineCost = new pelnotec.TaskBaselineCost(taskBaselineCostValue);

@@ -16,8 +16,8 @@ namespace mpxj
 			java.util.Date vMPXJValue = aMPXJTask.getBaselineStart();
 			if (vMPXJValue != null)
 			{
-				System.DateTime vValueValue1 = new JavaDate(vMPXJValue).Value;
-				vValue = new pelnotec.TaskBaselineStartDate(vValueValue1); 
+				System.DateTime vStartDate = new JavaDate(vMPXJValue).Value;
+				vValue = new pelnotec.TaskBaselineStartDate(vStartDate); 
 			}
 			aTask.BaselineStartDate = vValue;
 		}

@@ -13,7 +13,7 @@ namespace mpxj
             java.lang.Number number = null;
             if (number != null)
             {
-                double d = (double)number.doubleValue();
+                double d = number.doubleValue();
                 if (d != 0)
                 {
                     taskBudgetCost = new pelnotec.TaskBudgetCost(d);

@@ -28,9 +28,9 @@ namespace mpxj
         var calendar = new pelnotec.Calendar();
 
         // Each property reader fills one field of the new calendar.
-        foreach (CalendarPropertyReader worker_CalendarPropertyReader in this._PropertyReaders)
+        foreach (CalendarPropertyReader reader in this._PropertyReaders)
         {
-          worker_CalendarPropertyReader.Read(mpxjCalendar, calendar);
+          reader.Read(mpxjCalendar, calendar);
         }
 
         calendarList.Add(calendar);

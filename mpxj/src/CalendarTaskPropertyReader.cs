@@ -16,9 +16,7 @@ namespace mpxj
 			net.sf.mpxj.ProjectCalendar pc = aMPXJTask.getCalendar();
 			if(pc != null)
 			{		
-				// Assumes the calendar's unique ID is an Integer; any other Number type fails this
-				// cast.
-				pelnotec.CalendarUniqueID id = new pelnotec.CalendarUniqueID(((java.lang.Integer)pc.getUniqueID()).intValue());
+				pelnotec.CalendarUniqueID id = new pelnotec.CalendarUniqueID(pc.getUniqueID().intValue());
 				pelnotec.Calendar c = aFinderBag.CalendarFinder.Find(id);
 				if(c != null)
 				{

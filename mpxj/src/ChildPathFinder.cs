@@ -39,15 +39,16 @@ namespace mpxj
         string
         fileName = System.IO.Path.GetFileName(aSubProjectPath);
 
-        subProjectDirectory =
+        string
+        subProjectPath =
         System.IO.Path.Combine(subProjectDirectory,fileName);
 
-        result = File.Exists(subProjectDirectory);
+        result = File.Exists(subProjectPath);
 
         // The path is recorded only when the file exists.
         if(result)
         {
-          SetPath(subProjectDirectory);
+          SetPath(subProjectPath);
         }
       }
 

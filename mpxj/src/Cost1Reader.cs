@@ -9,11 +9,11 @@ namespace mpxj
         public override void Read(Task aMPXJTask, pelnotec.Task aTask, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
         {
             pelnotec.TaskCost1 taskCost1 = null;
-            java.lang.Number number = (java.lang.Number)aMPXJTask.getCost1();
+            java.lang.Number number = aMPXJTask.getCost1();
             if (number != null)
             {
                 // doubleValue unboxes any Java Number subtype before comparing with 0.
-                double d = (double)number.doubleValue();
+                double d = number.doubleValue();
                 if (d != 0)
                 {
                     taskCost1 = new pelnotec.TaskCost1(d);

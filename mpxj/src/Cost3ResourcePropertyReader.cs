@@ -12,11 +12,11 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getCost3();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// A zero cost counts as unset and gives null; negative costs are kept as they are.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceCost3(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceCost3(vAmount); 
 				}
 			}
 			aResource.Cost3 = vValue;

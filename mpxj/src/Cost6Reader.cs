@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskCost6 t_T = null;
+    pelnotec.TaskCost6 t_result = null;
     java.lang.Number t_number = aMPXJTask.getCost6();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A zero cost leaves the field null, the same as a missing one.
      if(t_d != 0)
      {
-      t_T = new pelnotec.TaskCost6(t_d);
+      t_result = new pelnotec.TaskCost6(t_d);
      }
     }
 
     // The field is always assigned, so an older value is cleared when the input is empty.
-    aTask.Cost6 = t_T;
+    aTask.Cost6 = t_result;
    }
  }
 }

@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceCost6 X = null;
+         pelnotec.ResourceCost6 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getCost6();
+         java.lang.Number number = aMPXJResource.getCost6();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double first, so a zero cost of any numeric type is dropped.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.ResourceCost6(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.ResourceCost6(value);
             }
          }
 
          // Write value
-         aResource.Cost6 = X;
+         aResource.Cost6 = result;
       }
    }
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceCost7 t_T = null;
+    pelnotec.ResourceCost7 t_result = null;
     java.lang.Number t_number = aMPXJResource.getCost7();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A zero cost is treated as unset. Negative costs are still copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceCost7(t_d);
+      t_result = new pelnotec.ResourceCost7(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero cost clears an earlier value.
-    aResource.Cost7 = t_T;
+    aResource.Cost7 = t_result;
    }
  }
 }

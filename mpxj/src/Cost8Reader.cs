@@ -15,22 +15,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskCost8 X = null;
+         pelnotec.TaskCost8 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJTask.getCost8();
+         java.lang.Number number = aMPXJTask.getCost8();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double first, so a zero cost of any numeric type is dropped.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.TaskCost8(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.TaskCost8(value);
             }
          }
 
          // Write value
-         aTask.Cost8 = X;
+         aTask.Cost8 = result;
       }
    }
 }

@@ -9,11 +9,11 @@ namespace mpxj
         public override void Read(Resource aMPXJResource, pelnotec.Resource aResource, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
         {
             pelnotec.ResourceCost9 resourceCost9 = null;
-            java.lang.Number n = (java.lang.Number)aMPXJResource.getCost9();
+            java.lang.Number n = aMPXJResource.getCost9();
             if (n != null)
             {
                 // The unboxed double is compared to exact 0. Tiny non-zero amounts are still kept.
-                double d = (double)n.doubleValue();
+                double d = n.doubleValue();
                 if (d != 0)
                 {
                     resourceCost9 = new pelnotec.ResourceCost9(d);

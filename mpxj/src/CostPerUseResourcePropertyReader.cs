@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getCostPerUse();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// A cost per use of zero counts as unset and gives null; any nonzero amount,
 				// negative included, is stored.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceCostPerUse(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceCostPerUse(vAmount); 
 				}
 			}
 			aResource.CostPerUse = vValue;

@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getCost();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// A zero cost counts as unset and gives null; negative amounts are still stored as
 				// they are.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceCost(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceCost(vAmount); 
 				}
 			}
 			aResource.Cost = vValue;

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskCostVariance t_T = null;
+    pelnotec.TaskCostVariance t_result = null;
     java.lang.Number t_number = aMPXJTask.getCostVariance();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A zero variance is treated as unset, while negative variances are copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.TaskCostVariance(t_d);
+      t_result = new pelnotec.TaskCostVariance(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero variance clears an earlier value.
-    aTask.CostVariance = t_T;
+    aTask.CostVariance = t_result;
    }
  }
 }

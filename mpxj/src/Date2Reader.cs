@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskDate2 X = null;
+         pelnotec.TaskDate2 result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getDate2();
+         java.util.Date date = aMPXJTask.getDate2();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskDate2(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskDate2(javaDate.Value);
          }
 
          // Write value
-         aTask.Date2 = X;
+         aTask.Date2 = result;
       }
    }
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskDate3 t_T = null;
+    pelnotec.TaskDate3 t_result = null;
     java.util.Date t_date = aMPXJTask.getDate3();
 
     if(t_date != null)
@@ -16,12 +16,12 @@ namespace mpxj
      JavaDate t_javaDate = new JavaDate(t_date);
      // The date is copied field by field through JavaDate, which reads it in the calendar's
      // default time zone.
-     t_T = new pelnotec.TaskDate3(t_javaDate.Value);
+     t_result = new pelnotec.TaskDate3(t_javaDate.Value);
     }
 
     // The field is assigned on every call, so a missing date clears any value left from an earlier
     // read.
-    aTask.Date3 = t_T;
+    aTask.Date3 = t_result;
    }
  }
 }

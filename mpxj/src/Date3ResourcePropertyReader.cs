@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceDate3 X = null;
+         pelnotec.ResourceDate3 result = null;
 
          // Read value
-         java.util.Date R = aMPXJResource.getDate3();
+         java.util.Date date = aMPXJResource.getDate3();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.ResourceDate3(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.ResourceDate3(javaDate.Value);
          }
 
          // Write value
-         aResource.Date3 = X;
+         aResource.Date3 = result;
       }
    }
 }

@@ -10,14 +10,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskDate7 worker_Date = null;
+      pelnotec.TaskDate7 result = null;
       Date mpxjDate = aMPXJTask.getDate7();
       if (mpxjDate != null)
       {
         var value = new JavaDate(mpxjDate);
-        worker_Date = new pelnotec.TaskDate7(value.Value);
+        result = new pelnotec.TaskDate7(value.Value);
       }
-      aTask.Date7 = worker_Date;
+      aTask.Date7 = result;
     }
   }
 }

@@ -25,23 +25,23 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
          // Stays null for a zero duration, so zero and absent look the same afterwards.
-         pelnotec.ResourceDuration1 X = null;
+         pelnotec.ResourceDuration1 result = null;
 
          // Read value
-         Duration D = aMPXJResource.getDuration1();
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJResource.getDuration1();
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit is kept with the amount so the duration keeps its original scale.
-               X = new pelnotec.ResourceDuration1(_Factory.Make(V, U));
+               result = new pelnotec.ResourceDuration1(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aResource.Duration1 = X;
+         aResource.Duration1 = result;
       }
    }
 }

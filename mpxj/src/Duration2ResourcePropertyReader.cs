@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.ResourceDuration2 t_T = null;
+   pelnotec.ResourceDuration2 t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJResource.getDuration2();
 
    if(t_duration != null)
@@ -36,12 +36,12 @@ namespace mpxj
     {
      // The factory keeps the source unit with the amount. For example, 1.5 with hours stays 1.5
      // hours.
-     t_T = new pelnotec.ResourceDuration2(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.ResourceDuration2(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a null or zero duration clears an older value.
-   aResource.Duration2 = t_T;
+   aResource.Duration2 = t_result;
   }
  }
 }

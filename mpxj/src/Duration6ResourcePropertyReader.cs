@@ -15,13 +15,13 @@ namespace mpxj
 			if (xmlValue != null)
 			{
 				net.sf.mpxj.TimeUnit timeUnit = xmlValue.getUnits();
-				double moneyValue = xmlValue.getDuration();
+				double amount = xmlValue.getDuration();
 
 				// Zero duration counts as missing, so Duration6 stays null; the unit is passed on
 				// with nonzero amounts.
-				if (moneyValue != 0.0)
+				if (amount != 0.0)
 				{
-					value = new pelnotec.ResourceDuration6(_Factory.Make(moneyValue, timeUnit));
+					value = new pelnotec.ResourceDuration6(_Factory.Make(amount, timeUnit));
 				}
 			}
 			aResource.Duration6 = value;

@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.TaskDuration7 t_T = null;
+   pelnotec.TaskDuration7 t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJTask.getDuration7();
 
    if(t_duration != null)
@@ -35,12 +35,12 @@ namespace mpxj
     if(t_duration_d != 0)
     {
      // The factory keeps the source unit with the amount, so 3 days stays 3 days.
-     t_T = new pelnotec.TaskDuration7(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.TaskDuration7(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero duration clears an earlier value.
-   aTask.Duration7= t_T;
+   aTask.Duration7= t_result;
   }
  }
 }

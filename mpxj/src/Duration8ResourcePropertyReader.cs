@@ -26,23 +26,23 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // Stays null for a zero duration, so zero and absent look the same afterwards.
-         pelnotec.ResourceDuration8 X = null;
+         pelnotec.ResourceDuration8 result = null;
 
          // Read value
-         Duration D = aMPXJResource.getDuration8();
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJResource.getDuration8();
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit is kept with the amount so the duration keeps its original scale.
-               X = new pelnotec.ResourceDuration8(_Factory.Make(V, U));
+               result = new pelnotec.ResourceDuration8(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aResource.Duration8 = X;
+         aResource.Duration8 = result;
       }
    }
 }

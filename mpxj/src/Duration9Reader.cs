@@ -26,23 +26,23 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // Stays null unless a non-zero duration is found, so a zero duration is stored as absent.
-         pelnotec.TaskDuration9 X = null;
+         pelnotec.TaskDuration9 result = null;
 
          // Read value
-         Duration D = aMPXJTask.getDuration9();
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJTask.getDuration9();
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit is passed along with the amount, so the factory keeps the source unit.
-               X = new pelnotec.TaskDuration9(_Factory.Make(V, U));
+               result = new pelnotec.TaskDuration9(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aTask.Duration9 = X;
+         aTask.Duration9 = result;
       }
    }
 }

@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.ResourceDuration9 t_T = null;
+   pelnotec.ResourceDuration9 t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJResource.getDuration9();
 
    if(t_duration != null)
@@ -36,12 +36,12 @@ namespace mpxj
     if(t_duration_d != 0)
     {
      // The amount and its unit go to the factory together, so 2 weeks is not read as 2 days.
-     t_T = new pelnotec.ResourceDuration9(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.ResourceDuration9(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing duration clears an older value.
-   aResource.Duration9 = t_T;
+   aResource.Duration9 = t_result;
   }
  }
 }

@@ -25,14 +25,14 @@ namespace mpxj
                 uniqueID += externalTask.getSubprojectTasksUniqueIDOffset().intValue();
                 var uniqueIDTemp = new pelnotec.TaskUniqueID(uniqueID);
                 // A link to a task of a project that was not read (no task found) is left out.
-                var task2 = aAllTaskDictionary.Find(uniqueIDTemp);
-                if (task2 == null)
+                var targetTask = aAllTaskDictionary.Find(uniqueIDTemp);
+                if (targetTask == null)
                     continue;
-                var p2pRelation = new pelnotec.Relation();
+                var predecessorRelation = new pelnotec.Relation();
 
-                p2pRelation.Task = new pelnotec.RelationTask(task2);
-                p2pRelation.Type = new pelnotec.RelationType(typeFactory.Make(relation.getType()));
-                p2pRelation.IsExternal = new pelnotec.RelationIsExternal(true);
+                predecessorRelation.Task = new pelnotec.RelationTask(targetTask);
+                predecessorRelation.Type = new pelnotec.RelationType(typeFactory.Make(relation.getType()));
+                predecessorRelation.IsExternal = new pelnotec.RelationIsExternal(true);
 
                 // Predecessor and successor sets are created the first time they are needed, so
                 // tasks with no links keep null.
@@ -41,20 +41,20 @@ namespace mpxj
                     task.Predecessors = new pelnotec.TaskPredecessors(new pelnotec.Set<pelnotec.Relation>());
                 }
 
-                task.Predecessors.Value.Add(p2pRelation);
+                task.Predecessors.Value.Add(predecessorRelation);
 
-                var p2pRelation2 = new pelnotec.Relation();
+                var successorRelation = new pelnotec.Relation();
 
-                p2pRelation2.Task = new pelnotec.RelationTask(task);
-                p2pRelation2.Type = new pelnotec.RelationType(typeFactory.Make(relation.getType()));
-                p2pRelation2.IsExternal = new pelnotec.RelationIsExternal(true);
+                successorRelation.Task = new pelnotec.RelationTask(task);
+                successorRelation.Type = new pelnotec.RelationType(typeFactory.Make(relation.getType()));
+                successorRelation.IsExternal = new pelnotec.RelationIsExternal(true);
 
-                if (task2.Successors == null)
+                if (targetTask.Successors == null)
                 {
-                    task2.Successors = new pelnotec.TaskSuccessors(new pelnotec.Set<pelnotec.Relation>());
+                    targetTask.Successors = new pelnotec.TaskSuccessors(new pelnotec.Set<pelnotec.Relation>());
                 }
 
-                task2.Successors.Value.Add(p2pRelation2);
+                targetTask.Successors.Value.Add(successorRelation);
             }
         }
     }

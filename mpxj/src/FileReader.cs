@@ -16,9 +16,8 @@ namespace mpxj
 		{
 			if(!System.IO.File.Exists(aFileName))
 			{
-				pelnotec.ExceptionMessage ssm = new pelnotec.ExceptionMessage(this.GetType().Name, "checkFileExists", string.Format("File {0} does not exist.", aFileName));
-				string ssend = ssm.Value;
-				throw new Exception(ssend);
+				pelnotec.ExceptionMessage exceptionMessage = new pelnotec.ExceptionMessage(this.GetType().Name, "checkFileExists", string.Format("File {0} does not exist.", aFileName));
+				throw new Exception(exceptionMessage.Value);
 			}
 		}
 
@@ -31,9 +30,8 @@ namespace mpxj
 			mr.setPreserveNoteFormatting(true);
 			
 			java.io.File f = new java.io.File(aFileName);
-			net.sf.mpxj.ProjectFile pf = mr.read(f);
 
-			return pf;
+			return mr.read(f);
 		}
 
 

@@ -26,10 +26,9 @@ namespace mpxj
             // Note formatting is preserved, so note text keeps the form the file stores.
             MPPReader mppReader = new MPPReader();
             mppReader.setPreserveNoteFormatting(true);
-            java.io.File tarFile = new java.io.File(fileName);
-            ProjectFile mpxjProjectFile = mppReader.read(tarFile);
+            java.io.File projectFile = new java.io.File(fileName);
 
-            return mpxjProjectFile;
+            return mppReader.read(projectFile);
         }
 
         /// <summary>
@@ -52,8 +51,8 @@ namespace mpxj
             // file adds null to this list.
             foreach(pelnotec.Task t in inputTasks)
             {
-                java.lang.Integer a = new java.lang.Integer(t.UniqueID.Value);
-                mpxjProjectTasks.Add(mpxjProjectFile.getTaskByUniqueID(a));
+                java.lang.Integer uniqueID = new java.lang.Integer(t.UniqueID.Value);
+                mpxjProjectTasks.Add(mpxjProjectFile.getTaskByUniqueID(uniqueID));
             }
 
             // The execution of mpxj based filter.

@@ -10,14 +10,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskFinishDate4 worker_Date = null;
+      pelnotec.TaskFinishDate4 result = null;
       Date mpxjDate = aMPXJTask.getFinish4();
       if (mpxjDate != null)
       {
         var value = new JavaDate(mpxjDate);
-        worker_Date = new pelnotec.TaskFinishDate4(value.Value);
+        result = new pelnotec.TaskFinishDate4(value.Value);
       }
-      aTask.FinishDate4 = worker_Date;
+      aTask.FinishDate4 = result;
     }
   }
 }

@@ -16,20 +16,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceFinishDate5 X = null;
+         pelnotec.ResourceFinishDate5 result = null;
 
          // Read value
-         java.util.Date R = aMPXJResource.getFinish5();
+         java.util.Date date = aMPXJResource.getFinish5();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.ResourceFinishDate5(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.ResourceFinishDate5(javaDate.Value);
          }
 
          // Write value
-         aResource.FinishDate5 = X;
+         aResource.FinishDate5 = result;
       }
    }
 }

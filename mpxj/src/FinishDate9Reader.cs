@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskFinishDate9 X = null;
+         pelnotec.TaskFinishDate9 result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getFinish9();
+         java.util.Date date = aMPXJTask.getFinish9();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskFinishDate9(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskFinishDate9(javaDate.Value);
          }
 
          // Write value
-         aTask.FinishDate9 = X;
+         aTask.FinishDate9 = result;
       }
    }
 }

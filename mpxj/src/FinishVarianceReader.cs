@@ -20,12 +20,12 @@ namespace mpxj
 			if (vMPXJValue != null)
 			{
 				net.sf.mpxj.TimeUnit vMPXJValueUnit = vMPXJValue.getUnits();
-				double vPELNOTECValueValue1 = vMPXJValue.getDuration();
+				double vAmount = vMPXJValue.getDuration();
 				// A zero variance, meaning on time, counts as unset and gives null; early and late
 				// variances of either sign are kept.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskFinishVariance(_Factory.Make(vPELNOTECValueValue1, vMPXJValueUnit)); 
+					vValue = new pelnotec.TaskFinishVariance(_Factory.Make(vAmount, vMPXJValueUnit)); 
 				}
 			}
 			aTask.FinishVariance = vValue;

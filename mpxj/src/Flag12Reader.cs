@@ -8,17 +8,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskFlag12 t_T = null;
+    pelnotec.TaskFlag12 t_result = null;
     bool t_b = aMPXJTask.getFlag12();
 
     // Only true is copied, so false and unset both give null.
     if(t_b == true)
     {
-     t_T = new pelnotec.TaskFlag12(t_b);
+     t_result = new pelnotec.TaskFlag12(t_b);
     }
 
     // The field is always assigned, clearing any earlier value.
-    aTask.Flag12 = t_T;
+    aTask.Flag12 = t_result;
    }
  }
 }

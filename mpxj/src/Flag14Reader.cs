@@ -16,18 +16,18 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // A false flag is stored as null, so only true values are ever written.
-         pelnotec.TaskFlag14 X = null;
+         pelnotec.TaskFlag14 result = null;
 
          // Read value
-         bool V = aMPXJTask.getFlag14();
+         bool flag = aMPXJTask.getFlag14();
 
          // Check for nil value
-         if (V) {
-            X = new pelnotec.TaskFlag14(V);
+         if (flag) {
+            result = new pelnotec.TaskFlag14(flag);
          }
 
          // Write value
-         aTask.Flag14 = X;
+         aTask.Flag14 = result;
       }
    }
 }

@@ -8,17 +8,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceFlag15 t_T = null;
+    pelnotec.ResourceFlag15 t_result = null;
     bool t_b = aMPXJResource.getFlag15();
 
     // Only a true flag is stored. False is not distinguishable from unset afterwards.
     if(t_b == true)
     {
-     t_T = new pelnotec.ResourceFlag15(t_b);
+     t_result = new pelnotec.ResourceFlag15(t_b);
     }
 
     // The field is always assigned, clearing any earlier value.
-    aResource.Flag15 = t_T;
+    aResource.Flag15 = t_result;
    }
  }
 }

@@ -16,18 +16,18 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // A false flag is stored as null, so only true values are ever written.
-         pelnotec.ResourceFlag18 X = null;
+         pelnotec.ResourceFlag18 result = null;
 
          // Read value
-         bool V = aMPXJResource.getFlag18();
+         bool flag = aMPXJResource.getFlag18();
 
          // Check for nil value
-         if (V) {
-            X = new pelnotec.ResourceFlag18(V);
+         if (flag) {
+            result = new pelnotec.ResourceFlag18(flag);
          }
 
          // Write value
-         aResource.Flag18 = X;
+         aResource.Flag18 = result;
       }
    }
 }

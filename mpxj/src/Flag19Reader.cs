@@ -8,13 +8,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskFlag19 worker_Boole = null;
+      pelnotec.TaskFlag19 result = null;
       bool mpxjValue = aMPXJTask.getFlag19();
       if (mpxjValue == true)
       {
-        worker_Boole = new pelnotec.TaskFlag19(mpxjValue);
+        result = new pelnotec.TaskFlag19(mpxjValue);
       }
-      aTask.Flag19 = worker_Boole;
+      aTask.Flag19 = result;
     }
   }
 }

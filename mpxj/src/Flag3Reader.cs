@@ -8,13 +8,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskFlag3 worker_Boole = null;
+      pelnotec.TaskFlag3 result = null;
       bool mpxjValue = aMPXJTask.getFlag3();
       if (mpxjValue == true)
       {
-        worker_Boole = new pelnotec.TaskFlag3(mpxjValue);
+        result = new pelnotec.TaskFlag3(mpxjValue);
       }
-      aTask.Flag3 = worker_Boole;
+      aTask.Flag3 = result;
     }
   }
 }

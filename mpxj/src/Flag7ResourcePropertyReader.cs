@@ -16,18 +16,18 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // A false flag is stored as null, so only true values are ever written.
-         pelnotec.ResourceFlag7 X = null;
+         pelnotec.ResourceFlag7 result = null;
 
          // Read value
-         bool V = aMPXJResource.getFlag7();
+         bool flag = aMPXJResource.getFlag7();
 
          // Check for nil value
-         if (V) {
-            X = new pelnotec.ResourceFlag7(V);
+         if (flag) {
+            result = new pelnotec.ResourceFlag7(flag);
          }
 
          // Write value
-         aResource.Flag7 = X;
+         aResource.Flag7 = result;
       }
    }
 }

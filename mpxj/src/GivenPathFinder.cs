@@ -10,11 +10,11 @@ namespace mpxj
       public override bool Find(string aParentPath, string aSubProjectPath) {
          // The path is set only when the file exists, and the result tells the caller whether it
          // was found.
-         bool X = File.Exists(aSubProjectPath);
-         if (X) {
+         bool exists = File.Exists(aSubProjectPath);
+         if (exists) {
             SetPath(aSubProjectPath);
          }
-         return X;
+         return exists;
       }
    }
 }

@@ -10,13 +10,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskID worker_ID = null;
+      pelnotec.TaskID result = null;
       Integer mpxjID = aMPXJTask.getID();
       if (mpxjID != null)
       {
-        worker_ID = new pelnotec.TaskID(mpxjID.intValue());
+        result = new pelnotec.TaskID(mpxjID.intValue());
       }
-      aTask.ID = worker_ID;
+      aTask.ID = result;
     }
   }
 }

@@ -8,17 +8,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceIsEnterprise t_T = null;
+    pelnotec.ResourceIsEnterprise t_result = null;
     bool t_b = aMPXJResource.getEnterprise();
 
     // Only true is stored, so false and unset both give null.
     if(t_b == true)
     {
-     t_T = new pelnotec.ResourceIsEnterprise(t_b);
+     t_result = new pelnotec.ResourceIsEnterprise(t_b);
     }
 
     // The field is always assigned, so a false flag clears an earlier value.
-    aResource.IsEnterprise = t_T;
+    aResource.IsEnterprise = t_result;
    }
  }
 }

@@ -8,14 +8,14 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskIsSummary worker_IsSummary = null;
+      pelnotec.TaskIsSummary result = null;
       var value = aMPXJTask.getSummary();
       // A false value is stored as null, so the model treats "not a summary" the same as "unset".
       if (value==true)
       {
-        worker_IsSummary = new pelnotec.TaskIsSummary(value);
+        result = new pelnotec.TaskIsSummary(value);
       }
-      aTask.IsSummary = worker_IsSummary;
+      aTask.IsSummary = result;
     }
   }
 }

@@ -16,18 +16,18 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // A false flag is stored as null, so only true values are ever written.
-         pelnotec.TaskLevelingCanSplit X = null;
+         pelnotec.TaskLevelingCanSplit result = null;
 
          // Read value
-         bool V = aMPXJTask.getLevelingCanSplit();
+         bool flag = aMPXJTask.getLevelingCanSplit();
 
          // Check for nil value
-         if (V) {
-            X = new pelnotec.TaskLevelingCanSplit(V);
+         if (flag) {
+            result = new pelnotec.TaskLevelingCanSplit(flag);
          }
 
          // Write value
-         aTask.LevelingCanSplit = X;
+         aTask.LevelingCanSplit = result;
       }
    }
 }

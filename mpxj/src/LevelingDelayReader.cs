@@ -25,23 +25,23 @@ namespace mpxj
          pelnotec.FinderBag    aFinderBag) {
 
          // Stays null for a zero delay, so "no delay" and "absent" look the same afterwards.
-         pelnotec.TaskLevelingDelay X = null;
+         pelnotec.TaskLevelingDelay result = null;
 
          // Read value
-         Duration D = aMPXJTask.getLevelingDelay();
-         if (D != null) {
-            TimeUnit U = D.getUnits();
-            double   V = D.getDuration();
+         Duration duration = aMPXJTask.getLevelingDelay();
+         if (duration != null) {
+            TimeUnit unit = duration.getUnits();
+            double   amount = duration.getDuration();
 
             // Check for nil value
-            if (V != 0) {
+            if (amount != 0) {
                // The unit goes with the amount so the delay keeps its original scale.
-               X = new pelnotec.TaskLevelingDelay(_Factory.Make(V, U));
+               result = new pelnotec.TaskLevelingDelay(_Factory.Make(amount, unit));
             }
          }
 
          // Write value
-         aTask.LevelingDelay = X;
+         aTask.LevelingDelay = result;
       }
    }
 }

@@ -19,10 +19,10 @@ namespace mpxj
       }
 
       public pelnotec.ResourcePool Find(string aLocation) {
-         pelnotec.ResourcePool X;
+         pelnotec.ResourcePool pool;
          // An unknown location leaves the result null instead of throwing.
-         _ResourcePools.TryGetValue(aLocation, out X);
-         return X;
+         _ResourcePools.TryGetValue(aLocation, out pool);
+         return pool;
       }
 
 	}

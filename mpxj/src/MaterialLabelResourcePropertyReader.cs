@@ -9,9 +9,8 @@ namespace mpxj
 		public override void Read(net.sf.mpxj.Resource aMPXJResource, pelnotec.Resource aResource, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, FinderBag aFinderBag)
 		{
 			ResourceMaterialLabel lResourceMaterialLabel = null;
-			// The cast keeps the value as a string; empty and null labels both leave the property
-			// null.
-			string lMaterialLabel = (string)aMPXJResource.getMaterialLabel();
+			// Empty and null labels both leave the property null.
+			string lMaterialLabel = aMPXJResource.getMaterialLabel();
 			
 			if (lMaterialLabel != String.Empty && lMaterialLabel != null)
 			{

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceMaxUnits t_T = null;
+    pelnotec.ResourceMaxUnits t_result = null;
     java.lang.Number t_number = aMPXJResource.getMaxUnits();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // Zero max units is skipped, so the field is null for 0 as well as for missing.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceMaxUnits(t_d);
+      t_result = new pelnotec.ResourceMaxUnits(t_d);
      }
     }
 
     // The field is always assigned, clearing any older value when there is no input.
-    aResource.MaxUnits = t_T;
+    aResource.MaxUnits = t_result;
    }
  }
 }

@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskNotes X = null;
+         pelnotec.TaskNotes result = null;
 
          // Read value
-         string V = aMPXJTask.getNotes();
+         string text = aMPXJTask.getNotes();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // The plain string is wrapped in rich text because the property holds rich text.
-            X = new pelnotec.TaskNotes(new pelnotec.RichText(V));
+            result = new pelnotec.TaskNotes(new pelnotec.RichText(text));
          }
 
          // Write value
-         aTask.Notes = X;
+         aTask.Notes = result;
       }
    }
 }

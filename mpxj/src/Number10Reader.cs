@@ -14,10 +14,10 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJTask.getNumber10();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
-				if (vPELNOTECValueValue1 != 0)
+				double vAmount = vMPXJValue.doubleValue();
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskNumber10(vPELNOTECValueValue1); 
+					vValue = new pelnotec.TaskNumber10(vAmount); 
 				}
 			}
 			aTask.Number10 = vValue;

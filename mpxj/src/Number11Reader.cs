@@ -10,17 +10,17 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskNumber11 worker_Number = null;
+      pelnotec.TaskNumber11 result = null;
       Number mpxjNumber = aMPXJTask.getNumber11();
       if (mpxjNumber != null)
       {
         double doubleValue = mpxjNumber.doubleValue();
         if (doubleValue != 0)
         {
-          worker_Number = new pelnotec.TaskNumber11(doubleValue);
+          result = new pelnotec.TaskNumber11(doubleValue);
         }
       }
-      aTask.Number11 = worker_Number;
+      aTask.Number11 = result;
     }
   }
 }

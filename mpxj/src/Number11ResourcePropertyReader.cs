@@ -16,23 +16,23 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceNumber11 X = null;
+         pelnotec.ResourceNumber11 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getNumber11();
+         java.lang.Number number = aMPXJResource.getNumber11();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts the Java number to a double before the zero check, so any numeric type is
             // accepted.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.ResourceNumber11(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.ResourceNumber11(value);
             }
          }
 
          // Write value
-         aResource.Number11 = X;
+         aResource.Number11 = result;
       }
    }
 }

@@ -15,22 +15,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskNumber13 X = null;
+         pelnotec.TaskNumber13 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJTask.getNumber13();
+         java.lang.Number number = aMPXJTask.getNumber13();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double before the zero check, so any numeric type is accepted.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.TaskNumber13(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.TaskNumber13(value);
             }
          }
 
          // Write value
-         aTask.Number13 = X;
+         aTask.Number13 = result;
       }
    }
 }

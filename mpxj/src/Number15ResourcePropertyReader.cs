@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getNumber15();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// Zero counts as unset and gives null; any nonzero value, negative included, is
 				// stored as it is.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceNumber15(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceNumber15(vAmount); 
 				}
 			}
 			aResource.Number15 = vValue;

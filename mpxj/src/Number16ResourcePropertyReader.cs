@@ -9,12 +9,12 @@ namespace mpxj
 			java.lang.Number xmlValue = aMPXJResource.getNumber16();
 			if (xmlValue != null)
 			{
-				double moneyValue = xmlValue.doubleValue();
+				double numberValue = xmlValue.doubleValue();
 				// Zero is treated like a missing number, so Number16 is null for both 0 and
 				// absent.
-				if (moneyValue != 0.0)
+				if (numberValue != 0.0)
 				{
-					value = new pelnotec.ResourceNumber16(moneyValue);
+					value = new pelnotec.ResourceNumber16(numberValue);
 				}
 			}
 			aResource.Number16 = value;

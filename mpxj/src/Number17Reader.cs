@@ -14,10 +14,10 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJTask.getNumber17();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
-				if (vPELNOTECValueValue1 != 0)
+				double vAmount = vMPXJValue.doubleValue();
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.TaskNumber17(vPELNOTECValueValue1); 
+					vValue = new pelnotec.TaskNumber17(vAmount); 
 				}
 			}
 			aTask.Number17 = vValue;

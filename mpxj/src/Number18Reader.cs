@@ -10,17 +10,17 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskNumber18 worker_Number = null;
+      pelnotec.TaskNumber18 result = null;
       Number mpxjNumber = aMPXJTask.getNumber18();
       if (mpxjNumber != null)
       {
         double doubleValue = mpxjNumber.doubleValue();
         if (doubleValue != 0)
         {
-          worker_Number = new pelnotec.TaskNumber18(doubleValue);
+          result = new pelnotec.TaskNumber18(doubleValue);
         }
       }
-      aTask.Number18 = worker_Number;
+      aTask.Number18 = result;
     }
   }
 }

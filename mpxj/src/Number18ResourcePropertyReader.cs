@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceNumber18 X = null;
+         pelnotec.ResourceNumber18 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getNumber18();
+         java.lang.Number number = aMPXJResource.getNumber18();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double before the zero check, so any numeric type is accepted.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.ResourceNumber18(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.ResourceNumber18(value);
             }
          }
 
          // Write value
-         aResource.Number18 = X;
+         aResource.Number18 = result;
       }
    }
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceNumber19 t_T = null;
+    pelnotec.ResourceNumber19 t_result = null;
     java.lang.Number t_number = aMPXJResource.getNumber19();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A value of 0 counts as no value, while negative numbers are still copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceNumber19(t_d);
+      t_result = new pelnotec.ResourceNumber19(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero number clears any earlier value.
-    aResource.Number19 = t_T;
+    aResource.Number19 = t_result;
    }
  }
 }

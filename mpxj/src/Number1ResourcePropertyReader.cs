@@ -10,12 +10,12 @@ namespace mpxj
         public override void Read(Resource aMPXJResource, pelnotec.Resource aResource, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
         {
             pelnotec.ResourceNumber1 resourceNumber1 = null;
-            java.lang.Number n = (java.lang.Number)aMPXJResource.getNumber1();
+            java.lang.Number n = aMPXJResource.getNumber1();
             if (n != null)
             {
                 // doubleValue turns any Java Number subtype into a double, so integer and decimal
                 // fields are handled alike.
-                double d = (double)n.doubleValue();
+                double d = n.doubleValue();
                 if (d != 0)
                 {
                     resourceNumber1 = new pelnotec.ResourceNumber1(d);

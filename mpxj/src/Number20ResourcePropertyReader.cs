@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceNumber20 t_T = null;
+    pelnotec.ResourceNumber20 t_result = null;
     java.lang.Number t_number = aMPXJResource.getNumber20();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // Zero counts as unset and leaves the field null. Negative numbers are still copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceNumber20(t_d);
+      t_result = new pelnotec.ResourceNumber20(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero number clears an earlier value.
-    aResource.Number20 = t_T;
+    aResource.Number20 = t_result;
    }
  }
 }

@@ -10,17 +10,17 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, 
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskNumber3 worker_Number = null;
+      pelnotec.TaskNumber3 result = null;
       Number mpxjNumber = aMPXJTask.getNumber3();
       if (mpxjNumber != null)
       {
         double doubleValue = mpxjNumber.doubleValue();
         if (doubleValue != 0)
         {
-          worker_Number = new pelnotec.TaskNumber3(doubleValue);
+          result = new pelnotec.TaskNumber3(doubleValue);
         }
       }
-      aTask.Number3 = worker_Number;
+      aTask.Number3 = result;
     }
   }
 }

@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceNumber5 X = null;
+         pelnotec.ResourceNumber5 result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getNumber5();
+         java.lang.Number number = aMPXJResource.getNumber5();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double before the zero check, so any numeric type is accepted.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.ResourceNumber5(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.ResourceNumber5(value);
             }
          }
 
          // Write value
-         aResource.Number5 = X;
+         aResource.Number5 = result;
       }
    }
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskNumber6 t_T = null;
+    pelnotec.TaskNumber6 t_result = null;
     java.lang.Number t_number = aMPXJTask.getNumber6();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // Zero is treated as unset and leaves the field null. Negative numbers are still copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.TaskNumber6(t_d);
+      t_result = new pelnotec.TaskNumber6(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero number clears any earlier value.
-    aTask.Number6 = t_T;
+    aTask.Number6 = t_result;
    }
  }
 }

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceNumber6 t_T = null;
+    pelnotec.ResourceNumber6 t_result = null;
     java.lang.Number t_number = aMPXJResource.getNumber6();
 
     if(t_number != null)
@@ -19,12 +19,12 @@ namespace mpxj
      // missing number.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceNumber6(t_d);
+      t_result = new pelnotec.ResourceNumber6(t_d);
      }
     }
 
     // The field is always assigned, so a null or zero number clears an earlier value.
-    aResource.Number6 = t_T;
+    aResource.Number6 = t_result;
    }
  }
 }

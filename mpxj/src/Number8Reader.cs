@@ -11,11 +11,11 @@ namespace mpxj
             ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
         {
             pelnotec.TaskNumber8 taskNumber8 = null;
-            java.lang.Number number = (java.lang.Number)aMPXJTask.getNumber8();
+            java.lang.Number number = aMPXJTask.getNumber8();
             if (number != null)
             {
                 // The boxed Java number is unboxed to a double before the exact zero test.
-                double d = (double)number.doubleValue();
+                double d = number.doubleValue();
                 if (d != 0)
                 {
                     taskNumber8 = new pelnotec.TaskNumber8(d);

@@ -9,12 +9,12 @@ namespace mpxj
         public override void Read(Resource aMPXJResource, pelnotec.Resource aResource, ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
         {
             pelnotec.ResourceNumber8 resourceNumber8 = null;
-            java.lang.Number n = (java.lang.Number)aMPXJResource.getNumber8();
+            java.lang.Number n = aMPXJResource.getNumber8();
             if (n != null)
             {
                 // The Java number is unboxed to a double before the zero test. A value such as 0.0
                 // counts as empty.
-                double d = (double)n.doubleValue();
+                double d = n.doubleValue();
                 if (d != 0)
                 {
                     resourceNumber8 = new pelnotec.ResourceNumber8(d);

@@ -12,12 +12,12 @@ namespace mpxj
 			java.lang.Number vMPXJValue = aMPXJResource.getNumber9();
 			if (vMPXJValue != null)
 			{
-				double vPELNOTECValueValue1 = vMPXJValue.doubleValue();
+				double vAmount = vMPXJValue.doubleValue();
 				// Zero counts as unset and gives null; any nonzero value, negative or fractional,
 				// is stored unchanged.
-				if (vPELNOTECValueValue1 != 0)
+				if (vAmount != 0)
 				{
-					vValue = new pelnotec.ResourceNumber9(vPELNOTECValueValue1); 
+					vValue = new pelnotec.ResourceNumber9(vAmount); 
 				}
 			}
 			aResource.Number9 = vValue;

@@ -10,17 +10,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskOutlineCode1 t_T = null;
+    pelnotec.TaskOutlineCode1 t_result = null;
     string t_s = aMPXJTask.getOutlineCode1();
 
     // A null or empty outline code leaves the field null.
     if(t_s != null && t_s != String.Empty)
     {
-     t_T = new pelnotec.TaskOutlineCode1(t_s);
+     t_result = new pelnotec.TaskOutlineCode1(t_s);
     }
 
     // The field is always assigned, so empty input clears any earlier value.
-    aTask.OutlineCode1 = t_T;
+    aTask.OutlineCode1 = t_result;
    }
  }
 }

@@ -15,19 +15,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskOutlineCode3 X = null;
+         pelnotec.TaskOutlineCode3 result = null;
 
          // Read value
-         string V = aMPXJTask.getOutlineCode3();
+         string text = aMPXJTask.getOutlineCode3();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty codes reach here.
-            X = new pelnotec.TaskOutlineCode3(V);
+            result = new pelnotec.TaskOutlineCode3(text);
          }
 
          // Write value
-         aTask.OutlineCode3 = X;
+         aTask.OutlineCode3 = result;
       }
    }
 }

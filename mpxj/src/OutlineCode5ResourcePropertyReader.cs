@@ -10,17 +10,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceOutlineCode5 t_T = null;
+    pelnotec.ResourceOutlineCode5 t_result = null;
     string t_s = aMPXJResource.getOutlineCode5();
 
     // An empty or null outline code leaves the field null.
     if(t_s != null && t_s != String.Empty)
     {
-     t_T = new pelnotec.ResourceOutlineCode5(t_s);
+     t_result = new pelnotec.ResourceOutlineCode5(t_s);
     }
 
     // The field is always assigned, so a missing code clears any value set before.
-    aResource.OutlineCode5 = t_T;
+    aResource.OutlineCode5 = t_result;
    }
  }
 }

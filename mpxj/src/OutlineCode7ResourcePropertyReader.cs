@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceOutlineCode7 X = null;
+         pelnotec.ResourceOutlineCode7 result = null;
 
          // Read value
-         string V = aMPXJResource.getOutlineCode7();
+         string text = aMPXJResource.getOutlineCode7();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty codes reach here.
-            X = new pelnotec.ResourceOutlineCode7(V);
+            result = new pelnotec.ResourceOutlineCode7(text);
          }
 
          // Write value
-         aResource.OutlineCode7 = X;
+         aResource.OutlineCode7 = result;
       }
    }
 }

@@ -8,13 +8,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, 
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskOutlineCode8 worker_Code = null;
+      pelnotec.TaskOutlineCode8 result = null;
       string mpxjCode = aMPXJTask.getOutlineCode8();
       if (mpxjCode != null && mpxjCode != string.Empty)
       {
-        worker_Code = new pelnotec.TaskOutlineCode8(mpxjCode);
+        result = new pelnotec.TaskOutlineCode8(mpxjCode);
       }
-      aTask.OutlineCode8 = worker_Code;
+      aTask.OutlineCode8 = result;
     }
   }
 }

@@ -8,18 +8,18 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceOverallocated t_T = null;
+    pelnotec.ResourceOverallocated t_result = null;
     bool t_b = aMPXJResource.getOverAllocated();
 
     // Only true is copied. False and unset both leave the field null, so the two can't be told
     // apart afterwards.
     if(t_b == true)
     {
-     t_T = new pelnotec.ResourceOverallocated(t_b);
+     t_result = new pelnotec.ResourceOverallocated(t_b);
     }
 
     // The field is always assigned, clearing any earlier value.
-    aResource.Overallocated = t_T;
+    aResource.Overallocated = t_result;
    }
  }
 }

@@ -25,29 +25,29 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceOvertimeRate X = null;
+         pelnotec.ResourceOvertimeRate result = null;
 
          // Read value
-         Rate O = aMPXJResource.getOvertimeRate();
-         if (O != null) {
+         Rate overtimeRate = aMPXJResource.getOvertimeRate();
+         if (overtimeRate != null) {
             // Only the amount decides whether the rate is stored; a zero amount gives null
             // whatever its unit.
-            double A = O.getAmount();
+            double amount = overtimeRate.getAmount();
 
             // Check for nil value
-            if (A != 0) {
-               double        D = 0;
-               TimeUnit      U = O.getUnits();
+            if (amount != 0) {
+               double        zeroAmount = 0;
+               TimeUnit      unit = overtimeRate.getUnits();
                // The time value carries only the rate's unit, with an amount of zero. For example,
                // 30 per hour becomes amount 30 with a zero-hour time value.
-               pelnotec.TimeValue V = _Factory.Make(D, U);       
-               pelnotec.ResourceRate R = new pelnotec.ResourceRate(A, V);
-               X = new pelnotec.ResourceOvertimeRate(R);
+               pelnotec.TimeValue unitTimeValue = _Factory.Make(zeroAmount, unit);       
+               pelnotec.ResourceRate rate = new pelnotec.ResourceRate(amount, unitTimeValue);
+               result = new pelnotec.ResourceOvertimeRate(rate);
             }
          }
 
          // Write value
-         aResource.OvertimeRate = X;
+         aResource.OvertimeRate = result;
       }
    }
 }

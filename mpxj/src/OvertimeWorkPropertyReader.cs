@@ -25,13 +25,13 @@ namespace mpxj
             Duration mpxjOvertimeWork = aMPXJAssignment.getOvertimeWork();
             if (mpxjOvertimeWork != null)
             {
-                net.sf.mpxj.TimeUnit assignmentDurationTime = mpxjOvertimeWork.getUnits();
-                double assignmentDurationtDouble = mpxjOvertimeWork.getDuration();
+                net.sf.mpxj.TimeUnit overtimeWorkUnit = mpxjOvertimeWork.getUnits();
+                double overtimeWorkAmount = mpxjOvertimeWork.getDuration();
                 // Zero in any unit counts as no overtime; otherwise the unit is kept, for example
                 // 4 hours becomes Hour(4).
-                if(assignmentDurationtDouble != 0.0)
+                if(overtimeWorkAmount != 0.0)
                 {
-                    overtimeWork = new AssignmentOvertimeWork(_Factory.Make(assignmentDurationtDouble, assignmentDurationTime));
+                    overtimeWork = new AssignmentOvertimeWork(_Factory.Make(overtimeWorkAmount, overtimeWorkUnit));
                 }
             }
 

@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourcePeak t_T = null;
+    pelnotec.ResourcePeak t_result = null;
     java.lang.Number t_number = aMPXJResource.getPeakUnits();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // Zero peak units count as unset, so the field stays null.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourcePeak(t_d);
+      t_result = new pelnotec.ResourcePeak(t_d);
      }
     }
 
     // The field is always assigned, clearing any earlier value when there is no input.
-    aResource.Peak = t_T;
+    aResource.Peak = t_result;
    }
  }
 }

@@ -13,7 +13,7 @@ namespace mpxj
             {
                 // intValue drops any fraction toward zero, so 99.6 becomes 99 and 0.4 becomes 0
                 // and is left unset.
-                int percent = ((java.lang.Number)mpxjTaskPercentWorkComplete).intValue();
+                int percent = mpxjTaskPercentWorkComplete.intValue();
 
                 if (percent != 0)
                     value = new pelnotec.TaskPercentWorkComplete(percent);

@@ -16,22 +16,22 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourcePercentWorkComplete X = null;
+         pelnotec.ResourcePercentWorkComplete result = null;
 
          // Read value
-         java.lang.Number N = aMPXJResource.getPercentWorkComplete();
+         java.lang.Number number = aMPXJResource.getPercentWorkComplete();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Truncated to a whole number, so 0.6 becomes 0 and is dropped, while 42.9 becomes 42.
-            int V = N.intValue();
-            if (V != 0) {
-               X = new pelnotec.ResourcePercentWorkComplete(V);
+            int percent = number.intValue();
+            if (percent != 0) {
+               result = new pelnotec.ResourcePercentWorkComplete(percent);
             }
          }
 
          // Write value
-         aResource.PercentWorkComplete = X;
+         aResource.PercentWorkComplete = result;
       }
    }
 }

@@ -60,11 +60,11 @@ namespace mpxj
           subprojectTasksUniqueIDOffset = 0;
           {
             object
-            specific =
+            offsetValue =
             aMPXJTask.getSubprojectTasksUniqueIDOffset();
-            if(specific != null)
+            if(offsetValue != null)
             {
-              subprojectTasksUniqueIDOffset = ((java.lang.Number)specific).intValue();
+              subprojectTasksUniqueIDOffset = ((java.lang.Number)offsetValue).intValue();
             }
           }
 

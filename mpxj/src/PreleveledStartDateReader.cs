@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskPreleveledStartDate t_T = null;
+    pelnotec.TaskPreleveledStartDate t_result = null;
     java.util.Date t_date = aMPXJTask.getPreleveledStart();
 
     if(t_date != null)
@@ -16,12 +16,12 @@ namespace mpxj
      JavaDate t_javaDate = new JavaDate(t_date);
      // The date is converted through JavaDate, which reads its fields in the calendar's default
      // time zone.
-     t_T = new pelnotec.TaskPreleveledStartDate(t_javaDate.Value);
+     t_result = new pelnotec.TaskPreleveledStartDate(t_javaDate.Value);
     }
 
     // The field is always assigned, so a missing preleveled start leaves it null rather than
     // keeping an older value.
-    aTask.PreleveledStartDate = t_T;
+    aTask.PreleveledStartDate = t_result;
    }
  }
 }

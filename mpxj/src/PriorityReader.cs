@@ -8,7 +8,7 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskPriority worker_Priority = null;
+      pelnotec.TaskPriority result = null;
       net.sf.mpxj.Priority mpxjPriority = aMPXJTask.getPriority();
       if (mpxjPriority != null)
       {
@@ -16,10 +16,10 @@ namespace mpxj
         // A priority value of 0 is treated as unset and stored as null.
         if (mpxjPriorityValue != 0)
         {
-          worker_Priority = new pelnotec.TaskPriority(mpxjPriorityValue);
+          result = new pelnotec.TaskPriority(mpxjPriorityValue);
         }
       }
-      aTask.Priority = worker_Priority;
+      aTask.Priority = result;
     }
   }
 }

@@ -22,8 +22,8 @@ namespace mpxj
 			pelnotec.ProjectHeader lProjectHeader = new pelnotec.ProjectHeader();
 
             net.sf.mpxj.ProjectHeader lMPXJProjectHeader = aMPXJProjectFile.getProjectHeader();
-			foreach (ProjectHeaderPropertyReader   on in _ProjectHeaderPropertyReaderList) {
-                on.Read(aFileName, aMPXJProjectFile, aProject, lMPXJProjectHeader, lProjectHeader, aFinderBag);
+			foreach (ProjectHeaderPropertyReader   reader in _ProjectHeaderPropertyReaderList) {
+                reader.Read(aFileName, aMPXJProjectFile, aProject, lMPXJProjectHeader, lProjectHeader, aFinderBag);
             }
 
 			return lProjectHeader;

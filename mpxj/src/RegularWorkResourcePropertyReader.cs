@@ -15,13 +15,13 @@ namespace mpxj
 			if (xmlValue != null)
 			{
 				net.sf.mpxj.TimeUnit timeUnit = xmlValue.getUnits();
-				double moneyValue = xmlValue.getDuration();
+				double amount = xmlValue.getDuration();
 
 				// Zero regular work is treated as missing and leaves RegularWork null; nonzero
 				// values keep their source unit.
-				if (moneyValue != 0.0)
+				if (amount != 0.0)
 				{
-					value = new pelnotec.ResourceRegularWork(_Factory.Make(moneyValue, timeUnit));
+					value = new pelnotec.ResourceRegularWork(_Factory.Make(amount, timeUnit));
 				}
 			}
 			aResource.RegularWork = value;

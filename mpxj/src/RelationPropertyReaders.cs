@@ -20,13 +20,13 @@ namespace mpxj
     {
       // If the library reports no type, the relation's Type is set to null, overwriting any
       // earlier value.
-      pelnotec.RelationType worker_RelationType = null;
+      pelnotec.RelationType result = null;
       net.sf.mpxj.RelationType mpxjRelationType = aMPXJRelation.getType();
       if (mpxjRelationType != null)
       {
-        worker_RelationType = new pelnotec.RelationType(this._Factory.Make(mpxjRelationType));
+        result = new pelnotec.RelationType(this._Factory.Make(mpxjRelationType));
       }
-      aRelation.Type = worker_RelationType;
+      aRelation.Type = result;
     }
 
 
@@ -42,7 +42,7 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Relation aMPXJRelation, pelnotec.Relation aRelation, pelnotec.FinderBag aFinderBag, 
       UniqueIDOffset aUniqueIDOffset)
     {
-      pelnotec.RelationTask worker_RelationTask = null;
+      pelnotec.RelationTask result = null;
       net.sf.mpxj.Task mpxjTask = aMPXJRelation.getTargetTask();
       if (mpxjTask != null)
       {
@@ -54,9 +54,9 @@ namespace mpxj
         pelnotec.Task taskFound = aFinderBag.TaskFinder.Find(taskUniqueIDToFind);
         // Whatever the finder returns is wrapped as is, including a result for an ID it cannot
         // match.
-        worker_RelationTask = new pelnotec.RelationTask(taskFound);
+        result = new pelnotec.RelationTask(taskFound);
       }
-      aRelation.Task = worker_RelationTask;
+      aRelation.Task = result;
     }
   }
 }

@@ -15,23 +15,23 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskRemainingCost X = null;
+         pelnotec.TaskRemainingCost result = null;
 
          // Read value
-         java.lang.Number N = aMPXJTask.getRemainingCost();
+         java.lang.Number number = aMPXJTask.getRemainingCost();
 
          // Check for nil value
-         if (N != null) {
+         if (number != null) {
             // Converts to a double first, so a zero remaining cost is dropped whatever its numeric
             // type.
-            double V = N.doubleValue();
-            if (V != 0) {
-               X = new pelnotec.TaskRemainingCost(V);
+            double value = number.doubleValue();
+            if (value != 0) {
+               result = new pelnotec.TaskRemainingCost(value);
             }
          }
 
          // Write value
-         aTask.RemainingCost = X;
+         aTask.RemainingCost = result;
       }
    }
 }

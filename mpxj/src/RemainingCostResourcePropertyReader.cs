@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceRemainingCost t_T = null;
+    pelnotec.ResourceRemainingCost t_result = null;
     java.lang.Number t_number = aMPXJResource.getRemainingCost();
 
     if(t_number != null)
@@ -18,12 +18,12 @@ namespace mpxj
      // A zero remaining cost leaves the field null. Negative values are still copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceRemainingCost(t_d);
+      t_result = new pelnotec.ResourceRemainingCost(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero cost clears an older value.
-    aResource.RemainingCost = t_T;
+    aResource.RemainingCost = t_result;
    }
  }
 }

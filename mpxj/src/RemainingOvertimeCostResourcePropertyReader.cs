@@ -8,7 +8,7 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.ResourceRemainingOvertimeCost t_T = null;
+    pelnotec.ResourceRemainingOvertimeCost t_result = null;
     java.lang.Number t_number = aMPXJResource.getRemainingOvertimeCost();
 
     if(t_number != null)
@@ -19,12 +19,12 @@ namespace mpxj
      // is copied.
      if(t_d != 0)
      {
-      t_T = new pelnotec.ResourceRemainingOvertimeCost(t_d);
+      t_result = new pelnotec.ResourceRemainingOvertimeCost(t_d);
      }
     }
 
     // The field is always assigned, so a missing or zero cost clears an earlier value.
-    aResource.RemainingOvertimeCost = t_T;
+    aResource.RemainingOvertimeCost = t_result;
    }
  }
 }

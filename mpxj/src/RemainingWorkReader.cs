@@ -23,7 +23,7 @@ namespace mpxj
                             pelnotec.Project aProject,
                             pelnotec.FinderBag aFinderBag)
   {
-   pelnotec.TaskRemainingWork t_T = null;
+   pelnotec.TaskRemainingWork t_result = null;
    net.sf.mpxj.Duration t_duration = aMPXJTask.getRemainingWork();
 
    if(t_duration != null)
@@ -36,12 +36,12 @@ namespace mpxj
     if(t_duration_d != 0)
     {
      // The amount is passed with its unit, so 4 days stays 4 days.
-     t_T = new pelnotec.TaskRemainingWork(_Factory.Make(t_duration_d, t_timeUnit));
+     t_result = new pelnotec.TaskRemainingWork(_Factory.Make(t_duration_d, t_timeUnit));
     }
    }
 
    // The field is always assigned, so a missing or zero value clears an earlier one.
-   aTask.RemainingWork = t_T;
+   aTask.RemainingWork = t_result;
   }
  }
 }

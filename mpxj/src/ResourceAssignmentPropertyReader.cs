@@ -11,16 +11,16 @@ namespace mpxj
     public override void Read(net.sf.mpxj.ResourceAssignment aMPXJAssignment, pelnotec.Assignment aAssignment, pelnotec.Project aProject, 
       pelnotec.FinderBag aFinderBag, UniqueIDOffset aUniqueIDOffset)
     {
-      pelnotec.AssignmentResource worker_Resource = null;
+      pelnotec.AssignmentResource result = null;
       net.sf.mpxj.Resource mpxjResource = aMPXJAssignment.getResource();
       if (mpxjResource != null)
       {
         // The raw unique ID is used here, with no offset added.
         var aResourceUniqueIDToFind = new pelnotec.ResourceUniqueID(mpxjResource.getUniqueID().intValue());
         pelnotec.Resource aResourceFound = aFinderBag.ResourceFinder.Find(aResourceUniqueIDToFind);
-        worker_Resource = new pelnotec.AssignmentResource(aResourceFound);
+        result = new pelnotec.AssignmentResource(aResourceFound);
       }
-      aAssignment.Resource = worker_Resource;
+      aAssignment.Resource = result;
     }
   }
 }

@@ -1,5 +1,3 @@
-using cs = System.IO;
-
 namespace mpxj
 {
 	internal class SiblingPathFinder : PathFinder
@@ -19,9 +17,9 @@ namespace mpxj
 			string sf = sp.LastFolder;
 			if((pp != string.Empty) && (sf != string.Empty))
 			{
-				string p = cs.Path.Combine(pp, sf);
-				string f = cs.Path.GetFileName(aSubProjectPath);
-				p = cs.Path.Combine(p, f);
+				string p = System.IO.Path.Combine(pp, sf);
+				string f = System.IO.Path.GetFileName(aSubProjectPath);
+				p = System.IO.Path.Combine(p, f);
 				// Path is updated only when the built file exists, so a failed search keeps the
 				// earlier path.
 				b = System.IO.File.Exists(p);

@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskStartDate10 X = null;
+         pelnotec.TaskStartDate10 result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getStart10();
+         java.util.Date date = aMPXJTask.getStart10();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskStartDate10(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskStartDate10(javaDate.Value);
          }
 
          // Write value
-         aTask.StartDate10 = X;
+         aTask.StartDate10 = result;
       }
    }
 }

@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskStartDate2 X = null;
+         pelnotec.TaskStartDate2 result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getStart2();
+         java.util.Date date = aMPXJTask.getStart2();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskStartDate2(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskStartDate2(javaDate.Value);
          }
 
          // Write value
-         aTask.StartDate2 = X;
+         aTask.StartDate2 = result;
       }
    }
 }

@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceStartDate8 X = null;
+         pelnotec.ResourceStartDate8 result = null;
 
          // Read value
-         java.util.Date R = aMPXJResource.getStart8();
+         java.util.Date date = aMPXJResource.getStart8();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.ResourceStartDate8(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.ResourceStartDate8(javaDate.Value);
          }
 
          // Write value
-         aResource.StartDate8 = X;
+         aResource.StartDate8 = result;
       }
    }
 }

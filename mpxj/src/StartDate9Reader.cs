@@ -15,20 +15,20 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskStartDate9 X = null;
+         pelnotec.TaskStartDate9 result = null;
 
          // Read value
-         java.util.Date R = aMPXJTask.getStart9();
+         java.util.Date date = aMPXJTask.getStart9();
 
          // Check for nil value
-         if (R != null) {
+         if (date != null) {
             // Converts the Java date into the value the PELNOTEC property takes.
-            JavaDate J = new JavaDate(R);
-            X = new pelnotec.TaskStartDate9(J.Value);
+            JavaDate javaDate = new JavaDate(date);
+            result = new pelnotec.TaskStartDate9(javaDate.Value);
          }
 
          // Write value
-         aTask.StartDate9 = X;
+         aTask.StartDate9 = result;
       }
    }
 }

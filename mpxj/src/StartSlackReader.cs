@@ -15,7 +15,7 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask,
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskStartSlack worker_TimeValue = null;
+      pelnotec.TaskStartSlack result = null;
       net.sf.mpxj.Duration mpxjDuration = aMPXJTask.getStartSlack();
       if (mpxjDuration != null)
       {
@@ -25,10 +25,10 @@ namespace mpxj
         // hours are both dropped.
         if (mpxjValue != 0)
         {
-          worker_TimeValue = new pelnotec.TaskStartSlack(this._Factory.Make(mpxjValue, mpxjTimeUnit));
+          result = new pelnotec.TaskStartSlack(this._Factory.Make(mpxjValue, mpxjTimeUnit));
         }
       }
-      aTask.StartSlack = worker_TimeValue;
+      aTask.StartSlack = result;
     }
 
 

@@ -23,14 +23,13 @@ namespace mpxj
     {
       pelnotec.Task result = null;
 
-      // The local is true when MPXJ does not mark the task as external.
-      bool externalTask = !aMPXJTask.getExternalTask();
+      bool isLocalTask = !aMPXJTask.getExternalTask();
       // A non-zero unique ID offset is what marks the task as a subproject here.
       bool subProject = (aMPXJTask.getSubprojectTasksUniqueIDOffset().intValue() != 0);
 
       // MPXJ creates Task object if a task is sub project or external task
       
-      if ((externalTask && !subProject) || subProject)
+      if ((isLocalTask && !subProject) || subProject)
       {
         result = new pelnotec.Task();
 
@@ -71,13 +70,13 @@ namespace mpxj
       pelnotec.Set<pelnotec.Task> result = new pelnotec.Set<pelnotec.Task>();
 
 
-      java.util.List assignments = aMPXJTask.getChildTasks();
-      java.util.ListIterator it = assignments.listIterator();
+      java.util.List childTasks = aMPXJTask.getChildTasks();
+      java.util.ListIterator it = childTasks.listIterator();
 
       // Children sit one level below their parent; without children the level is left unchanged.
       pelnotec.TaskOutlineLevel outlineLevel = aOutlineLevel;
 
-      if (assignments.size() > 0)
+      if (childTasks.size() > 0)
         outlineLevel = new pelnotec.TaskOutlineLevel(aOutlineLevel.Value + 1);
 
       while (it.hasNext())

@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceText10 X = null;
+         pelnotec.ResourceText10 result = null;
 
          // Read value
-         string V = aMPXJResource.getText10();
+         string text = aMPXJResource.getText10();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.ResourceText10(V);
+            result = new pelnotec.ResourceText10(text);
          }
 
          // Write value
-         aResource.Text10 = X;
+         aResource.Text10 = result;
       }
    }
 }

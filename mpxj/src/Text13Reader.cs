@@ -15,19 +15,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskText13 X = null;
+         pelnotec.TaskText13 result = null;
 
          // Read value
-         string V = aMPXJTask.getText13();
+         string text = aMPXJTask.getText13();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.TaskText13(V);
+            result = new pelnotec.TaskText13(text);
          }
 
          // Write value
-         aTask.Text13 = X;
+         aTask.Text13 = result;
       }
    }
 }

@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceText19 X = null;
+         pelnotec.ResourceText19 result = null;
 
          // Read value
-         string V = aMPXJResource.getText19();
+         string text = aMPXJResource.getText19();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.ResourceText19(V);
+            result = new pelnotec.ResourceText19(text);
          }
 
          // Write value
-         aResource.Text19 = X;
+         aResource.Text19 = result;
       }
    }
 }

@@ -15,19 +15,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskText1 X = null;
+         pelnotec.TaskText1 result = null;
 
          // Read value
-         string V = aMPXJTask.getText1();
+         string text = aMPXJTask.getText1();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.TaskText1(V);
+            result = new pelnotec.TaskText1(text);
          }
 
          // Write value
-         aTask.Text1 = X;
+         aTask.Text1 = result;
       }
    }
 }

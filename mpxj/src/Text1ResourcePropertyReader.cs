@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceText1 X = null;
+         pelnotec.ResourceText1 result = null;
 
          // Read value
-         string V = aMPXJResource.getText1();
+         string text = aMPXJResource.getText1();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.ResourceText1(V);
+            result = new pelnotec.ResourceText1(text);
          }
 
          // Write value
-         aResource.Text1 = X;
+         aResource.Text1 = result;
       }
    }
 }

@@ -10,17 +10,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskText22 t_T = null;
+    pelnotec.TaskText22 t_result = null;
     string t_s = aMPXJTask.getText22();
 
     // An empty or null string is skipped, so the model never holds empty text.
     if(t_s != null && t_s != String.Empty)
     {
-     t_T = new pelnotec.TaskText22(t_s);
+     t_result = new pelnotec.TaskText22(t_s);
     }
 
     // The field is always assigned, clearing any earlier value.
-    aTask.Text22 = t_T;
+    aTask.Text22 = t_result;
    }
  }
 }

@@ -15,19 +15,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.TaskText24 X = null;
+         pelnotec.TaskText24 result = null;
 
          // Read value
-         string V = aMPXJTask.getText24();
+         string text = aMPXJTask.getText24();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.TaskText24(V);
+            result = new pelnotec.TaskText24(text);
          }
 
          // Write value
-         aTask.Text24 = X;
+         aTask.Text24 = result;
       }
    }
 }

@@ -16,19 +16,19 @@ namespace mpxj
          pelnotec.Project aProject,
          pelnotec.FinderBag    aFinderBag) {
 
-         pelnotec.ResourceText27 X = null;
+         pelnotec.ResourceText27 result = null;
 
          // Read value
-         string V = aMPXJResource.getText27();
+         string text = aMPXJResource.getText27();
 
          // Check for nil value
-         if (V != null && V != string.Empty) {
+         if (text != null && text != string.Empty) {
             // Only non-empty text reaches here.
-            X = new pelnotec.ResourceText27(V);
+            result = new pelnotec.ResourceText27(text);
          }
 
          // Write value
-         aResource.Text27 = X;
+         aResource.Text27 = result;
       }
    }
 }

@@ -8,13 +8,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, 
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskText30 worker_Text = null;
+      pelnotec.TaskText30 result = null;
       string mpxjText = aMPXJTask.getText30();
       if (mpxjText != null && mpxjText != string.Empty)
       {
-        worker_Text = new pelnotec.TaskText30(mpxjText);
+        result = new pelnotec.TaskText30(mpxjText);
       }
-      aTask.Text30 = worker_Text;
+      aTask.Text30 = result;
     }
   }
 }

@@ -8,13 +8,13 @@ namespace mpxj
     public override void Read(net.sf.mpxj.Task aMPXJTask, pelnotec.Task aTask, 
       net.sf.mpxj.ProjectFile aMPXJProjectFile, pelnotec.Project aProject, pelnotec.FinderBag aFinderBag)
     {
-      pelnotec.TaskText6 worker_Text = null;
+      pelnotec.TaskText6 result = null;
       string mpxjText = aMPXJTask.getText6();
       if (mpxjText != null && mpxjText != string.Empty)
       {
-        worker_Text = new pelnotec.TaskText6(mpxjText);
+        result = new pelnotec.TaskText6(mpxjText);
       }
-      aTask.Text6 = worker_Text;
+      aTask.Text6 = result;
     }
   }
 }

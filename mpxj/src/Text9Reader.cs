@@ -10,17 +10,17 @@ namespace mpxj
                              pelnotec.Project aProject,
                              pelnotec.FinderBag aFinderBag)
    {
-    pelnotec.TaskText9 t_T = null;
+    pelnotec.TaskText9 t_result = null;
     string t_s = aMPXJTask.getText9();
 
     // Null and empty text both leave the field null.
     if(t_s != null && t_s != String.Empty)
     {
-     t_T = new pelnotec.TaskText9(t_s);
+     t_result = new pelnotec.TaskText9(t_s);
     }
 
     // The field is always assigned, so empty input clears an older value.
-    aTask.Text9 = t_T;
+    aTask.Text9 = t_result;
    }
  }
 }

@@ -15,15 +15,15 @@ namespace mpxj
 			if (xmlValue != null)
 			{
 				net.sf.mpxj.TimeUnit timeUnit = xmlValue.getUnits();
-				double moneyValue = xmlValue.getDuration();
+				double amount = xmlValue.getDuration();
 
 				// A zero slack is treated as absent, so 0 days and a missing value both leave
 				// TotalSlack null.
-				if (moneyValue != 0.0)
+				if (amount != 0.0)
 				{
 					// The unit travels with the amount, so 2.5 days stays 2.5 days rather than
 					// becoming hours.
-					value = new pelnotec.TaskTotalSlack(_Factory.Make(moneyValue, timeUnit));
+					value = new pelnotec.TaskTotalSlack(_Factory.Make(amount, timeUnit));
 				}
 			}
 			aTask.TotalSlack = value;

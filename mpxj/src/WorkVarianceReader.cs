@@ -28,14 +28,14 @@ namespace mpxj
             if (taskWorkVariance != null)
             {
                 net.sf.mpxj.TimeUnit taskWorkVarianceTime = taskWorkVariance.getUnits();
-                double taskVariable = taskWorkVariance.getDuration();
+                double workVarianceAmount = taskWorkVariance.getDuration();
                 // Zero in any unit counts as no variance; non-zero values keep the unit they were
                 // read with.
-                if(taskVariable != 0.0)
+                if(workVarianceAmount != 0.0)
                 {
                     // Make throws when the unit is unknown, so an unexpected unit stops the task
                     // read here.
-                    workVariance = new TaskWorkVariance(_Factory.Make(taskVariable, taskWorkVarianceTime));
+                    workVariance = new TaskWorkVariance(_Factory.Make(workVarianceAmount, taskWorkVarianceTime));
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GALDEVIOCommon;
 
 namespace MIVEVAN
@@ -36,7 +37,7 @@ namespace MIVEVAN
             // The default text is the date at construction time, not at calculation time, so an
             // instance kept across a month boundary still points at the earlier month unless the
             // input is edited.
-            inputs.Add(new CriteriaInput("Current Fiscal Month/Day/Year (MM/dd/yyyy)", CriteriaInputType.String, DateTime.Now.ToString("MM/dd/yyyy")));
+            inputs.Add(new CriteriaInput("Current Fiscal Month/Day/Year (MM/dd/yyyy)", CriteriaInputType.String, DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
 
         }
 
@@ -92,10 +93,14 @@ namespace MIVEVAN
             // Today is used only when the input list has no fifth entry.
             var cur_month = DateTime.Today;
             if (inputs.Count > 4){
-                // DateTime.Parse runs outside the try block, so text it cannot read throws out of
-                // PerformCalculation instead of setting lastError. Only the month and year of the
+                // The text is read as MM/dd/yyyy whatever the machine's culture; text that does
+                // not fit ends the run with false and lastError. Only the month and year of the
                 // parsed date are used later.
-                cur_month = DateTime.Parse(inputs[4].InputValue.ToString());
+                if (!DateTime.TryParseExact(inputs[4].InputValue.ToString(), "MM/dd/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out cur_month))
+                {
+                    this.lastError = "The current fiscal date is not a date in the form MM/dd/yyyy: " + inputs[4].InputValue;
+                    return false;
+                }
             }
             
             var result = true;

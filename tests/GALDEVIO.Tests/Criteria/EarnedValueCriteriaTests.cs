@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GALDEVIOCommon;
 using GALDEVIOCommon.Objects;
 using MIVEVAN;
@@ -106,6 +107,36 @@ namespace GALDEVIO.Tests.Criteria
             Assert.Equal(total, criterion.GetTotal());
             Assert.Equal(expected.Length, criterion.GetScore());
             Assert.Equal(expected, criterion.GetMarkedTasks());
+        }
+
+        [Fact]
+        public void PlanningPackagesStartingInTheFiscalMonthAreReadAsMonthDayYearInAnyCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var provider = MpmFields();
+                provider.Values[CriteriaFieldType.GALDEVIO_MPM_Element_Type] = new object[] { "P", "P", "P", "M" };
+                var tasks = new List<IBelrovelTask>
+                {
+                    Make("1", t => t.Start = new DateTime(2026, 3, 31)), Make("2", t => t.Start = new DateTime(2026, 4, 1)),
+                };
+                var criterion = new ElementType2();
+                var inputs = criterion.GetInputs();
+                inputs[4].InputValue = "03/15/2026";
+
+                Assert.True(criterion.PerformCalculation(tasks, Project(provider)), criterion.LastError());
+                Assert.Equal(new[] { "1" }, criterion.GetMarkedTasks());
+
+                inputs[4].InputValue = "March 2026";
+                Assert.False(criterion.PerformCalculation(tasks, Project(provider)));
+                Assert.Contains("MM/dd/yyyy", criterion.LastError());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

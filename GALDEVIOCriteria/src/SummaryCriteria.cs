@@ -222,14 +222,16 @@ namespace GALDEVIOCriteria
                 }
             }
 
+            if (totalCount > 0)
+                score = (float)matchCount / (float)totalCount * 100f;
+
             return ok;
         }
 
         public float GetScore()
         {
-            // The score is the raw number of summaries with resources, not the percentage the
-            // description names.
-            return (float)matchCount;
+            // The percentage of effort tasks that the description names.
+            return score;
         }
 
         public int GetMatched()

@@ -227,7 +227,7 @@ namespace GALDEVIOCommon
             return !string.IsNullOrWhiteSpace(task.ResourceNames) || (task.Resources != null && task.Resources.Count > 0);
         }
 
-        private static bool Compare(double value, CriteriaOperatorType op, double limit)
+        public static bool Compare(double value, CriteriaOperatorType op, double limit)
         {
             switch (op)
             {

@@ -748,8 +748,10 @@ namespace GALDEVIOCriteria
 
                 if (!TaskExtensions.IsNullOrInactive(task))
                 {
-                    // DateTime.MinValue stands for "no actual date". Either selected flag is
-                    // enough to match, and each task is counted at most once.
+                    // DateTime.MinValue stands for "no actual date". Any selected option is
+                    // enough to match, and each task is counted at most once. A task starts or
+                    // finishes within the days when its days from today to its unstarted start or
+                    // unfinished finish meet the option's comparison.
                     if (isstarted)
                     {
                         if (task.ActualStart != DateTime.MinValue)
@@ -760,6 +762,10 @@ namespace GALDEVIOCriteria
                         if (task.ActualFinish != DateTime.MinValue)
                             match = true;
                     }
+                    if (isstarting && task.ActualStart == DateTime.MinValue && CriteriaUtils.Compare((task.Start.Date - DateTime.Today).TotalDays, startoperator, startdays))
+                        match = true;
+                    if (isfinishing && task.ActualFinish == DateTime.MinValue && CriteriaUtils.Compare((task.Finish.Date - DateTime.Today).TotalDays, finishoperator, finishdays))
+                        match = true;
 
                     if (match)
                     {

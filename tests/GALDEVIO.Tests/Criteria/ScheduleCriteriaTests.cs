@@ -35,6 +35,7 @@ namespace GALDEVIO.Tests.Criteria
         [InlineData(typeof(MissingWBSTasks), 1, 5, 20f, "3")]
         [InlineData(typeof(NoFinishToStartPred), 2, 2, 100f, "4,5")]
         [InlineData(typeof(AssignedResourceTasks), 1, 3, 100f / 3, "5")]
+        [InlineData(typeof(SummaryResourceTasks), 1, 3, 100f / 3, "1")]
         [InlineData(typeof(OutOfSequenceTasksLagsAndLeads), 1, 3, 1f, "3")]
         [InlineData(typeof(OpenFloat), 1, 2, 1f, "2")]
         public void ScheduleCriteriaScoreTheTasks(Type type, int matched, int total, float score, string marked)
@@ -65,6 +66,20 @@ namespace GALDEVIO.Tests.Criteria
 
             Assert.Equal((1, 4), (criterion.GetMatched(), criterion.GetTotal()));
             Assert.Equal(25f, criterion.GetScore(), 3);
+        }
+
+        [Fact]
+        public void TaskStartFinishedStateMarksTasksStartingWithinTheDays()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                Make("1", t => t.Start = DateTime.Today.AddHours(8)), Make("2", t => t.Start = DateTime.Today.AddDays(3)),
+            };
+            var criterion = new TaskStartFinishedState(); // starts within = 0 days, by default
+
+            Assert.True(criterion.PerformCalculation(tasks));
+
+            Assert.Equal(new[] { "1" }, criterion.GetMarkedTasks());
         }
 
         [Fact]

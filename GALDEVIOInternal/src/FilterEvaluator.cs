@@ -149,8 +149,9 @@ namespace GALDEVIOInternal
         }
 
         /// <summary>
-        /// Tries bool, then DateTime, then int, then double, and uses the first type that both
-        /// values parse as; if none fits, it compares the raw strings.
+        /// Tries bool, then DateTime (for a task value that is not a number), then int, then
+        /// double, and uses the first type that both values parse as; if none fits, it compares
+        /// the raw strings.
         /// </summary>
         private bool ConvertAndCompare(ComparisonOperator comparisonOperator, string itemValue, string taskValue)
         {
@@ -169,8 +170,9 @@ namespace GALDEVIOInternal
             //Convert to DateTime
             DateTime dateResult = DateTime.MinValue;
             // DateTime.TryParse uses the current culture, so the same text can be read as a
-            // different date on another machine's settings.
-            if (DateTime.TryParse(taskValue, out dateResult))
+            // different date on another machine's settings. A number such as "2.5" would also
+            // read as a date, so numbers are left to the number comparisons below.
+            if (!double.TryParse(taskValue, out _) && DateTime.TryParse(taskValue, out dateResult))
             {
                 DateTime itemResult = DateTime.MinValue;
                 if (DateTime.TryParse(itemValue, out itemResult))

@@ -19,11 +19,11 @@ namespace GALDEVIO.Tests.Engine
             return filter;
         }
 
-        // The task: Duration 2400 (int), PercentComplete 37.5 (double), Start 2026-03-02,
-        // Milestone false, Name "Build Wall".
+        // The task: Duration 2400 (int), PercentComplete 37.5 (double), Cost 2.5 (double),
+        // Start 2026-03-02, Milestone false, Name "Build Wall".
         static IBelrovelTask Task() => Make("1", t =>
         {
-            t.Duration = 2400; t.PercentComplete = 37.5; t.Start = new DateTime(2026, 3, 2); t.Name = "Build Wall";
+            t.Duration = 2400; t.PercentComplete = 37.5; t.Cost = 2.5; t.Start = new DateTime(2026, 3, 2); t.Name = "Build Wall";
         });
 
         [Theory]
@@ -37,6 +37,7 @@ namespace GALDEVIO.Tests.Engine
         [InlineData("Duration", ComparisonOperator.Contains, "240", false)]
         [InlineData("PercentComplete", ComparisonOperator.LessThan, "40", true)]
         [InlineData("PercentComplete", ComparisonOperator.EqualTo, "37.5", true)]
+        [InlineData("Cost", ComparisonOperator.LessThan, "2.25", false)]   // numbers, not 5 and 25 February
         [InlineData("Milestone", ComparisonOperator.EqualTo, "no", true)]
         [InlineData("Milestone", ComparisonOperator.NotEqual, "False", false)]
         [InlineData("Milestone", ComparisonOperator.GreaterThan, "False", false)]

@@ -10,10 +10,10 @@ namespace GALDEVIOInternal
     public class UrlHelper
     {
         /// <summary>
-        /// result is passed by value, so error and response text never reach the caller; only the
-        /// returned bool tells success.
+        /// result receives the server's response text, or the error text when the returned bool is
+        /// false.
         /// </summary>
-        public static bool HttpPost(string uri, string parameters, string result)
+        public static bool HttpPost(string uri, string parameters, ref string result)
         {
             var webRequest = WebRequest.Create(uri);
             

@@ -349,10 +349,16 @@ namespace GALDEVIO.Tools
             {
                 Cursor = Cursors.Wait;
 
-                // LastError is checked before e.Cancelled or e.Result, so a tool error wins over a
-                // cancel. dcmaTool is assigned in DoWork on the worker thread and read here on the
-                // UI thread after the run has finished.
-                if (dcmaTool.LastError.Length > 0)
+                // An exception from the worker, then LastError, is checked before e.Cancelled or
+                // e.Result, so an error wins over a cancel. dcmaTool is assigned in DoWork on the
+                // worker thread and read here on the UI thread after the run has finished.
+                if (e.Error != null)
+                {
+                    labelStatusUpdate.Content = "ERROR: " + e.Error.Message;
+                    Globals.Log.WriteLogLine(LogType.Error, e.Error.ToFormattedExceptionString());
+                    WebBrowserResults.Navigate((Uri)null);
+                }
+                else if (dcmaTool.LastError.Length > 0)
                 {
                     labelStatusUpdate.Content = "ERROR: " + dcmaTool.LastError;
                     Globals.Log.WriteLogLine(LogType.Error, dcmaTool.LastError);

@@ -4,6 +4,8 @@ namespace mpxj
  {
    public pelnotec.accrueat.Enumeration Make(net.sf.mpxj.AccrueType aAccrueType)
    {
+    // A source with no accrual setting has no accrue type, and that too gives null.
+    if (aAccrueType == null) return null;
     int t_value = aAccrueType.getValue();
 
     // Accrue values 1 to 3 map to start, end and prorated.

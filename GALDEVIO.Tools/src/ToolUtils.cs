@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;       
+using System.Globalization;
 using System.Collections;
 using GALDEVIOInternal;
 using GALDEVIOCommon;
@@ -313,7 +314,7 @@ namespace GALDEVIO.Tools
         /// </summary>
         private static int getLinkLag(string tag)
         {
-            int lagValue = 0;
+            double lagValue = 0;
             int lagMultiplier = 0;
             try
             {
@@ -339,7 +340,7 @@ namespace GALDEVIO.Tools
                     return 0;
                 }
 
-                // The substring keeps the sign, so Int32.Parse sees "+2" or "-3".
+                // The substring keeps the sign, so Double.Parse sees "+2" or "-1.5".
                 tag = tag.Substring(tagStart);    // get whatever is after the "+" sign
                 int endOfLagValue = tag.IndexOf(' ');
                 String lagValueStr = "";
@@ -413,7 +414,7 @@ namespace GALDEVIO.Tools
                 }
                 try
                 {
-                    lagValue = Int32.Parse(lagValueStr);
+                    lagValue = Double.Parse(lagValueStr, CultureInfo.InvariantCulture);
                 }
                 catch (Exception) { }
             }
@@ -421,7 +422,7 @@ namespace GALDEVIO.Tools
             {
                 throw e;
             }
-            return lagValue * lagMultiplier;
+            return (int)Math.Round(lagValue * lagMultiplier);
         }
 
         /// <summary>

@@ -81,6 +81,18 @@ namespace GALDEVIO.Tests.Tools
             Assert.Equal("SS", toolUtils.linkType("Main|1", "Other|7"));
             Assert.Equal(2 * 480, toolUtils.linkLag("Main|1", "Other|7"));
         }
+
+        [Fact]
+        public void KeepsTheFractionOfALag()
+        {
+            PELNOTECTask first = new PELNOTECTask { Project = "Main", ID = "1", UniqueID = "Main|1", Subproject = "", Successors = "2FF+1.5d" };
+            PELNOTECTask second = new PELNOTECTask { Project = "Main", ID = "2", UniqueID = "Main|2", Subproject = "", Successors = "" };
+            ToolUtils toolUtils = new ToolUtils(new List<IBelrovelTask> { first, second }, false, "");
+            toolUtils.buildData();
+            toolUtils.buildSuccessors();
+
+            Assert.Equal(720, toolUtils.linkLag("Main|1", "Main|2"));
+        }
     }
 
     public class CriticalPathTests

@@ -345,7 +345,7 @@ namespace GALDEVIOInternal
         /// <summary>
         /// Builds one Score from a project filter, a custom filter or a criteria plug-in, chosen by
         /// ScoringSource. Failures come back in ErrorText rather than as exceptions, except the
-        /// index and cast errors noted below.
+        /// duplicate-id and cast errors noted below.
         /// </summary>
         public Score ScoreCriteria(Criteria criteria, List<IBelrovelTask> tasks, ProjectInformation projectInfo, ProjectItemData projectItem)
         {
@@ -363,9 +363,9 @@ namespace GALDEVIOInternal
                 {                        
                     var isIdFormatted = false;
                     var prefixKey=projectItem.Name;
-                    // The first task decides the id format for all tasks, so the list must not be
-                    // empty when FilterName is set. For "Plan|42" the prefix is "Plan".
-                    if (tasks[0].UniqueID.Contains("|"))
+                    // The first task decides the id format for all tasks; with no tasks the ids
+                    // stay bare. For "Plan|42" the prefix is "Plan".
+                    if (tasks.Count > 0 && tasks[0].UniqueID.Contains("|"))
                     {
                         prefixKey = tasks[0].UniqueID.Substring(0, tasks[0].UniqueID.LastIndexOf('|'));
                         isIdFormatted = true;

@@ -131,22 +131,39 @@ namespace GALDEVIO.Tests.Provider
             Assert.True(provider.HadError);
         }
 
-        [Fact]
-        public void AFileFilterCriterionWithAFilterTheFileLacksStopsTheScoring()
+        static ScoringInputItems FileFilterInputs(string filterName)
         {
             var inputs = new ScoringInputItems();
             Assert.True(new TaskAbstracter().ExtractTasks(inputs.ExtractedTasksByProject, inputs.ProjectInfo, new List<ProjectSetItem> { SampleScoringTests.Set(TestFiles.Sample) }));
-            var criteria = new Criteria { FilterId = "critical", Name = "Critical", ScoringSource = ScoringSource.ProjectFile, FilterName = "Critical" };
+            var criteria = new Criteria { FilterId = "critical", Name = "Critical", ScoringSource = ScoringSource.ProjectFile, FilterName = filterName };
             inputs.CriteriaList.Add(criteria);
             var report = new ReportItem();
             report.ReportItems.Add(new ReportItemInformation { CriteriaId = "critical" });
             var reportSet = new ReportSetItem();
             reportSet.ReportItems.Add(report);
             inputs.ReportItems.Add(reportSet);
+            return inputs;
+        }
+
+        [Fact]
+        public void AFileFilterCriterionWithAFilterTheFileLacksStopsTheScoring()
+        {
+            var inputs = FileFilterInputs("Critical");
             var engine = new ScoringEngine();
 
             Assert.False(engine.PerformScore(inputs));
             Assert.StartsWith("The filter Critical is not in the project file", engine.LastError);
+        }
+
+        [Fact]
+        public void AFileFilterCriterionScoresAProjectWithNoTasks()
+        {
+            var inputs = FileFilterInputs(ProjectTaskProvider.AllTasksFilterName);
+            inputs.ExtractedTasksByProject.Values.Single().Clear();
+            var engine = new ScoringEngine();
+
+            Assert.True(engine.PerformScore(inputs), engine.LastError);
+            Assert.Equal(0, engine.ScoresByProject.Values.Single().Single().Matched);
         }
     }
 }

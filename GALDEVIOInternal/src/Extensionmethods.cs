@@ -94,9 +94,7 @@ namespace GALDEVIOInternal
 
         public static decimal PercentageOf(this Int32 number, Int64 percent)
         {
-            // Integer arithmetic runs before the cast, so the fraction is truncated: 7 at 50
-            // percent gives 3, not 3.5.
-            return (decimal)(number * percent / 100);
+            return (decimal)number * percent / 100;
         }
 
         public static string ToFormattedExceptionString(this Exception exception)

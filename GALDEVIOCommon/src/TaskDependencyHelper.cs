@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace GALDEVIOCommon
 {
@@ -352,7 +353,7 @@ namespace GALDEVIOCommon
 
             double val = 0.0;
             // An unparsable value yields a lag of 0 rather than an error.
-            try { val = Double.Parse(stringValue); }catch (Exception) { }
+            try { val = Double.Parse(stringValue, CultureInfo.InvariantCulture); }catch (Exception) { }
             
             return val * multiplier;
 

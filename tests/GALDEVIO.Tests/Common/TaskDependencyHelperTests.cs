@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using GALDEVIOCommon;
 using Xunit;
 using static GALDEVIO.Tests.Common.TestTasks;
@@ -36,6 +37,24 @@ namespace GALDEVIO.Tests.Common
             // A link to a task of another file keeps its type and lag.
             Assert.Equal(TaskRelationship.StartToStart, helper.getTaskRelationship("6", "Q7"));
             Assert.Equal(480, helper.LinkLagTable["6/Q7"]);
+        }
+
+        [Fact]
+        public void ALagWithAFractionIsReadInAnyCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                var helper = new TaskDependencyHelper(new List<IBelrovelTask> { Make("1", t => t.Successors = "2+1.5d"), Make("2") }, 8);
+
+                Assert.Equal(new[] { "2" }, helper.Successors["1"]);
+                Assert.Equal(720, helper.LinkLagTable["1/2"]);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
